@@ -1,0 +1,34 @@
+using System;
+
+public static class CpacityExtend
+{
+    private const float RADIX = 1024.0F;
+
+    public static string ToCpacity(this long self, CpacityUnit cpacityUnit = CpacityUnit.Auto)
+    {
+        // Decimals shrink as the value grows: 2 at 10 or below, 1 up to 100, 0 above 100.
+        Func<double,string> ToFormat = (double value)=> "f" + ( value > 100 ? 0 : (value>10 ? 1 : 2));
+        if (cpacityUnit == CpacityUnit.Auto)
+        {
+            int unt = 0; double value = self;
+            // The loop stops at unit 4, but the enum only names units up to GB (3), so unit 4
+            // prints as the number 4.
+            while (unt < 4 && value > RADIX)
+            {
+                value /= RADIX; unt++;
+            }
+            // For example, 1536 gives 1.50 KB, and 1024 stays at 1024 B because the test is
+            // strictly greater than.
+            return value.ToString(ToFormat(value)) + " " + ((CpacityUnit)unt).ToString();
+        }
+        else if (cpacityUnit == CpacityUnit.Byte)
+        {
+            return self.ToString() + " " + cpacityUnit.ToString();
+        }
+        else {
+            double value = self / Math.Pow(RADIX, (int)cpacityUnit);
+            return value.ToString(ToFormat(value)) + " " + cpacityUnit.ToString();
+        }
+    }
+    public enum CpacityUnit { Auto=-1, Byte=0, KB=1, MB=2, GB=3 }
+}

@@ -1,0 +1,10 @@
+namespace DataProcess
+{
+    public enum OriginCompare
+    {
+        Original,
+        Addition,
+        Changed,
+        Removed
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+
+namespace DataProcess
+{
+    public class RealtimeSynchron
+    {
+        public int Count => Pool.Count;
+
+        public Thread thread;
+
+        private List<Internal.MemoryRecord> Pool = new List<Internal.MemoryRecord>();
+
+        private int errors = 0;
+
+        private object locker = new object();
+
+        private AutoResetEvent autoResetEvent = new AutoResetEvent(false);
+
+        private Internal.MemoryRecord current = null;
+
+        public RealtimeSynchron()
+        {
+            this.Start();
+        }
+
+        private void Start()
+        {
+            thread = new Thread(new ThreadStart(() => {
+                while (true)
+                {
+                    if((current = Take()) != null)
+                    {
+                        var temp = new AutoResetEvent(false);
+                        Stav.PackageService.Push(current, b => {
+                            if (b)
+                            {
+                                Console.WriteLine($"rse OK -- {DateTime.Now}");
+                            }
+                            else
+                            {
+                                var msg = $"Realtime Synchron Error : {current.Owner.Name}+{current.ID}+{current.Guid}";
+                                this.errors++;
+                            }
+                            this.Remove(current);
+                            this.AtItemsChanged?.Invoke(this, b ? RealtimeSynchronEvent.OK : RealtimeSynchronEvent.Error, this.Count);
+                            temp.Set();
+                        });
+                        temp.WaitOne();
+                    }
+                    else
+                    {
+                        this.autoResetEvent.WaitOne();
+                    }
+                }
+            }));
+            thread.iStart(true);
+        }
+
+        public Internal.MemoryRecord Take()
+        {
+            lock (this.locker)
+            {
+                return this.Pool.FirstOrDefault();
+            }
+        }
+
+        public RealtimeSynchron Clear()
+        {
+            lock (this.locker)
+            {
+                this.Pool.Clear();
+            }
+            return this;
+        }
+
+        public RealtimeSynchron Add(Internal.MemoryRecord r)
+        {
+            lock (this.locker)
+            {
+                this.Pool.Add(r);
+            }
+            this.AtItemsChanged?.Invoke(this, RealtimeSynchronEvent.Added,this.Count);
+            this.autoResetEvent.Set();
+            return this;
+        }
+
+        public RealtimeSynchron Add(List<Internal.MemoryRecord> l)
+        {
+            lock (this.locker)
+            {
+                this.Pool.AddRange(l);
+            }
+            this.AtItemsChanged?.Invoke(this, RealtimeSynchronEvent.Added, this.Count);
+            this.autoResetEvent.Set();
+            return this;
+        }
+
+        public RealtimeSynchron Remove(Internal.MemoryRecord record)
+        {
+            lock (this.locker)
+            {
+                if (this.Pool.Contains(record))
+                {
+                    this.Pool.Remove(record);
+                }
+            }
+            return this;
+        }
+
+        public event Action<RealtimeSynchron, RealtimeSynchronEvent, int> AtItemsChanged;
+    }
+}

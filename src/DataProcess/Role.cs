@@ -1,0 +1,9 @@
+namespace DataProcess
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class Role
+    {
+    }
+}
