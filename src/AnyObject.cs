@@ -75,12 +75,12 @@ public static class AnyObject
     }
 
 
-    public static string AsString(this List<string> self, Func<string, bool> predicate = null, string spliter = "\r\n")
+    public static string AsString(this List<string> self, Func<string, bool> predicate = null, string sploty = "\r\n")
     {
         var sb = new StringBuilder();
         // A null list gives an empty string, and the separator goes only between items, e.g.
         // ["a","b"] gives "a\r\nb".
-        self?.Where(predicate == null ? p => true : predicate).ToList()?.ForEach(x => sb.Append((sb.Length > 0 ? spliter : "") + x));
+        self?.Where(predicate == null ? p => true : predicate).ToList()?.ForEach(x => sb.Append((sb.Length > 0 ? sploty : "") + x));
         return sb.ToString();
     }
     public static List<string> ToLine(this string self, Func<string, bool> predicate = null)

@@ -4,7 +4,7 @@ static class StringStateExtend
 {
     public static StringState State(this string self)
     {
-        // Null, empty or whitespace text maps to Error; anything else maps to Default.
-        return string.IsNullOrWhiteSpace(self) ? StringState.Error : StringState.Default;
+        // Null, empty or whitespace text maps to Empty; anything else maps to Content.
+        return string.IsNullOrWhiteSpace(self) ? StringState.Empty : StringState.Content;
     }
 }

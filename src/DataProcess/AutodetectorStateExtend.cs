@@ -1,4 +1,4 @@
-using Autodetector;
+using static DataProcess.Autodetector;
 using System.Drawing;
 
 namespace DataProcess

@@ -1,4 +1,3 @@
-using DataProcess.Internal;
 using DataProcess.Mir;
 using Veldavio;
 using Newtonsoft.Json.Linq;

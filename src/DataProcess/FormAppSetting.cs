@@ -1,10 +1,8 @@
 using DataProcess.Mirrors;
-using Veldavio.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using WatsonFrameless;
 
 namespace DataProcess
 {

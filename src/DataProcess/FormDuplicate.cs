@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -53,7 +52,7 @@ namespace DataProcess
             return this;
         }
 
-        public FormDuplicate SetResult(Common.Duplicate.Result result)
+        public FormDuplicate SetResult(Duplicate.Result result)
         {
             FormExtend.Invoke(this, () =>
              {
@@ -106,7 +105,7 @@ namespace DataProcess
                     // Items are the Result.Item objects added by SetResult. The detail line is
                     // drawn 13 pixels below the title inside the 30-pixel row. Drawing errors are
                     // swallowed so that one bad item does not stop painting.
-                    var item = listBox1.Items[e.Index] as Common.Duplicate.Result.Item;
+                    var item = listBox1.Items[e.Index] as Duplicate.Result.Item;
                     var otext = $"{item.author} {item.year} {item.school_name1}";
                     Brush brushText = Brushes.Black, brushOtext = new SolidBrush(ColorTranslator.FromHtml("#555"));
                     var format = new StringFormat() { FormatFlags = StringFormatFlags.NoWrap };

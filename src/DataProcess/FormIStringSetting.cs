@@ -1,4 +1,3 @@
-using Needs.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

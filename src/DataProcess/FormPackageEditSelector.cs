@@ -29,20 +29,20 @@ namespace DataProcess
         /// </summary>
         public List<Selectable> Config = new List<Selectable>()
         {
-            new Selectable{ Key = "index-page",  Template = $"http://203.0.113.10:8014/",},
-            new Selectable{Key = "db_json[0].db_name",Template = $"http://203.0.113.10:8014/database?template=http://localhost:3410/db_json[0].db_name/{{0}}"},
-            new Selectable{Key = "db_json[0].category",Parent = "db_json[0].db_name",Template = $"http://203.0.113.10:8014/database/{{replace}}?template=http://localhost:3410/db_json[0].category/{{0}}"},
+            new Selectable{ Key = "index-page",  Template = $"{Properties.Settings.Default.SelectorPages}/",},
+            new Selectable{Key = "db_json[0].db_name",Template = $"{Properties.Settings.Default.SelectorPages}/database?template=http://localhost:3410/db_json[0].db_name/{{0}}"},
+            new Selectable{Key = "db_json[0].category",Parent = "db_json[0].db_name",Template = $"{Properties.Settings.Default.SelectorPages}/database/{{replace}}?template=http://localhost:3410/db_json[0].category/{{0}}"},
 
-            new Selectable{Key = "dissertation_json.xk_cn",Template = $"http://203.0.113.10:8014/xueke?template=http://localhost:3410/dissertation_json.xk_cn/{{0}}"},
+            new Selectable{Key = "dissertation_json.xk_cn",Template = $"{Properties.Settings.Default.SelectorPages}/xueke?template=http://localhost:3410/dissertation_json.xk_cn/{{0}}"},
 
 
-            new Selectable{Key = "dissertation_json.school[0].country_code",Template = $"http://203.0.113.10:8014/country?template=http://localhost:3410/dissertation_json.school[0].country_code/{{0}}"},
-            new Selectable{Key = "dissertation_json.school[1].country_code",Template = $"http://203.0.113.10:8014/country?template=http://localhost:3410/dissertation_json.school[1].country_code/{{0}}"},
-            new Selectable{Key = "dissertation_json.school[2].country_code",Template = $"http://203.0.113.10:8014/country?template=http://localhost:3410/dissertation_json.school[2].country_code/{{0}}"},
+            new Selectable{Key = "dissertation_json.school[0].country_code",Template = $"{Properties.Settings.Default.SelectorPages}/country?template=http://localhost:3410/dissertation_json.school[0].country_code/{{0}}"},
+            new Selectable{Key = "dissertation_json.school[1].country_code",Template = $"{Properties.Settings.Default.SelectorPages}/country?template=http://localhost:3410/dissertation_json.school[1].country_code/{{0}}"},
+            new Selectable{Key = "dissertation_json.school[2].country_code",Template = $"{Properties.Settings.Default.SelectorPages}/country?template=http://localhost:3410/dissertation_json.school[2].country_code/{{0}}"},
 
-            new Selectable{Key = "dissertation_json.school[0].state_name",Template = $"http://203.0.113.10:8014/country/usa?template=http://localhost:3410/dissertation_json.school[0].state_name/{{0}}"},
-            new Selectable{Key = "dissertation_json.school[1].state_name",Template = $"http://203.0.113.10:8014/country/usa?template=http://localhost:3410/dissertation_json.school[1].state_name/{{0}}"},
-            new Selectable{Key = "dissertation_json.school[2].state_name",Template = $"http://203.0.113.10:8014/country/usa?template=http://localhost:3410/dissertation_json.school[2].state_name/{{0}}"}
+            new Selectable{Key = "dissertation_json.school[0].state_name",Template = $"{Properties.Settings.Default.SelectorPages}/country/usa?template=http://localhost:3410/dissertation_json.school[0].state_name/{{0}}"},
+            new Selectable{Key = "dissertation_json.school[1].state_name",Template = $"{Properties.Settings.Default.SelectorPages}/country/usa?template=http://localhost:3410/dissertation_json.school[1].state_name/{{0}}"},
+            new Selectable{Key = "dissertation_json.school[2].state_name",Template = $"{Properties.Settings.Default.SelectorPages}/country/usa?template=http://localhost:3410/dissertation_json.school[2].state_name/{{0}}"}
 
 
         };

@@ -89,9 +89,9 @@ namespace DataProcess
             this.Statusbar_ManagedType = new System.Windows.Forms.ToolStripStatusLabel();
             this.StatusBarMargin = new System.Windows.Forms.Panel();
             this.PanelNavbar = new System.Windows.Forms.Panel();
-            this.dataFiltration1 = new DataProcess.Ribbon.DataFiltration();
-            this.pageNavigation1 = new DataProcess.Ribbon.PageNavigation();
-            this.rowsNavigation1 = new DataProcess.Ribbon.RowsNavigation();
+            this.dataFiltration1 = new Ribbon.DataFiltration();
+            this.pageNavigation1 = new Ribbon.PageNavigation();
+            this.rowsNavigation1 = new Ribbon.RowsNavigation();
             this.dataProcestate1 = new DataProcess.control.Ribbon.DataProcestate();
             this.menuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SplitContainer1)).BeginInit();

@@ -1,17 +1,11 @@
-using Norvano;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Norvano.STDUI;
-using DataProcess.Json;
 using DataProcess.Mir;
-using DataProcess.Search;
-using Norvano.UIForms;
-using DataProcess.Internal;
-using DataProcess.FlowView;
+using Internal;
 
 namespace DataProcess
 {
@@ -34,10 +28,10 @@ namespace DataProcess
             this.FloatWindow.BindsEvent(ListView1);
             this.OriginWindow.BindsEvent(ListView1);
             ListViewColumnSorterExtend.BindingEvents(ListView1);
-            this.ListView1.Font = Norvano.Setting.Uifont?.Listfont;
+            this.ListView1.Font = Stav.Setting.Uifont?.Listfont;
             this.deepWatch1.FormPackageView = this;
-            this.deepWatch1.TextBox.Font = Norvano.Setting.Uifont?.Deepfont;
-            this.M1整理设置.Enabled = this.M1整理设置.Visible = Norvano.TextProcess.IsCustomizable;
+            this.deepWatch1.TextBox.Font = Stav.Setting.Uifont?.Deepfont;
+            this.M1整理设置.Enabled = this.M1整理设置.Visible = Stav.TextProcess.IsCustomizable;
             this.rowsNavigation1.Binding(ListView1);
 
             // The pager is shown only while it is enabled. A page change reloads the rows without
@@ -47,7 +41,7 @@ namespace DataProcess
             pageNavigation1.AtDataChanged += (s, e) => toolStripStatusLabel2.Text = pageNavigation1.Count.ToString();
             dataFiltration1.AtSearch += (s, e) => this.DataRefresh(true);
             dataProcestate1.AtFilterChanged += (s, e) => this.DataRefresh(true);
-            M1预先整理.Visible = Norvano.CurrentUser.Powindex() > 0;
+            M1预先整理.Visible = Stav.CurrentUser.Powindex() > 0;
         }
 
         public void UserInterface(Action acton)
@@ -60,16 +54,16 @@ namespace DataProcess
 
         public Package Package { get; set; }
 
-        public FormPackageView ViewForm => Norvano.PackageView;
+        public FormPackageView ViewForm => Stav.PackageView;
 
-        public FormPackageEdit EditForm => Norvano.PackageEdit;
+        public FormPackageEdit EditForm => Stav.PackageEdit;
 
         private FormPackageView DataRefresh(bool isReset = true)
         {
             DataSet ds = null;
             string filterKey = dataProcestate1.Value;
             string filterSch = dataFiltration1.Value;
-            try { ds = Package.Query(filterKey, filterSch, null, pageNavigation1.PageIndx, Norvano.Setting.PageSize); }
+            try { ds = Package.Query(filterKey, filterSch, null, pageNavigation1.PageIndx, Stav.Setting.PageSize); }
             catch (System.Exception ex)
             {
                 MessageBox.Show(Package.SourceType.ToString() + ": " + ex.Message, "Query Error",
@@ -122,10 +116,10 @@ namespace DataProcess
                 // example, a click on sub-item 3 maps to Columns[2]. Holding Alt opens the editor
                 // on the clicked column.
                 if (ModifierKeys == Keys.Alt && ClipIndex > 0 && ClipIndex <= Columns.Count)
-                    Norvano.PackageEdit.DefaultColumn = Columns[ClipIndex - 1].Key;
+                    Stav.PackageEdit.DefaultColumn = Columns[ClipIndex - 1].Key;
                 // The view is hidden before the editor takes over the same selection.
-                Norvano.PackageView.Hide();
-                Norvano.PackageEdit.Install();
+                Stav.PackageView.Hide();
+                Stav.PackageEdit.Install();
             }
         }
 
@@ -137,10 +131,10 @@ namespace DataProcess
                 // Rows with no parsable mirror are skipped. The downloader window is still started
                 // and shown even when nothing was added.
                 if (mirror == null) return;
-                mirror.Action(m => Norvano.Downloader.Add(m, true));
+                mirror.Action(m => Stav.Downloader.Add(m, true));
             });
-            Norvano.Downloader.Start();
-            Norvano.FormDownloader.Show();
+            Stav.Downloader.Start();
+            Stav.FormDownloader.Show();
         }
 
         private void FormPackageView_FormClosing(object sender, FormClosingEventArgs e)
@@ -248,7 +242,7 @@ namespace DataProcess
         {
             // Only one of the view and the edit form is visible at a time, so the editor is hidden
             // when a package is installed here.
-            Norvano.PackageEdit.Visible = false;
+            Stav.PackageEdit.Visible = false;
             this.Package = package;
             // The list and the detail pane share one column list, so they always show the same
             // fields. 字段管理 updates both together.
@@ -256,8 +250,8 @@ namespace DataProcess
             this.ShowCentral(50);
             this.Text = this.Package.ProceStatus.AsString() + " | " + this.Package.Name.ToUpper();
             dataProcestate1.Initialize(this.Package);
-            dataFiltration1.Initialize(Norvano.GlobalStorage.Path + "\\selectcommand.txt");
-            Statusbar_PackageUser.Text = Norvano.Namely.Get(this.Package.editor) + " (" + this.Package.editor + ")";
+            dataFiltration1.Initialize(Stav.GlobalStorage.Path + "\\selectcommand.txt");
+            Statusbar_PackageUser.Text = Stav.Namely.Get(this.Package.editor) + " (" + this.Package.editor + ")";
             Statusbar_PackageName.Text = this.Package.Name;
             Statusbar_Structurenm.Text = this.Package.Structure.Platform;
             Statusbar_ManagedType.Text = this.Package.ManagedType.ToString();
@@ -290,8 +284,8 @@ namespace DataProcess
             this.Package = null;
             OriginWindow.Available = false;
             ListView1.Clear();
-            Norvano.PackageEdit.Visible = Norvano.PackageView.Visible = false;
-            Norvano.Main.Toggle(true);
+            Stav.PackageEdit.Visible = Stav.PackageView.Visible = false;
+            Stav.Main.Toggle(true);
         }
 
         /// <summary>
@@ -306,7 +300,7 @@ namespace DataProcess
                 this.Package = null;
                 UserInterface(() =>
                 {
-                    ListView1.Clear(); Norvano.PackageEdit.Visible = Norvano.PackageView.Visible = false;
+                    ListView1.Clear(); Stav.PackageEdit.Visible = Stav.PackageView.Visible = false;
                 });
             }
         }
@@ -540,7 +534,7 @@ namespace DataProcess
 
         private void M1整理设置_Click(object sender, EventArgs e)
         {
-            Norvano.TextProcess.Edit();
+            Stav.TextProcess.Edit();
         }
 
         private void M1设置列表字体_Click(object sender, EventArgs e)
@@ -549,8 +543,8 @@ namespace DataProcess
             {
                 // Uifont may be absent from saved settings, so it is created on first use before
                 // the font is stored and saved.
-                Norvano.Setting.Uifont = Norvano.Setting.Uifont ?? new Uifont();
-                Norvano.Setting.Uifont.Listfont = font; Norvano.Setting.Save();
+                Stav.Setting.Uifont = Stav.Setting.Uifont ?? new Uifont();
+                Stav.Setting.Uifont.Listfont = font; Stav.Setting.Save();
             });
         }
 
@@ -558,8 +552,8 @@ namespace DataProcess
         {
             this.deepWatch1.TextBox.SetFont(font =>
             {
-                Norvano.Setting.Uifont = Norvano.Setting.Uifont ?? new Uifont();
-                Norvano.Setting.Uifont.Deepfont = font; Norvano.Setting.Save();
+                Stav.Setting.Uifont = Stav.Setting.Uifont ?? new Uifont();
+                Stav.Setting.Uifont.Deepfont = font; Stav.Setting.Save();
             });
         }
 
@@ -587,7 +581,7 @@ namespace DataProcess
 
         private void M1数据检查_Click(object sender, EventArgs e)
         {
-            Norvano.Checker.Check(ListView1); this.FloatWindow.Available = true;
+            Stav.Checker.Check(ListView1); this.FloatWindow.Available = true;
         }
 
         private void M1数据对比_Click(object sender, EventArgs e)

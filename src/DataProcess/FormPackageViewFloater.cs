@@ -1,6 +1,6 @@
 using DataProcess.Properties;
 using Internal;
-using Stav;
+using static DataProcess.Stav;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -87,7 +87,7 @@ namespace DataProcess
 
         private void button1_Click(object sender, EventArgs e)
         {
-            textBox1.Text = TextProcess.Trim(Field.Key, textBox1.Text);
+            textBox1.Text = Stav.TextProcess.Trim(Field.Key, textBox1.Text);
         }
 
         private void button2_Click(object sender, EventArgs e)

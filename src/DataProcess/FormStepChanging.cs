@@ -71,13 +71,13 @@ namespace DataProcess
         {
             label1.Text = Package.Name;
             label1.ForeColor = Package.ProceStatusColor();
-            groupInput1.Value = Package.Count.ToString();
+            groupInput1.Value = Package.Count().ToString();
             groupInput2.Value = Package.ProceStatusDisplay() + " / " + Package.ManagedType.ToString();
-            groupInput3.Value = Norvano.Namely.Get(Package.editor);
+            groupInput3.Value = Stav.Namely.Get(Package.editor);
             groupInput4.Value = Package.AllotTime.IfInvalid("");
-            groupInput5.Value = Norvano.Namely.Get(Package.inspector1);
+            groupInput5.Value = Stav.Namely.Get(Package.inspector1);
             groupInput6.Value = Package.Inspect1Time.IfInvalid("");
-            groupInput7.Value = Norvano.Namely.Get(Package.inspector2);
+            groupInput7.Value = Stav.Namely.Get(Package.inspector2);
             groupInput8.Value = Package.Inspect2Time.IfInvalid("");
             groupInputA1.Value = Package.zjComment;
 
@@ -162,11 +162,11 @@ namespace DataProcess
                 // A Type not covered here leaves err null, which is then treated as success.
                 switch (Type)
                 {
-                    case ProceStatusEventType.Submit: err = Norvano.PackageService.v2_Submit(Package); break;
-                    case ProceStatusEventType.Pass1: err = Norvano.PackageService.v2_Pass1(Package); break;
-                    case ProceStatusEventType.Return1: err = Norvano.PackageService.v2_Return1(Package, groupInputA1.Value); break;
-                    case ProceStatusEventType.Pass2: err = Norvano.PackageService.v2_Pass2(Package); break;
-                    case ProceStatusEventType.Return2: err = Norvano.PackageService.v2_Return2(Package, groupInputA1.Value); break;
+                    case ProceStatusEventType.Submit: err = Stav.PackageService.v2_Submit(Package); break;
+                    case ProceStatusEventType.Pass1: err = Stav.PackageService.v2_Pass1(Package); break;
+                    case ProceStatusEventType.Return1: err = Stav.PackageService.v2_Return1(Package, groupInputA1.Value); break;
+                    case ProceStatusEventType.Pass2: err = Stav.PackageService.v2_Pass2(Package); break;
+                    case ProceStatusEventType.Return2: err = Stav.PackageService.v2_Return2(Package, groupInputA1.Value); break;
                 }
 
                 // The services report success as a null or blank message. Any other text is shown
@@ -337,14 +337,14 @@ namespace DataProcess
             this.panel3 = new System.Windows.Forms.Panel();
             this.PanelMemo = new System.Windows.Forms.Panel();
             this.PanelInsp2 = new System.Windows.Forms.Panel();
-            this.horizontalRule2 = new DataProcess.HorizontalRule();
+            this.horizontalRule2 = new HorizontalRule();
             this.groupInputC2 = new DataProcess.GroupInput();
             this.groupInputC1 = new DataProcess.GroupInput();
-            this.horizontalRule4 = new DataProcess.HorizontalRule();
+            this.horizontalRule4 = new HorizontalRule();
             this.groupInputB1 = new DataProcess.GroupInput();
             this.groupInputB2 = new DataProcess.GroupInput();
             this.groupInputB0 = new DataProcess.GroupInput();
-            this.horizontalRule3 = new DataProcess.HorizontalRule();
+            this.horizontalRule3 = new HorizontalRule();
             this.groupInputB4 = new DataProcess.GroupInput();
             this.groupInputA1 = new DataProcess.GroupInput();
             this.groupInput7 = new DataProcess.GroupInput();
@@ -355,7 +355,7 @@ namespace DataProcess
             this.groupInput6 = new DataProcess.GroupInput();
             this.groupInput2 = new DataProcess.GroupInput();
             this.groupInput1 = new DataProcess.GroupInput();
-            this.horizontalRule1 = new DataProcess.HorizontalRule();
+            this.horizontalRule1 = new HorizontalRule();
             PanelInsp1.SuspendLayout();
             PanelBase.SuspendLayout();
             panel3.SuspendLayout();

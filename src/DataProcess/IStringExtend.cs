@@ -1,4 +1,3 @@
-using Haplokit;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using DataProcess.Internal;
-using DataProcess.Stav;
+using Internal;
 
 namespace DataProcess
 {

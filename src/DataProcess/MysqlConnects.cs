@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace DataProcess
 {
-    using Veldavio.Tools;
     using MySql.Data.MySqlClient;
     using System;
     using System.Linq;

@@ -4,7 +4,6 @@ using Common.Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.Windows.Forms;
-using Stav;
 
 namespace DataProcess
 {
@@ -12,7 +11,7 @@ namespace DataProcess
     {
         public event Action<string, Item> OnSucceed;
 
-        public string Url = "http://203.0.113.10:8307/profile/nickname?userId=";
+        public string Url = Properties.Settings.Default.NamelyUrl;
         public List<string> NamelyFields = new List<string>()
         {
             "process_json.zr_user",
@@ -97,12 +96,12 @@ namespace DataProcess
         public Namely Save()
         {
             var json = JsonConvert.SerializeObject(Map, Newtonsoft.Json.Formatting.Indented, new IsoDateTimeConverter() { DateTimeFormat = "yyyy-MM-dd HH:mm:ss" });
-            IoExtend.Io(GlobalStorage.NicknameMapping).WriteAllText(json);
+            IoExtend.Io(Stav.GlobalStorage.NicknameMapping).WriteAllText(json);
             return this;
         }
         public Namely Load()
         {
-            var json = IoExtend.Io(GlobalStorage.NicknameMapping).ReadAllText() ?? "";
+            var json = IoExtend.Io(Stav.GlobalStorage.NicknameMapping).ReadAllText() ?? "";
             // A missing or empty file gives an empty map instead of null.
             Map = JsonConvert.DeserializeObject<Dictionary<string, Item>>(json, new IsoDateTimeConverter() { DateTimeFormat = "yyyy-MM-dd HH:mm:ss" }) ?? new Dictionary<string, Item>();
             return this;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
-using DataProcess.Internal;
+using Internal;
 using Common.Net;
 using Newtonsoft.Json.Linq;
 using System.Collections.Concurrent;
@@ -18,11 +18,11 @@ namespace DataProcess
     {
         public ManagedManagement Management = new ManagedManagement().Load<ManagedManagement>();
 
-        public PackageService(string api = null) => Api = string.IsNullOrWhiteSpace(api) ? "http://203.0.113.10:8906" : api;
+        public PackageService(string api = null) => Api = string.IsNullOrWhiteSpace(api) ? Properties.Settings.Default.PackageApi : api;
 
         public string Api { get; set; }
 
-        public string Api_zj = "http://192.168.2.220:8906";
+        public string Api_zj = Properties.Settings.Default.PackageApiZj;
 
         private class QParam
         {

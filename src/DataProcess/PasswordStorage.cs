@@ -1,9 +1,6 @@
 #pragma warning disable 
-using Common;
 using Common.Net;
-using Common.Relations;
 using DataProcess;
-using DataProcess.Stav;
 using System;
 using System.IO;
 using System.Linq;
@@ -24,7 +21,7 @@ namespace DataProcess
         {
             try
             {
-                var filepath = GlobalStorage.PasswordStorage;
+                var filepath = Stav.GlobalStorage.PasswordStorage;
 
                 if (File.Exists(filepath))
                 {

@@ -45,7 +45,7 @@ namespace DataProcess
                                 this.errors++;
                             }
                             this.Remove(current);
-                            this.AtItemsChanged?.Invoke(this, b ? RealtimeSynchronEvent.OK : RealtimeSynchronEvent.Error, this.Count);
+                            this.AtItemsChanged?.Invoke(this, b ? RealtimeSynchronEvent.Succeed : RealtimeSynchronEvent.Failed, this.Count);
                             temp.Set();
                         });
                         temp.WaitOne();

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using PdfControl;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

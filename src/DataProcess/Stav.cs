@@ -1,7 +1,4 @@
-using DataProcess.Package;
 using Veldavio.Mirror;
-using Veldavio.Mirror.Webapi;
-using Haplokit;
 using System.Windows.Forms;
 
 namespace DataProcess
@@ -38,7 +35,7 @@ namespace DataProcess
         public static PackageService PackageService = new PackageService(null);
 
         /*当前正在处理的包*/
-        public static Package.Package CurrentPackage = null;
+        public static Package CurrentPackage = null;
         public static Downloader Downloader = null;
         public static FormDownloader FormDownloader = null;
         private static FormPackageView formPackageView = null;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using Needs.Utils;
 using System.Text.RegularExpressions;
 
 using Newtonsoft.Json.Linq;

@@ -1,5 +1,5 @@
 using System;
-using DataProcess.Internal;
+using Internal;
 
 namespace DataProcess
 {
@@ -22,13 +22,13 @@ namespace DataProcess
                 {
                     Name = table,
                     oldStatus = 64,
-                    ManagedType = Stav.ManagedType.Clouds,
-                    SourceType = Stav.ISourceType.MySQL,
+                    ManagedType = ManagedType.Clouds,
+                    SourceType = ISourceType.MySQL,
                     connectionName = _connectionName
                 };
                 var s = ISourceCreater.CreateISource(p, false);
                 StructureExtend.LoadStructure(s);
-                var total = p.Count;
+                var total = p.Count();
                 // An empty table counts as a failure, the same as an unreadable count.
                 if (total <= 0)
                 {

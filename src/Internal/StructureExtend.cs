@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DataProcess;
 
 namespace Internal
 {
@@ -29,7 +30,7 @@ namespace Internal
             self.Structure.Filename = file;
             return self;
         }
-        static Structure LoadStructure(string @file) => @file.Load<Structure>(silent: false, result: x => x.IsValid());
+        static Structure LoadStructure(string @file) => IStorableExtend.Load<Structure>(@file, silent: false, validate: x => x.IsValid());
 
         /// <summary>
         /// A structure counts as valid only when it has at least one column.

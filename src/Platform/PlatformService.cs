@@ -8,7 +8,7 @@ namespace Platform
 {
     public class PlatformService
     {
-        public string API { get; set; } = "http://203.0.113.10:8906";
+        public string API { get; set; } = DataProcess.Properties.Settings.Default.PlatformApi;
 
         public String PutInspect1Rank(Inspect1Rank inspect1Rank)
         {

@@ -1,4 +1,4 @@
-using DataProcess.Stav;
+using static DataProcess.Stav;
 using System;
 using System.Collections.Generic;
 using System.IO;

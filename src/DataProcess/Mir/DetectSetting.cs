@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Stav;
 using System.Windows.Forms;
 
 namespace DataProcess.Mir {

@@ -11,7 +11,6 @@ using System.Text.RegularExpressions;
 using System.Linq;
 namespace DataProcess.Mir {
     using Mirrors;
-    using Stav;
 
     public class Mirror {
 
@@ -145,7 +144,7 @@ namespace DataProcess.Mir {
             Thread thread = new Thread(() => {
 
                 MirrorSourceExtensions.Detect(
-                    sources: mirror.GetMirrorSources(Stav.Setting.MirrorTypes),
+                    list: mirror.GetMirrorSources(Stav.Setting.MirrorTypes),
                     first: first => {
                         Process.Start(first.Data);
                     },

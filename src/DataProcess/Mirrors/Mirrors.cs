@@ -4,7 +4,6 @@ namespace DataProcess.Mirrors {
     using System.Collections.Generic;
     using Veldavio.Mirror;
     using System.Threading;
-    using Stav;
 
     internal class DetectResult {
         // Whether Successfull
@@ -124,11 +123,11 @@ namespace DataProcess.Mirrors {
 
         static readonly List<Profile> Profiles = new List<Profile> {
             new Profile{
-                Gateway = "http://203.0.113.20:58011",
+                Gateway = Properties.Settings.Default.GatewayServer1,
                 Share = @"\\192.168.1.113\ssdbs-mirror-local-1\mirror"
             },
             new Profile{
-                Gateway = "http://203.0.113.20:58012",
+                Gateway = Properties.Settings.Default.GatewayServer2,
                 Share = @"\\192.168.1.115\oadds-mirror-local-1\mirror"
             }
         };

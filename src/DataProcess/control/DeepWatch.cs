@@ -1,6 +1,5 @@
 using DataProcess.Mir;
 using Internal;
-using Stav;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -100,7 +99,7 @@ namespace DataProcess.control {
             this.Rendering();
         }
         private void button1_Click(object sender, EventArgs e) {
-            txtControl1.Text = TextProcess.Trim(this.Field.Key, txtControl1.Text);
+            txtControl1.Text = Stav.TextProcess.Trim(this.Field.Key, txtControl1.Text);
         }
 
         private void button2_Click(object sender, EventArgs e) {

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace DataProcess
+{
+    public partial class FormLogin : Form
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace DataProcess
+{
+    public partial class FormManager : Form
+    {
+        public void Toggle(bool visible) { Visible = visible; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace DataProcess
+{
+    public partial class MirrorsDetectorForm : Form
+    {
+        public Internal.MemoryRecord MemoryRecord { get; set; }
+    }
+}

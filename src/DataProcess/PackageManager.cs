@@ -1,0 +1,9 @@
+namespace DataProcess
+{
+    /// <summary>
+    /// 包管理
+    /// </summary>
+    public class PackageManager
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace DataProcess
+{
+    public partial class Viewer : UserControl
+    {
+        public void Install(Autodetector.ItemResult result) { }
+    }
+}

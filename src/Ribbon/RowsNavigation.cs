@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace Ribbon
+{
+    public partial class RowsNavigation : UserControl
+    {
+        public void Binding(ListView listView) { }
+
+        public void Reload() { }
+
+        public void SelectAll() { }
+    }
+}

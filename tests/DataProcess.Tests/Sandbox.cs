@@ -1,0 +1,32 @@
+using System;
+using System.IO;
+using System.Text;
+using DataProcess;
+
+namespace DataProcess.Tests
+{
+    /// <summary>
+    /// 为测试准备独立的数据根目录与登录用户
+    /// </summary>
+    public static class Sandbox
+    {
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "dataprocess-tests-" + Guid.NewGuid().ToString("N"));
+
+        static Sandbox()
+        {
+            var config = Path.Combine(Root, "config");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            Directory.CreateDirectory(Path.Combine(config, "Veldavio"));
+            File.WriteAllText(Path.Combine(config, "Veldavio", "DataProcess.Global"), Path.Combine(Root, "data"), Encoding.Unicode);
+        }
+
+        /// <summary>
+        /// 以指定角色登录（不经过服务器），并载入该用户的设置
+        /// </summary>
+        public static void SignIn(UserRoles role = UserRoles.国道著录, string shortName = "tester")
+        {
+            Stav.CurrentUser = new Veldavio.Mirror.Common.Auth.User { userId = "u-" + shortName, shortName = shortName, token = "t", role = role };
+            Stav.Setting = new Setting();
+        }
+    }
+}
