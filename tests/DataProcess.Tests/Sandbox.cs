@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.Text;
 using DataProcess;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace DataProcess.Tests
 {
@@ -10,6 +13,8 @@ namespace DataProcess.Tests
     /// </summary>
     public static class Sandbox
     {
+        public const string Server = "127.0.0.1:8906";
+
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "dataprocess-tests-" + Guid.NewGuid().ToString("N"));
 
         static Sandbox()
@@ -18,6 +23,11 @@ namespace DataProcess.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
             Directory.CreateDirectory(Path.Combine(config, "Veldavio"));
             File.WriteAllText(Path.Combine(config, "Veldavio", "DataProcess.Global"), Path.Combine(Root, "data"), Encoding.Unicode);
+            // The test host has no DataProcess.exe.config: point every server address at the stand-in.
+            var settings = DataProcess.Properties.Settings.Default;
+            foreach (System.Configuration.SettingsProperty p in settings.Properties)
+                settings[p.Name] = ((string)p.DefaultValue).Replace("203.0.113.10:8307", Server).Replace("203.0.113.10:8906", Server).Replace("192.168.2.220:8906", Server)
+                    .Replace("203.0.113.20:58011", Server).Replace("203.0.113.20:58012", Server).Replace("203.0.113.10:8014", Server + "/selector");
         }
 
         /// <summary>
