@@ -1,0 +1,105 @@
+using System.Data;
+using System.Linq;
+using System.Net;
+using Internal;
+using Xunit;
+
+namespace DataProcess.Tests
+{
+    public class PackageEditTests
+    {
+        /// <summary>
+        /// 建一个本地 SQLite 包，在列表中打开，并在编辑窗口中打开第一条记录
+        /// </summary>
+        private static FormPackageEdit Open(params string[] publish)
+        {
+            Sandbox.SignIn();
+            Stav.Checker = Stav.Checker ?? Autodetector.Initialize();
+            var package = ISourceCreater.CreateISource(new Package { Name = "edit-" + System.Guid.NewGuid().ToString("N"), oldStatus = 1, ManagedType = ManagedType.Manual }).LoadStructure();
+            var table = new DataTable();
+            foreach (var c in new[] { "gui", "rec_stamp", "title", "location", "source_json", "process_json", "publish_json" }) table.Columns.Add(c, typeof(string));
+            table.Columns.Add("id", typeof(long));
+            for (int i = 0; i < publish.Length; i++)
+                table.Rows.Add("g" + i, "", "Title " + i, "Beijing, China", "{}", "{\"zr_status\":0}", publish[i], (long)i + 1);
+            package.ISource.Create(table);
+            Stav.PackageView.Install(package);
+            Stav.PackageEdit.Install();
+            return Stav.PackageEdit;
+        }
+
+        private static void Edit(FormPackageEdit edit, string key, string value)
+        {
+            edit.fieldGrid1.defaultString = key;
+            edit.fieldGrid1.Movement();
+            edit.textBox1.Text = value;
+        }
+
+        [Fact]
+        public void SaveWritesTheEditedFieldIntoRecordAndSource()
+        {
+            var edit = Open("{}");
+            Edit(edit, "title", "New Title");
+            edit.Save();
+            Assert.Equal("New Title", edit.Record.Get("title"));
+            Assert.Equal(1, edit.Record.Status);
+            var row = edit.Record.Owner.ISource.Query(null).Tables[0].Rows[0];
+            Assert.Equal("New Title", row["title"]);
+            Assert.Contains("\"zr_status\":1", row["process_json"].ToString().Replace(" ", ""));
+        }
+
+        [Fact]
+        public void LockedFieldIsNotSaved()
+        {
+            var edit = Open("{}");
+            edit.fieldGrid1.Set("other", "gui");
+            edit.Save();
+            Assert.Equal("g0", edit.Record.Owner.ISource.Query(null).Tables[0].Rows[0]["gui"]);
+        }
+
+        [Fact]
+        public void FormatHooksDoiAndYearMonth()
+        {
+            var edit = Open("{\"year\":\"\",\"month\":\"\"}");
+            Edit(edit, "publish_json.identifier", "see doi:10.1000/xyz123 here");
+            edit.Format();
+            Assert.Equal("DOI 10.1000/xyz123", edit.textBox1.Text);
+            Edit(edit, "publish_json.publish_time", "March 2019");
+            edit.Format();
+            Assert.Equal("2019", edit.fieldGrid1.Get("publish_json.year"));
+            Assert.Equal("3", edit.fieldGrid1.Get("publish_json.month"));
+        }
+
+        [Fact]
+        public void ListenerSetsTheField()
+        {
+            var edit = Open("{}");
+            edit.Show();
+            new WebClient().DownloadString("http://localhost:3410/location/Paris%2C%20France");
+            for (int i = 0; i < 50 && edit.fieldGrid1.Get("location") != "Paris, France"; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.Equal("Paris, France", edit.fieldGrid1.Get("location"));
+            edit.Hide();
+        }
+
+        [Fact]
+        public void IStringMonthReadsNamesNumbersAndSeasons()
+        {
+            Assert.Equal(9, IStringMonth.GetMonth("Sept. 2018"));
+            Assert.Equal(11, IStringMonth.GetMonth("2020年11月"));
+            Assert.Equal(12, IStringMonth.GetMonth("Winter 2017"));
+            Assert.Equal(0, IStringMonth.GetMonth("2017"));
+        }
+
+        [Fact]
+        public void CountryValidatesTheLastBlockAndCountsHits()
+        {
+            Assert.True(Country.Validate("Beijing, China"));
+            Assert.True(Country.Validate("Boston, US"));
+            Assert.False(Country.Validate("Beijing, Haidian"));
+            Assert.Equal(2, Country.Searching("France, Paris, Germany"));
+        }
+    }
+}
