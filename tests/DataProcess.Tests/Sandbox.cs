@@ -23,12 +23,24 @@ namespace DataProcess.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
             Directory.CreateDirectory(Path.Combine(config, "Veldavio"));
             File.WriteAllText(Path.Combine(config, "Veldavio", "DataProcess.Global"), Path.Combine(Root, "data"), Encoding.Unicode);
+            // The program reads its data files from Application.StartupPath\package, which here is the test host's folder.
+            var package = Path.Combine(System.Windows.Forms.Application.StartupPath, "package");
+            Directory.CreateDirectory(package);
+            foreach (var file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "package")))
+                File.Copy(file, Path.Combine(package, Path.GetFileName(file)), true);
             // The test host has no DataProcess.exe.config: point every server address at the stand-in.
             var settings = DataProcess.Properties.Settings.Default;
             foreach (System.Configuration.SettingsProperty p in settings.Properties)
                 settings[p.Name] = ((string)p.DefaultValue).Replace("203.0.113.10:8307", Server).Replace("203.0.113.10:8906", Server).Replace("192.168.2.220:8906", Server)
                     .Replace("203.0.113.20:58011", Server).Replace("203.0.113.20:58012", Server).Replace("203.0.113.10:8014", Server + "/selector");
         }
+
+        private static Stubs.StandIn standIn;
+
+        /// <summary>
+        /// 测试进程中共用的一个替身服务器，首次使用时启动
+        /// </summary>
+        public static Stubs.StandIn StandIn => standIn ?? (standIn = Stubs.StandIn.Start(Path.Combine(Root, "stubs")));
 
         /// <summary>
         /// 以指定角色登录（不经过服务器），并载入该用户的设置
