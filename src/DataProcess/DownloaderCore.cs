@@ -20,7 +20,7 @@ namespace DataProcess
             var detected = new AutoResetEvent(false);
             Mir.MirrorExtend.GetMirrorSources(task.Mirror, types).Detect(
                 first => { found = first; detected.Set(); },
-                all => detected.Set());
+                all => { found = found ?? all?.Where(x => x.Success).OrderBy(x => x.Type).FirstOrDefault(); detected.Set(); });
             detected.WaitOne();
             if (found == null || !found.Success) return DownloaderTaskStat.Failed;
 
