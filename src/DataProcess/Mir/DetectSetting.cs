@@ -33,6 +33,7 @@ namespace DataProcess.Mir {
                     DelayTime = 2500,
                     RequestTimeOut = 2000,
                     PublishServer = "http://203.0.113.10:8300",
+                    SharedConfigure = new List<Rewriter>(),
                     RemoteConfigure = new List<Rewriter>() {
                         new Rewriter(){
                              Replace = "http://files1.mirror-host.example",
@@ -49,7 +50,7 @@ namespace DataProcess.Mir {
 
         public static DetectSetting Read() {
             var json = mirror_detections_package.IO().Read(null);
-            var setting = JsonConvert.DeserializeObject<DetectSetting>(json);
+            var setting = JsonConvert.DeserializeObject<DetectSetting>(json ?? "");
             return setting;
         }
 
