@@ -45,7 +45,7 @@ namespace DataProcess
         {
             var tasks = Stav.Downloader.Queues.ToList().OrderBy(t => t.Position).ToList();
             this.listView1.BeginUpdate();
-            this.listView1.Items.Clear();
+            this.listView1.Items.Cast<ListViewItem>().Where(i => !tasks.Contains(i.Tag)).ToList().ForEach(i => i.Remove());
             tasks.ForEach(t => ShowTask(t));
             this.listView1.EndUpdate();
             var p = Stav.Downloader.Statis;
