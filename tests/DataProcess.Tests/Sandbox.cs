@@ -26,7 +26,7 @@ namespace DataProcess.Tests
             // The program reads its data files from Application.StartupPath\package, which here is the test host's folder.
             var package = Path.Combine(System.Windows.Forms.Application.StartupPath, "package");
             Directory.CreateDirectory(package);
-            foreach (var file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "package")))
+            foreach (var file in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(Sandbox).Assembly.Location), "package")))
                 File.Copy(file, Path.Combine(package, Path.GetFileName(file)), true);
             // The test host has no DataProcess.exe.config: point every server address at the stand-in.
             var settings = DataProcess.Properties.Settings.Default;
