@@ -11,7 +11,9 @@ namespace DataProcess.Tests
         /// <summary>
         /// 建一个本地 SQLite 包，在列表中打开，并在编辑窗口中打开第一条记录
         /// </summary>
-        private static FormPackageEdit Open(params string[] publish)
+        private static FormPackageEdit Open(string publish) => Open("Title", publish);
+
+        private static FormPackageEdit Open(string title, string publish)
         {
             Sandbox.SignIn();
             Stav.Checker = Stav.Checker ?? Autodetector.Initialize();
@@ -19,8 +21,7 @@ namespace DataProcess.Tests
             var table = new DataTable();
             foreach (var c in new[] { "gui", "rec_stamp", "title", "location", "source_json", "process_json", "publish_json" }) table.Columns.Add(c, typeof(string));
             table.Columns.Add("id", typeof(long));
-            for (int i = 0; i < publish.Length; i++)
-                table.Rows.Add("g" + i, "", "Title " + i, "Beijing, China", "{}", "{\"zr_status\":0}", publish[i], (long)i + 1);
+            table.Rows.Add("g0", "", title, "Beijing, China", "{}", "{\"zr_status\":0}", publish, 1L);
             package.ISource.Create(table);
             Stav.PackageView.Install(package);
             Stav.PackageEdit.Install();
@@ -82,6 +83,19 @@ namespace DataProcess.Tests
             }
             Assert.Equal("Paris, France", edit.fieldGrid1.Get("location"));
             edit.Hide();
+        }
+
+        [Fact]
+        public void DuplicateCheckShowsTheResult()
+        {
+            Sandbox.StandIn.ToString();
+            var edit = Open("基于深度学习的遥感影像建筑物自动提取方法研究", "{}");
+            Stav.Setting.EnableDissertationDuplication = true;
+            var thread = edit.Duplication();
+            while (thread.IsAlive) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            System.Windows.Forms.Application.DoEvents();
+            Assert.Equal("相似度：1.0000", edit.FormDuplicate.Text);
+            edit.Back();
         }
 
         [Fact]
