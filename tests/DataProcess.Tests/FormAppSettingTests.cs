@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+using DataProcess.Mirrors;
+using Xunit;
+
+namespace DataProcess.Tests
+{
+    public class FormAppSettingTests
+    {
+        [Fact]
+        public void ChangesAreSavedAndLoadedAfterRestart()
+        {
+            Sandbox.SignIn(UserRoles.国道著录, "setting-" + System.Guid.NewGuid().ToString("N"));
+            var form = new FormAppSetting();
+            var shown = FormStepChangingTests.Answer(() =>
+            {
+                form.Show();
+                Control(form, "MirrorSourceTypes3").Checked = false;
+                Control(form, "EnableISourceConverter").Checked = true;
+                Control(form, "EnableDissertationDuplication").Checked = true;
+                Control<ComboBox>(form, "SumatraPdfVersion").SelectedIndex = 2;
+                var pageSize = Control<ComboBox>(form, "comboBox1");
+                pageSize.SelectedItem = "50";
+                typeof(FormAppSetting).GetMethod("comboBox1_SelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { pageSize, System.EventArgs.Empty });
+                form.Close();
+            });
+            Assert.Equal(5, shown.Count);
+
+            var setting = new Setting().Load<Setting>();
+            Assert.Equal(50, setting.PageSize);
+            Assert.Equal(MirrorTypes.Cached | MirrorTypes.Computer | MirrorTypes.Shared | MirrorTypes.Publish, setting.MirrorTypes);
+            Assert.True(setting.EnableISourceConverter);
+            Assert.True(setting.EnableDissertationDuplication);
+            Assert.Equal(Sumatra.Versions[2].Code, setting.SumatraPdfVersion);
+        }
+
+        static CheckBox Control(Form form, string name) => Control<CheckBox>(form, name);
+
+        static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+    }
+}
