@@ -224,7 +224,7 @@ namespace DataProcess
                 };
 
                 var err = PService.PutInspect1Rank(s);
-                if (err != null) { MessageBox.Show("数据推送失败，请尝试重新请求。\r\nPlatformService.PutInspect2Rank", "推送失败", MessageBoxButtons.OK, MessageBoxIcon.Error); return false; }
+                if (err != null) { MessageBox.Show("数据推送失败，请尝试重新请求。\r\nPlatformService.PutInspect1Rank", "推送失败", MessageBoxButtons.OK, MessageBoxIcon.Error); return false; }
             }
 
             return true;
