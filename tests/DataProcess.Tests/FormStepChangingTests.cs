@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,6 +10,98 @@ namespace DataProcess.Tests
 {
     public class FormStepChangingTests
     {
+        [Fact]
+        public void EachStepMovesThePackageOnTheStandIn()
+        {
+            using (Stubs.StandIn.Start(Path.Combine(Sandbox.Root, "steps-" + Guid.NewGuid().ToString("N"))))
+            {
+                const string name = "rec_jour_10_20240311093012";
+                Ok(Stav.PackageService.v2_Submit(Listed("editor01", name)));
+                Assert.Equal(ProceStatus.Inspect1, Listed("editor01", name).ProceStatus);
+                Ok(Stav.PackageService.v2_Return1(Listed("inspector01", name), "第2条题名有误"));
+                var returned = Listed("editor01", name);
+                Assert.Equal((ProceStatus.Editfix, "第2条题名有误"), (returned.ProceStatus, returned.zjComment));
+                Ok(Stav.PackageService.v2_Submit(returned));
+                Ok(Stav.PackageService.v2_Pass1(Listed("inspector01", name)));
+                Assert.Equal(ProceStatus.Inspect2, Listed("inspector01", name).ProceStatus);
+                Ok(Stav.PackageService.v2_Return2(Listed("inspector01", name), "复核退回"));
+                Assert.Equal(ProceStatus.Editfix, Listed("editor01", name).ProceStatus);
+                Ok(Stav.PackageService.v2_Submit(Listed("editor01", name)));
+                Ok(Stav.PackageService.v2_Pass1(Listed("inspector01", name)));
+                Ok(Stav.PackageService.v2_Pass2(Listed("inspector01", name)));
+                Assert.Equal(ProceStatus.Passed2, Listed("inspector01", name).ProceStatus);
+                Assert.NotNull(Stav.PackageService.v2_Pass2(Listed("inspector01", name)));
+            }
+        }
+
+        [Fact]
+        public void RatingChecksRefuseBadInputBeforeThePass()
+        {
+            using (Stubs.StandIn.Start(Path.Combine(Sandbox.Root, "rates-" + Guid.NewGuid().ToString("N"))))
+            {
+                const string name = "rec_jour_10_20240311093012";
+                Stav.PackageService.v2_Submit(Listed("editor01", name));
+                var form = new FormStepChanging { Package = Listed("inspector01", name), Type = ProceStatusEventType.Pass1 };
+                var shown = Answer(() =>
+                {
+                    form.Show();
+                    while (!Field<Button>(form, "button1").Enabled) Application.DoEvents();
+                    Confirm(form, "groupInputB1", "3", "groupInputB2", "9.5", "groupInputcB3", "8", "groupInputB4", "较好");
+                    Confirm(form, "groupInputB2", "100.5");
+                    Confirm(form, "groupInputB2", "95.5", "groupInputcB3", "");
+                    Confirm(form, "groupInputcB3", "8", "groupInputB4", " ");
+                    Assert.Equal(ProceStatus.Inspect1, Listed("inspector01", name).ProceStatus);
+                    Confirm(form, "groupInputB4", "较好");
+                });
+                Assert.Equal(new[] { "正确率是百分比的，最低正确率是 10.00%", "正确率是百分比的，最低正确率是 10.00%", "请填写评分", "请填写评语" }, shown);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+
+                form = new FormStepChanging { Package = Listed("inspector01", name), Type = ProceStatusEventType.Pass2 };
+                shown = Answer(() =>
+                {
+                    form.Show();
+                    while (!Field<Button>(form, "button1").Enabled) Application.DoEvents();
+                    Assert.Equal(("3", "95.5", "8", "较好"), (Field<GroupInput>(form, "groupInputB1").Value, Field<GroupInput>(form, "groupInputB2").Value, Field<ComboBox>(form, "groupInputcB3").Text, Field<GroupInput>(form, "groupInputB4").Value));
+                    Confirm(form, "groupInputC1", "5", "groupInputC2", "复核无误");
+                    Confirm(form, "groupInputC1", "100", "groupInputC2", "");
+                    Confirm(form, "groupInputC2", "复核无误");
+                });
+                Assert.Equal(new[] { "正确率是百分比的，最低正确率是 10.00%", "请填写评语" }, shown);
+                Assert.Equal(ProceStatus.Passed2, Listed("inspector01", name).ProceStatus);
+            }
+        }
+
+        static void Ok(string err) => Assert.True(string.IsNullOrWhiteSpace(err), err);
+
+        /// <summary>
+        /// 以种子用户登录替身服务器，返回主窗口列表中的该包
+        /// </summary>
+        static Package Listed(string userName, string name)
+        {
+            Veldavio.Mirror.Common.Auth.User user = null;
+            Common.Net.Http.Post<Veldavio.Mirror.Common.Auth.User, string>(Properties.Settings.Default.SignInUrl, new { userName, password = userName.Replace("01", "123") }, (u, c, r) => user = u).Join();
+            Stav.CurrentUser = user;
+            Stav.Setting = new Setting();
+            // 测试宿主的 StartupPath 不是程序目录：托管服务器描述从测试输出目录读取
+            Stav.PackageService.Management = new ManagedManagement().Load<ManagedManagement>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "package", "managed-management-package"));
+
+            return Stav.PackageService.Query().Find(x => x.Name == name);
+        }
+
+        /// <summary>
+        /// 填写字段（名称、值成对）后点击确认
+        /// </summary>
+        static void Confirm(FormStepChanging form, params string[] values)
+        {
+            for (var i = 0; i < values.Length; i += 2)
+            {
+                var field = Field<Control>(form, values[i]);
+                if (field is GroupInput input) input.Value = values[i + 1]; else field.Text = values[i + 1];
+            }
+            Field<Button>(form, "button1").PerformClick();
+        }
+
+        static T Field<T>(Form form, string name) => (T)typeof(FormStepChanging).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         /// <summary>
         /// 执行 action，期间弹出的消息框被记下文字后关闭
         /// </summary>
