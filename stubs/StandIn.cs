@@ -223,7 +223,7 @@ namespace Stubs
         }
 
         static Reply Text(int code, string s) => new Reply { Code = code, Body = Utf8.GetBytes(s ?? "") };
-        static Reply Json(object o, int code = 200) => new Reply { Code = code, Type = "application/json; charset=utf-8", Body = Utf8.GetBytes(JsonConvert.SerializeObject(o)) };
+        static Reply Json(object o, int code = 200) => new Reply { Code = code, Type = "application/json; charset=utf-8", Body = Utf8.GetBytes(JsonConvert.SerializeObject(o, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore })) };
         static Reply Ok() => Text(200, "");
 
         static Dictionary<string, string> Query(string raw)
