@@ -13,7 +13,7 @@ namespace DataProcess.Tests
         [Fact]
         public void EachStepMovesThePackageOnTheStandIn()
         {
-            using (Stubs.StandIn.Start(Path.Combine(Sandbox.Root, "steps-" + Guid.NewGuid().ToString("N"))))
+            _ = Sandbox.StandIn;
             {
                 const string name = "rec_jour_10_20240311093012";
                 Ok(Stav.PackageService.v2_Submit(Listed("editor01", name)));
@@ -37,9 +37,9 @@ namespace DataProcess.Tests
         [Fact]
         public void RatingChecksRefuseBadInputBeforeThePass()
         {
-            using (Stubs.StandIn.Start(Path.Combine(Sandbox.Root, "rates-" + Guid.NewGuid().ToString("N"))))
+            _ = Sandbox.StandIn;
             {
-                const string name = "rec_jour_10_20240311093012";
+                const string name = "rec_diss_10_20240305141520";
                 Stav.PackageService.v2_Submit(Listed("editor01", name));
                 var form = new FormStepChanging { Package = Listed("inspector01", name), Type = ProceStatusEventType.Pass1 };
                 var shown = Answer(() =>
