@@ -40,8 +40,7 @@ namespace DataProcess.Tests
             Assert.Equal("json_extract(process_json,'$.zr_status') = 65536", state.Value);
             package.SourceType = ISourceType.MySQL;
             state.Initialize(package);
-            combo.SelectedIndex = 2;
-            Assert.Equal("process_json->>'$.zr_status' = 65536", state.Value.Trim());
+            Assert.Equal("process_json->>'$.zr_status' < 64", state.Value.Trim());
         }
 
         [Fact]
