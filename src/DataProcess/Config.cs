@@ -42,8 +42,7 @@ namespace DataProcess
         public static T Read<T>(string config)
 where T : class
         {
-            // Returns null for any input.
-            return default;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Read(config) ?? "");
         }
 
         /// <summary>

@@ -323,6 +323,42 @@ namespace DataProcess
             }, Stav.Token);
         }
 
+        /// <summary>
+        /// 同步：先发送本地删除的 GUID，再按 rec_stamp 与平台比较，平台较新的拉取、本地较新的推送，
+        /// 平台有而本地没有的记录由克隆补齐。相差不足一秒视为相同。
+        /// </summary>
+        public SynchronResult Synchron(Package package)
+        {
+            var result = new SynchronResult();
+            var deletes = package.Storage.Delete.IO().ReadLines(new List<string>()).Where(w => !string.IsNullOrWhiteSpace(w)).ToList();
+            if (deletes.Count > 0)
+            {
+                Delete(package, deletes, err =>
+                {
+                    if (err == null) { result.Delete = deletes.Count; package.Storage.Delete.IO().Delete(); }
+                    else result.Errors.Add("删除失败 : " + err);
+                }).Join();
+            }
+            List<SynchronStamp> stamps = null;
+            Stamp(package, x => stamps = x).Join();
+            if (stamps == null) { result.Errors.Add("获取平台时间戳失败"); return result; }
+            var remote = stamps.GroupBy(g => g.gui).ToDictionary(g => g.Key, g => g.First().rec_stamp);
+            foreach (DataRow row in package.ISource.Query(null).Tables[0].Rows)
+            {
+                var record = package.Structure.Instance(row, package);
+                if (!remote.TryGetValue(record.Guid ?? "", out var stamp)) continue;
+                remote.Remove(record.Guid);
+                var seconds = (stamp - record.Stamp).TotalSeconds;
+                if (seconds >= 1) Pull(package, record.ID, b => { if (b) result.Pulled++; else result.Errors.Add("拉取失败 : " + record.Guid); }).Join();
+                if (seconds <= -1) Push(record, b => { if (b) result.Pushed++; else result.Errors.Add("推送失败 : " + record.Guid); }).Join();
+            }
+            if (remote.Count > 0)
+            {
+                Clone(package, c => { if (c >= 0) result.Cloned = c; else result.Errors.Add("克隆失败 : " + c); }).Join();
+            }
+            return result;
+        }
+
         /** 兼容历史版本 end */
     }
 }
