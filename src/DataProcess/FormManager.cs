@@ -78,10 +78,10 @@ namespace DataProcess
         private void M流程_DropDownOpening(object sender, EventArgs e)
         {
             var status = Selected?.ProceStatus;
-            M流程提交.Visible = status == ProceStatus.Editing || status == ProceStatus.Editfix;
-            M流程一检通过.Visible = M流程一检退表.Visible = status == ProceStatus.Inspect1;
-            M流程二检通过.Visible = M流程二检退表.Visible = status == ProceStatus.Inspect2;
-            M流程无.Visible = !M流程.DropDownItems.Cast<ToolStripItem>().Any(x => x != M流程无 && x.Visible);
+            M流程提交.Available = status == ProceStatus.Editing || status == ProceStatus.Editfix;
+            M流程一检通过.Available = M流程一检退表.Available = status == ProceStatus.Inspect1;
+            M流程二检通过.Available = M流程二检退表.Available = status == ProceStatus.Inspect2;
+            M流程无.Available = !M流程.DropDownItems.Cast<ToolStripItem>().Any(x => x != M流程无 && x.Available);
         }
 
         private void M流程步骤_Click(object sender, EventArgs e)
