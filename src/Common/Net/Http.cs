@@ -33,7 +33,7 @@ namespace Common.Net
         private static T Convert<T>(string text)
         {
             if (typeof(T) == typeof(string)) return (T)(object)text;
-            try { return JsonConvert.DeserializeObject<T>(text); }
+            try { return JsonConvert.DeserializeObject<T>(text, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }); }
             catch (JsonException) { return default; }
         }
 
