@@ -72,7 +72,7 @@ namespace DataProcess.Tests
         {
             Assert.NotNull(Sandbox.StandIn);
             SignInAs("editor01", "editor123");
-            var package = Stav.PackageService.Query().Single(x => x.Name == "rec_jour_10_20240311093012");
+            var package = Stav.PackageService.Query().Single(x => x.Name == "rec_diss_10_20240220160233");
             var count = 0;
             Stav.PackageService.Clone(package, c => count = c).Join();
             Assert.Equal(package.Count(), count);
@@ -80,7 +80,7 @@ namespace DataProcess.Tests
             var record = package.Structure.Instance(package.Query().Tables[0].Rows[0], package);
             record.Set("title", "改过的题名").Sign().Save();
             Assert.Equal(1, package.Count("title = '改过的题名'"));
-            Assert.Equal(1, package.Count("json_extract(process_json,'$.zr_status') = 1 AND gui = '" + record.Guid + "'"));
+            Assert.Equal(1, package.Count("json_extract(process_json,'$.zr_status') = 2 AND gui = '" + record.Guid + "'"));
             Assert.True(record.Delete());
             Assert.Equal(count - 1, package.Count());
             Assert.Equal(new List<string> { record.Guid }, package.Storage.Delete.IO().ReadLines());
@@ -92,15 +92,15 @@ namespace DataProcess.Tests
             Assert.NotNull(Sandbox.StandIn);
             SignInAs("editor01", "editor123");
             var package = Stav.PackageService.Query().Single(x => x.Name == "rec_jour_10_20240311093012");
+            File.Delete(package.Storage.Data); File.Delete(package.Storage.Delete);
             Stav.PackageService.Clone(package).Join();
             var rows = package.Query().Tables[0].Rows;
             package.Structure.Instance(rows[0], package).Delete();
             package.Structure.Instance(rows[1], package).Set("title", "本地较新").Save();
             package.ISource.Update(package.Structure.Instance(rows[2], package).ID, new List<object[]> { new object[] { "rec_stamp", "2000-01-01 00:00:00" } });
-            var deleted = package.Storage.Delete.IO().ReadLines().Count;
             var result = Stav.PackageService.Synchron(package);
             Assert.True(result.IsSuccessful, string.Join(";", result.Errors));
-            Assert.Equal(new[] { deleted, 1, 1, 0 }, new[] { result.Delete, result.Pushed, result.Pulled, result.Cloned });
+            Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { result.Delete, result.Pushed, result.Pulled, result.Cloned });
             Assert.False(File.Exists(package.Storage.Delete));
             result = Stav.PackageService.Synchron(package);
             Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { result.Delete, result.Pushed, result.Pulled, result.Cloned });
