@@ -338,9 +338,9 @@ namespace DataProcess
             // Enabled is set separately on each opening, from the selection count.
             this.M2分隔符01.Visible                 = p.ManagedType != ManagedType.Inside || !p.ProceStatus.IsEditWorks();
             this.M2撤销质检.Visible
-                = this.M2质检通过.Visible             = p.ManagedType == ManagedType.Inside && p.ProceStatus.IsInspWorks();
+                = this.M2质检通过.Visible             = p.ManagedType != ManagedType.Inside && p.ProceStatus.IsInspWorks();
             this.M2标记回收.Visible
-                = this.M2删除数据.Visible            = p.ManagedType == ManagedType.Inside && p.ProceStatus > ProceStatus.Editfix;
+                = this.M2删除数据.Visible            = p.ManagedType != ManagedType.Inside && p.ProceStatus > ProceStatus.Editfix;
             this.M2设置状态.Visible                 = p.ManagedType == ManagedType.Inside && p.ProceStatus == ProceStatus.Passed2;
             this.M2提交数据.Visible                = p.ManagedType == ManagedType.Inside && p.ProceStatus.IsEditWorks();
             this.M2内质检64.Visible   = this.M2内质检32.Visible   = this.M2内质检08.Visible = p.ManagedType == ManagedType.Inside && p.ProceStatus == ProceStatus.Inspect2;
