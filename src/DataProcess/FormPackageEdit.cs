@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
-using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using Common.Net;
@@ -170,14 +169,9 @@ namespace DataProcess
                 first: found =>
                 {
                     if (!found.Type.IsDownload()) { OpenMirror(found.Data); return; }
-                    var client = new WebClient();
-                    client.DownloadProgressChanged += (s, e) => mirrorMessager1.Progress(e);
-                    client.DownloadFileCompleted += (s, e) =>
-                    {
-                        if (e.Error != null) mirrorMessager1.Error(e.Error.Message);
-                        else OpenMirror(mirror.Cachefile);
-                    };
-                    client.DownloadFileAsync(new Uri(found.Data), mirror.Cachefile);
+                    new Download(found.Data, mirror.Cachefile,
+                        d => { if (d.Successful) OpenMirror(d.File); else mirrorMessager1.Error("Download Failed : " + d.Url); },
+                        e => mirrorMessager1.Progress(e)).Start();
                 },
                 completed: results =>
                 {
