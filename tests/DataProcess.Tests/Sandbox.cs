@@ -1,13 +1,29 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Text;
 using DataProcess;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestFramework("DataProcess.Tests.SandboxFramework", "DataProcess.Tests")]
 
 namespace DataProcess.Tests
 {
+    /// <summary>
+    /// 在任何测试方法编译之前准备 Sandbox：Mono 编译一个提到 Stav 的方法时就可能运行 Stav 的类型初始化，
+    /// 它读取的数据根目录文件必须已经指向 Sandbox
+    /// </summary>
+    public class SandboxFramework : XunitTestFramework
+    {
+        public SandboxFramework(IMessageSink messageSink) : base(messageSink)
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(Sandbox).TypeHandle);
+        }
+    }
+
     /// <summary>
     /// 为测试准备独立的数据根目录与登录用户
     /// </summary>
