@@ -17,6 +17,7 @@ namespace DataProcess
             M流程一检退表.Tag = ProceStatusEventType.Return1;
             M流程二检通过.Tag = ProceStatusEventType.Pass2;
             M流程二检退表.Tag = ProceStatusEventType.Return2;
+            ListViewColumnSorterExtend.BindingSorter(listView1);
             ListViewColumnSorterExtend.BindingEvents(listView1);
         }
 

@@ -63,7 +63,7 @@ namespace DataProcess
             DataSet ds = null;
             string filterKey = dataProcestate1.Value;
             string filterSch = dataFiltration1.Value;
-            try { ds = Package.Query(filterKey, filterSch, null, pageNavigation1.PageIndx, Stav.Setting.PageSize); }
+            try { ds = Package.Query(filterKey, filterSch, null, isReset && pageNavigation1.IsEnabled ? 0 : pageNavigation1.PageIndx, Stav.Setting.PageSize); }
             catch (System.Exception ex)
             {
                 MessageBox.Show(Package.SourceType.ToString() + ": " + ex.Message, "Query Error",
@@ -71,8 +71,9 @@ namespace DataProcess
                 // If the query fails, the current list, columns and count are left as they were.
                 return this;
             }
-            // The total count is recomputed only on a reset, such as a new filter or search. A
-            // page change keeps the existing count, so the pager is not reset while paging.
+            // The total count is recomputed only on a reset, such as a new filter or search, whose
+            // rows are read from the first page. A page change keeps the existing count, so the
+            // pager is not reset while paging.
             if (isReset) pageNavigation1.Count = Package.Count(filterKey, filterSch);
             // The sorter is rebound before the columns are rebuilt, because the column set can
             // change between refreshes.
@@ -80,7 +81,7 @@ namespace DataProcess
             this.ListView1.Clear();
             this.ListView1.Columns.Add("#", "#", 40, HorizontalAlignment.Left, "index");
             Columns.ForEach(x => {
-                this.ListView1.Columns.Add(new ColumnHeader() { Text = x.Name, Width = x.Display.Width, Tag = x });
+                this.ListView1.Columns.Add(new ColumnHeader() { Text = x.Name, Width = x.PriorityDisplay.Width, Tag = x });
             });
             var list = new List<ListViewItem>();
             foreach (DataRow row in ds.Tables[0].Rows)

@@ -45,9 +45,9 @@ namespace DataProcess
             }
 
             Regcache.Add("s", new Regex("\\s", RegexOptions.IgnoreCase));
-            // Accepts "DOI:", "DOI." or "DOI" followed by up to 50 non-space characters. For
-            // example, "doi:10.1/x y" becomes "DOI 10.1/x".
-            Regcache.Add("DOI", new Regex("DOI(:|\\.|)(?<v>[\\S]{1,50})", RegexOptions.IgnoreCase));
+            // Accepts "DOI:", "DOI.", "DOI " or "DOI" followed by up to 50 non-space characters. For
+            // example, "doi:10.1/x y" and its own result "DOI 10.1/x" both become "DOI 10.1/x".
+            Regcache.Add("DOI", new Regex("DOI(:|\\.|\\s|)(?<v>[\\S]{1,50})", RegexOptions.IgnoreCase));
             Collects.Add(new Gridhook()
             {
                 Name = "DOI",

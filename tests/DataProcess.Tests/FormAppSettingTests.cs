@@ -11,7 +11,7 @@ namespace DataProcess.Tests
         {
             Sandbox.SignIn(UserRoles.国道著录, "setting-" + System.Guid.NewGuid().ToString("N"));
             var form = new FormAppSetting();
-            var shown = FormStepChangingTests.Answer(() =>
+            var shown = Sandbox.Answer(() =>
             {
                 form.Show();
                 Control(form, "MirrorSourceTypes3").Checked = false;

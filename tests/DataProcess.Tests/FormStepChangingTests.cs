@@ -42,7 +42,7 @@ namespace DataProcess.Tests
                 const string name = "rec_diss_10_20240305141520";
                 Stav.PackageService.v2_Submit(Listed("editor01", name));
                 var form = new FormStepChanging { Package = Listed("inspector01", name), Type = ProceStatusEventType.Pass1 };
-                var shown = Answer(() =>
+                var shown = Sandbox.Answer(() =>
                 {
                     form.Show();
                     while (!Field<Button>(form, "button1").Enabled) Application.DoEvents();
@@ -57,7 +57,7 @@ namespace DataProcess.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
 
                 form = new FormStepChanging { Package = Listed("inspector01", name), Type = ProceStatusEventType.Pass2 };
-                shown = Answer(() =>
+                shown = Sandbox.Answer(() =>
                 {
                     form.Show();
                     while (!Field<Button>(form, "button1").Enabled) Application.DoEvents();
@@ -102,21 +102,5 @@ namespace DataProcess.Tests
         }
 
         static T Field<T>(Form form, string name) => (T)typeof(FormStepChanging).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        /// <summary>
-        /// 执行 action，期间弹出的消息框被记下文字后关闭
-        /// </summary>
-        internal static List<string> Answer(Action action)
-        {
-            var shown = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.EndsWith("MessageBoxForm")).ToList().ForEach(f =>
-            {
-                shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                f.Close();
-            });
-            timer.Start();
-            try { action(); } finally { timer.Dispose(); }
-            return shown;
-        }
     }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Internal;
 using Veldavio.Connections;
 using Xunit;
 
@@ -33,6 +36,26 @@ namespace DataProcess.Tests
             Assert.Equal(3, record.Status);
             Assert.Equal(1, package.ISource.Update(3, new List<object[]> { new object[] { "gui", "g9" } }));
             Assert.Equal(1, package.Count(null, "gui = 'g9'"));
+
+            // In the package view, two rows a page, with the user's width for 标题 from 字段管理.
+            var title = package.Structure.Columns.Find(c => c.Key == "title");
+            FieldSetting.Save(package.Structure.Platform, new List<FieldDisplay> { title.Display.JsonClone().Action(a => { a.Linkey = title.Key; a.Width = 200; }) });
+            Stav.Setting.PageSize = 2;
+            var view = Stav.PackageView;
+            // The first state filter's MySQL text uses ->>, which MariaDB rejects: its error box is answered, then 全部数据 is chosen.
+            Sandbox.Answer(() => view.Install(package));
+            var state = (ComboBox)view.Controls.Find("dataProcestate1", true)[0].Controls.Find("comboBox1", true)[0];
+            state.SelectedIndex = state.Items.Count - 1;
+            var list = (ListView)view.Controls.Find("ListView1", true)[0];
+            Assert.Equal(200, list.Columns.Cast<ColumnHeader>().Single(c => c.Text == title.Name).Width);
+            ((Ribbon.PageNavigation)view.Controls.Find("pageNavigation1", true)[0]).PageIndx = 1;
+            Assert.Equal(new[] { "g9" }, list.Items.Cast<ListViewItem>().Select(i => ((MemoryRecord)i.Tag).Guid));
+            // A new search from page 2 shows the first page of its result.
+            var search = (Ribbon.DataFiltration)view.Controls.Find("dataFiltration1", true)[0];
+            search.Value = "gui <> 'g2'";
+            ((Button)search.Controls.Find("button1", true)[0]).PerformClick();
+            Assert.Equal(new[] { "g1", "g9" }, list.Items.Cast<ListViewItem>().Select(i => ((MemoryRecord)i.Tag).Guid));
+            view.Uninstall(package.Name);
         }
     }
 }

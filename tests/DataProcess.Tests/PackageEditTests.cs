@@ -61,9 +61,13 @@ namespace DataProcess.Tests
         public void FormatHooksDoiAndYearMonth()
         {
             var edit = Open("{\"year\":\"\",\"month\":\"\"}");
-            Edit(edit, "publish_json.identifier", "see doi:10.1000/xyz123 here");
-            edit.Format();
-            Assert.Equal("DOI 10.1000/xyz123", edit.textBox1.Text);
+            // The hook's own result, and the text-processing filter's "DOI 10.…", stay as they are.
+            foreach (var doi in new[] { "see doi:10.1000/xyz123 here", "DOI.10.1000/xyz123", "DOI 10.1000/xyz123", "no identifier" })
+            {
+                Edit(edit, "publish_json.identifier", doi);
+                edit.Format();
+                Assert.Equal(doi == "no identifier" ? "" : "DOI 10.1000/xyz123", edit.textBox1.Text);
+            }
             Edit(edit, "publish_json.publish_time", "March 2019");
             edit.Format();
             Assert.Equal("2019", edit.fieldGrid1.Get("publish_json.year"));

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Windows.Forms;
 using DataProcess;
 using Xunit;
 using Xunit.Abstractions;
@@ -65,6 +69,23 @@ namespace DataProcess.Tests
         {
             Stav.CurrentUser = new Veldavio.Mirror.Common.Auth.User { userId = "u-" + shortName, shortName = shortName, token = "t", role = role };
             Stav.Setting = new Setting();
+        }
+
+        /// <summary>
+        /// 执行 action，期间弹出的消息框被记下文字后以“确定”关闭
+        /// </summary>
+        public static List<string> Answer(Action action)
+        {
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.EndsWith("MessageBoxForm")).ToList().ForEach(f =>
+            {
+                shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                f.DialogResult = DialogResult.OK;
+            });
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
+            return shown;
         }
     }
 }
