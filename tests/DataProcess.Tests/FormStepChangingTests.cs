@@ -15,22 +15,19 @@ namespace DataProcess.Tests
         {
             _ = Sandbox.StandIn;
             {
-                const string name = "rec_jour_10_20240311093012";
-                Ok(Stav.PackageService.v2_Submit(Listed("editor01", name)));
-                Assert.Equal(ProceStatus.Inspect1, Listed("editor01", name).ProceStatus);
-                Ok(Stav.PackageService.v2_Return1(Listed("inspector01", name), "第2条题名有误"));
-                var returned = Listed("editor01", name);
+                // Pass2 is taken through the step dialog by RatingChecksRefuseBadInputBeforeThePass.
+                const string editing = "rec_jour_10_20240311093012", inspecting = "rec_conf_10_20240228101105";
+                Ok(Stav.PackageService.v2_Submit(Listed("editor01", editing)));
+                Assert.Equal(ProceStatus.Inspect1, Listed("editor01", editing).ProceStatus);
+                Ok(Stav.PackageService.v2_Return1(Listed("inspector01", editing), "第2条题名有误"));
+                var returned = Listed("editor01", editing);
                 Assert.Equal((ProceStatus.Editfix, "第2条题名有误"), (returned.ProceStatus, returned.zjComment));
-                Ok(Stav.PackageService.v2_Submit(returned));
-                Ok(Stav.PackageService.v2_Pass1(Listed("inspector01", name)));
-                Assert.Equal(ProceStatus.Inspect2, Listed("inspector01", name).ProceStatus);
-                Ok(Stav.PackageService.v2_Return2(Listed("inspector01", name), "复核退回"));
-                Assert.Equal(ProceStatus.Editfix, Listed("editor01", name).ProceStatus);
-                Ok(Stav.PackageService.v2_Submit(Listed("editor01", name)));
-                Ok(Stav.PackageService.v2_Pass1(Listed("inspector01", name)));
-                Ok(Stav.PackageService.v2_Pass2(Listed("inspector01", name)));
-                Assert.Equal(ProceStatus.Passed2, Listed("inspector01", name).ProceStatus);
-                Assert.NotNull(Stav.PackageService.v2_Pass2(Listed("inspector01", name)));
+                Ok(Stav.PackageService.v2_Pass1(Listed("inspector01", inspecting)));
+                Assert.Equal(ProceStatus.Inspect2, Listed("inspector01", inspecting).ProceStatus);
+                Ok(Stav.PackageService.v2_Return2(Listed("inspector01", inspecting), "复核退回"));
+                returned = Listed("editor02", inspecting);
+                Assert.Equal((ProceStatus.Editfix, "复核退回"), (returned.ProceStatus, returned.zjComment));
+                Assert.NotNull(Stav.PackageService.v2_Return2(returned, "复核退回"));
             }
         }
 
@@ -79,7 +76,7 @@ namespace DataProcess.Tests
         static Package Listed(string userName, string name)
         {
             Veldavio.Mirror.Common.Auth.User user = null;
-            Common.Net.Http.Post<Veldavio.Mirror.Common.Auth.User, string>(Properties.Settings.Default.SignInUrl, new { userName, password = userName.Replace("01", "123") }, (u, c, r) => user = u).Join();
+            Common.Net.Http.Post<Veldavio.Mirror.Common.Auth.User, string>(Properties.Settings.Default.SignInUrl, new { userName, password = userName.Replace("01", "123").Replace("02", "234") }, (u, c, r) => user = u).Join();
             Stav.CurrentUser = user;
             Stav.Setting = new Setting();
             // 测试宿主的 StartupPath 不是程序目录：托管服务器描述从测试输出目录读取

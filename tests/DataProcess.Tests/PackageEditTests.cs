@@ -68,10 +68,15 @@ namespace DataProcess.Tests
                 edit.Format();
                 Assert.Equal(doi == "no identifier" ? "" : "DOI 10.1000/xyz123", edit.textBox1.Text);
             }
-            Edit(edit, "publish_json.publish_time", "March 2019");
-            edit.Format();
-            Assert.Equal("2019", edit.fieldGrid1.Get("publish_json.year"));
-            Assert.Equal("3", edit.fieldGrid1.Get("publish_json.month"));
+            // Month names, 月 numbers and seasons fill an empty month; a year alone leaves it empty.
+            foreach (var (time, month) in new[] { ("March 2019", "3"), ("2019年11月", "11"), ("Winter 2019", "12"), ("2019", "") })
+            {
+                edit.fieldGrid1.Set("", "publish_json.month");
+                Edit(edit, "publish_json.publish_time", time);
+                edit.Format();
+                Assert.Equal("2019", edit.fieldGrid1.Get("publish_json.year"));
+                Assert.Equal(month, edit.fieldGrid1.Get("publish_json.month"));
+            }
         }
 
         [Fact]
@@ -100,24 +105,6 @@ namespace DataProcess.Tests
             System.Windows.Forms.Application.DoEvents();
             Assert.Equal("相似度：1.0000", edit.FormDuplicate.Text);
             edit.Back();
-        }
-
-        [Fact]
-        public void IStringMonthReadsNamesNumbersAndSeasons()
-        {
-            Assert.Equal(9, IStringMonth.GetMonth("Sept. 2018"));
-            Assert.Equal(11, IStringMonth.GetMonth("2020年11月"));
-            Assert.Equal(12, IStringMonth.GetMonth("Winter 2017"));
-            Assert.Equal(0, IStringMonth.GetMonth("2017"));
-        }
-
-        [Fact]
-        public void CountryValidatesTheLastBlockAndCountsHits()
-        {
-            Assert.True(Country.Validate("Beijing, China"));
-            Assert.True(Country.Validate("Boston, US"));
-            Assert.False(Country.Validate("Beijing, Haidian"));
-            Assert.Equal(2, Country.Searching("France, Paris, Germany"));
         }
     }
 }

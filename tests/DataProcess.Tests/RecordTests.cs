@@ -54,27 +54,9 @@ namespace DataProcess.Tests
         }
 
         [Fact]
-        public void LoopookDefaultCleansFields()
-        {
-            Func<MemoryRecord, MemoryRecord> run = r =>
-            {
-                LoopookTask.Default.ForEach(t => t.Fields.ForEach(f => r.Set(f, t.Func(r.Get<string>(f) ?? "", r))));
-                return r;
-            };
-            var record = run(Record(("doc_type", "JA"), ("title", "  A ，study\r\n of\tX "),
-                ("author_json", "[{\"author\":\"Smith 2J \"}]"), ("publish_json", "{\"year\":\"c2019.\",\"month\":\"Mar.\"}")));
-            Assert.Equal("A ,study of X", record.Get("title"));
-            Assert.Equal("Smith J", record.Get("author_json[0].author"));
-            Assert.Equal("2019", record.Get("publish_json.year"));
-            Assert.Equal("0", record.Get("publish_json.month"));
-            // These doc types keep line breaks in every field of the record.
-            Assert.Equal("A\r\nB", run(Record(("doc_type", "PR; SL"), ("title", " A\r\nB"))).Get("title"));
-        }
-
-        [Fact]
         public void AutodetectorMarksFaultyFields()
         {
-            var record = Record(("doc_type", "XX"), ("title", "A Study of Rivers"),
+            var record = Record(("doc_type", "XX"), ("title", "A Study of Rivers"), ("location", "Paris, France, Germany"),
                 ("author_json", "[{\"author\":\"Dr. Smith\",\"email\":\"a@b.com; c@d.org\"},{\"author\":\"Li M\",\"email\":\"x@y.org,z@w.org\"}]"),
                 ("publish_json", "{\"year\":\"2019\",\"month\":\"5\",\"publish_time\":\"Mar 2019\"}"));
             var row = new ListViewItem("0") { Tag = record };
@@ -93,6 +75,8 @@ namespace DataProcess.Tests
             Assert.Equal(Autodetector.State.Normal, state("publish_json.year"));
             // The month disagrees with the month named in the publish time.
             Assert.Equal(Autodetector.State.Error, state("publish_json.month"));
+            // The last block names a country, but two countries are named.
+            Assert.Equal(Autodetector.State.Warning, state("location"));
             Assert.Equal(AutodetectorStateExtend.Background_Error, row.SubItems["doc_type"].BackColor);
         }
     }

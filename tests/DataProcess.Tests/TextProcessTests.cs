@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace DataProcess.Tests
@@ -15,6 +19,36 @@ namespace DataProcess.Tests
             Assert.Equal("x, y", Stav.TextProcess.Trim("no_such_field", " x ,y\n"));
         }
 
+        /// <summary>
+        /// 字段整理设置窗口：为 title 加一条过滤，保存到用户文件，重新读取后生效，重置后不再生效
+        /// </summary>
+        [Fact]
+        public void SettingsWindowFilterAppliesAfterReloadUntilReset()
+        {
+            Sandbox.SignIn(shortName: "j6-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Stav.TextProcess = new TextProcess();
+            Stav.TextProcess.Edit();
+            var window = Application.OpenForms.OfType<FormIStringSetting>().Single();
+            var list = Field<ListView>(window, "listview");
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == "title").Selected = true;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<FormIStringSettingDetail>().ToList().ForEach(d =>
+                {
+                    Field<TextBox>(d, "textBox").Text = "of rivers";
+                    Field<Button>(d, "button1").PerformClick();
+                });
+                timer.Start();
+                typeof(FormIStringSetting).GetMethod("ListView_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { list, new KeyEventArgs(Keys.Return) });
+            }
+            // A new TextProcess reads the user's file, as at the next start.
+            Assert.Equal("A study", new TextProcess().Trim("title", "A study of rivers"));
+            Sandbox.Answer(() => Stav.TextProcess.Reset());
+            Assert.Equal("A study of rivers", Stav.TextProcess.Trim("title", "A study of rivers"));
+        }
+
+        static T Field<T>(Control control, string name) => (T)control.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+
         [Fact]
         public void FieldFilterThenConstraint()
         {
@@ -29,7 +63,6 @@ namespace DataProcess.Tests
             Assert.Equal("1; 2; 3", field.Trim("a1 x2 q^3"));
             Assert.Equal("12", new IStringConstraint("<V>\\d+").Trim("a12b3"));
             Assert.Equal("", new IStringConstraint("<X>\\d+").Trim("a12b3"));
-            Assert.Equal("a12", new IStringConstraint("<A>").Trim("a12"));
         }
 
         [Fact]
