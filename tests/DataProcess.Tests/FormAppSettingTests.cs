@@ -14,11 +14,11 @@ namespace DataProcess.Tests
             var shown = Sandbox.Answer(() =>
             {
                 form.Show();
-                Control(form, "MirrorSourceTypes3").Checked = false;
-                Control(form, "EnableISourceConverter").Checked = true;
-                Control(form, "EnableDissertationDuplication").Checked = true;
-                Control<ComboBox>(form, "SumatraPdfVersion").SelectedIndex = 2;
-                var pageSize = Control<ComboBox>(form, "comboBox1");
+                Sandbox.Field<CheckBox>(form, "MirrorSourceTypes3").Checked = false;
+                Sandbox.Field<CheckBox>(form, "EnableISourceConverter").Checked = true;
+                Sandbox.Field<CheckBox>(form, "EnableDissertationDuplication").Checked = true;
+                Sandbox.Field<ComboBox>(form, "SumatraPdfVersion").SelectedIndex = 2;
+                var pageSize = Sandbox.Field<ComboBox>(form, "comboBox1");
                 pageSize.SelectedItem = "50";
                 typeof(FormAppSetting).GetMethod("comboBox1_SelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { pageSize, System.EventArgs.Empty });
                 form.Close();
@@ -32,9 +32,5 @@ namespace DataProcess.Tests
             Assert.True(setting.EnableDissertationDuplication);
             Assert.Equal(Sumatra.Versions[2].Code, setting.SumatraPdfVersion);
         }
-
-        static CheckBox Control(Form form, string name) => Control<CheckBox>(form, name);
-
-        static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
     }
 }

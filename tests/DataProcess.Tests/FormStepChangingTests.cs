@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,7 +39,7 @@ namespace DataProcess.Tests
                 var shown = Sandbox.Answer(() =>
                 {
                     form.Show();
-                    while (!Field<Button>(form, "button1").Enabled) Application.DoEvents();
+                    while (!Sandbox.Field<Button>(form, "button1").Enabled) Application.DoEvents();
                     Confirm(form, "groupInputB1", "3", "groupInputB2", "9.5", "groupInputcB3", "8", "groupInputB4", "较好");
                     Confirm(form, "groupInputB2", "100.5");
                     Confirm(form, "groupInputB2", "95.5", "groupInputcB3", "");
@@ -57,8 +54,8 @@ namespace DataProcess.Tests
                 shown = Sandbox.Answer(() =>
                 {
                     form.Show();
-                    while (!Field<Button>(form, "button1").Enabled) Application.DoEvents();
-                    Assert.Equal(("3", "95.5", "8", "较好"), (Field<GroupInput>(form, "groupInputB1").Value, Field<GroupInput>(form, "groupInputB2").Value, Field<ComboBox>(form, "groupInputcB3").Text, Field<GroupInput>(form, "groupInputB4").Value));
+                    while (!Sandbox.Field<Button>(form, "button1").Enabled) Application.DoEvents();
+                    Assert.Equal(("3", "95.5", "8", "较好"), (Sandbox.Field<GroupInput>(form, "groupInputB1").Value, Sandbox.Field<GroupInput>(form, "groupInputB2").Value, Sandbox.Field<ComboBox>(form, "groupInputcB3").Text, Sandbox.Field<GroupInput>(form, "groupInputB4").Value));
                     Confirm(form, "groupInputC1", "5", "groupInputC2", "复核无误");
                     Confirm(form, "groupInputC1", "100", "groupInputC2", "");
                     Confirm(form, "groupInputC2", "复核无误");
@@ -92,12 +89,10 @@ namespace DataProcess.Tests
         {
             for (var i = 0; i < values.Length; i += 2)
             {
-                var field = Field<Control>(form, values[i]);
+                var field = Sandbox.Field<Control>(form, values[i]);
                 if (field is GroupInput input) input.Value = values[i + 1]; else field.Text = values[i + 1];
             }
-            Field<Button>(form, "button1").PerformClick();
+            Sandbox.Field<Button>(form, "button1").PerformClick();
         }
-
-        static T Field<T>(Form form, string name) => (T)typeof(FormStepChanging).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
     }
 }

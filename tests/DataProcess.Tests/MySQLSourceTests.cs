@@ -44,16 +44,16 @@ namespace DataProcess.Tests
             var view = Stav.PackageView;
             // The first state filter's MySQL text uses ->>, which MariaDB rejects: its error box is answered, then 全部数据 is chosen.
             Sandbox.Answer(() => view.Install(package));
-            var state = (ComboBox)view.Controls.Find("dataProcestate1", true)[0].Controls.Find("comboBox1", true)[0];
+            var state = Sandbox.Field<ComboBox>(Sandbox.Field<Control>(view, "dataProcestate1"), "comboBox1");
             state.SelectedIndex = state.Items.Count - 1;
-            var list = (ListView)view.Controls.Find("ListView1", true)[0];
+            var list = Sandbox.Field<ListView>(view, "ListView1");
             Assert.Equal(200, list.Columns.Cast<ColumnHeader>().Single(c => c.Text == title.Name).Width);
-            ((Ribbon.PageNavigation)view.Controls.Find("pageNavigation1", true)[0]).PageIndx = 1;
+            Sandbox.Field<Ribbon.PageNavigation>(view, "pageNavigation1").PageIndx = 1;
             Assert.Equal(new[] { "g9" }, list.Items.Cast<ListViewItem>().Select(i => ((MemoryRecord)i.Tag).Guid));
             // A new search from page 2 shows the first page of its result.
-            var search = (Ribbon.DataFiltration)view.Controls.Find("dataFiltration1", true)[0];
+            var search = Sandbox.Field<Ribbon.DataFiltration>(view, "dataFiltration1");
             search.Value = "gui <> 'g2'";
-            ((Button)search.Controls.Find("button1", true)[0]).PerformClick();
+            Sandbox.Field<Button>(search, "button1").PerformClick();
             Assert.Equal(new[] { "g1", "g9" }, list.Items.Cast<ListViewItem>().Select(i => ((MemoryRecord)i.Tag).Guid));
             view.Uninstall(package.Name);
         }

@@ -33,7 +33,7 @@ namespace DataProcess.Tests
             Sandbox.SignIn(UserRoles.国道质检);
             var package = new Package { oldStatus = (int)ProceStatus.Inspect2, ManagedType = ManagedType.Clouds };
             var state = new DataProcestate();
-            var combo = (ComboBox)state.Controls.Find("comboBox1", true)[0];
+            var combo = Sandbox.Field<ComboBox>(state, "comboBox1");
             state.Initialize(package);
             Assert.Equal("json_extract(process_json,'$.zr_status') < 64", state.Value.Trim());
             combo.SelectedIndex = 2;
@@ -96,7 +96,7 @@ namespace DataProcess.Tests
             var window = new FormOriginal();
             window.Structure(package.Structure);
             window.Install(Records(package)[0]);
-            var rows = ((ListView)window.Controls.Find("listView1", true)[0]).Items.Cast<ListViewItem>().ToDictionary(i => i.Text, i => (OriginCompare)i.Tag);
+            var rows = Sandbox.Field<ListView>(window, "listView1").Items.Cast<ListViewItem>().ToDictionary(i => i.Text, i => (OriginCompare)i.Tag);
             Assert.Equal(OriginCompare.Changed, rows["标题"]);
             Assert.Equal(OriginCompare.Addition, rows["关键词"]);
             Assert.Equal(OriginCompare.Original, rows["文献类型"]);

@@ -87,5 +87,10 @@ namespace DataProcess.Tests
             try { action(); } finally { timer.Dispose(); }
             return shown;
         }
+
+        /// <summary>
+        /// 窗口或控件中按字段名取得的子控件
+        /// </summary>
+        public static T Field<T>(Control owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 }

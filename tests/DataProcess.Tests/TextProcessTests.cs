@@ -29,14 +29,14 @@ namespace DataProcess.Tests
             Stav.TextProcess = new TextProcess();
             Stav.TextProcess.Edit();
             var window = Application.OpenForms.OfType<FormIStringSetting>().Single();
-            var list = Field<ListView>(window, "listview");
+            var list = Sandbox.Field<ListView>(window, "listview");
             list.Items.Cast<ListViewItem>().Single(i => i.Text == "title").Selected = true;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) => Application.OpenForms.OfType<FormIStringSettingDetail>().ToList().ForEach(d =>
                 {
-                    Field<TextBox>(d, "textBox").Text = "of rivers";
-                    Field<Button>(d, "button1").PerformClick();
+                    Sandbox.Field<TextBox>(d, "textBox").Text = "of rivers";
+                    Sandbox.Field<Button>(d, "button1").PerformClick();
                 });
                 timer.Start();
                 typeof(FormIStringSetting).GetMethod("ListView_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { list, new KeyEventArgs(Keys.Return) });
@@ -46,8 +46,6 @@ namespace DataProcess.Tests
             Sandbox.Answer(() => Stav.TextProcess.Reset());
             Assert.Equal("A study of rivers", Stav.TextProcess.Trim("title", "A study of rivers"));
         }
-
-        static T Field<T>(Control control, string name) => (T)control.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
 
         [Fact]
         public void FieldFilterThenConstraint()
