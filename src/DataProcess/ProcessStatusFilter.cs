@@ -59,7 +59,7 @@ namespace DataProcess
                 {
                     new Filter { Name = "待质检",  MySQL = "process_json->>'$.zr_status' < 16",SQLite =" json_extract(process_json,'$.zr_status') < 16 "},
                     new Filter { Name = "已通过",  MySQL = "process_json->>'$.zr_status' = 16", SQLite = "json_extract(process_json,'$.zr_status') = 16"},
-                    new Filter { Name = "回收标记",  MySQL = "process_json->>'$.zr_status' = 65535",SQLite = "json_extract(process_json,'$.zr_status') = 65536"},
+                    new Filter { Name = "回收标记",  MySQL = "process_json->>'$.zr_status' = 65536",SQLite = "json_extract(process_json,'$.zr_status') = 65536"},
                     new Filter { Name = "全部数据" },
                 }
             });
@@ -72,7 +72,7 @@ namespace DataProcess
                 {
                     new Filter { Name = "待质检",  MySQL = "process_json->>'$.zr_status' < 64 ", SQLite = " json_extract(process_json,'$.zr_status') < 64 "},
                     new Filter { Name = "已通过",  MySQL = "process_json->>'$.zr_status' = 64 ", SQLite = "json_extract(process_json,'$.zr_status') = 64"},
-                    new Filter { Name = "回收标记",  MySQL = "process_json->>'$.zr_status' = 65535 ", SQLite = "json_extract(process_json,'$.zr_status') = 65536"},
+                    new Filter { Name = "回收标记",  MySQL = "process_json->>'$.zr_status' = 65536 ", SQLite = "json_extract(process_json,'$.zr_status') = 65536"},
                     new Filter { Name = "全部数据" },
                 }
             });
@@ -89,7 +89,7 @@ namespace DataProcess
                     new Filter { Name = "一检过 = 16", MySQL = "process_json->>'$.zr_status' = 16 ", SQLite = " json_extract(process_json,'$.zr_status') = 16 "},
                     new Filter { Name = "二检中 = 32", MySQL = "process_json->>'$.zr_status' = 32 ", SQLite = " json_extract(process_json,'$.zr_status') = 32 "},
                     new Filter { Name = "二检过 = 64", MySQL = "process_json->>'$.zr_status' = 64 ", SQLite = "json_extract(process_json,'$.zr_status') = 64"},
-                    new Filter { Name = "回收标记",  MySQL = "process_json->>'$.zr_status' = 65535 ",SQLite = "json_extract(process_json,'$.zr_status') = 65536"},
+                    new Filter { Name = "回收标记",  MySQL = "process_json->>'$.zr_status' = 65536 ",SQLite = "json_extract(process_json,'$.zr_status') = 65536"},
                     new Filter { Name = "全部数据" },
                 }
             });

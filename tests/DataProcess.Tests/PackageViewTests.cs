@@ -40,7 +40,8 @@ namespace DataProcess.Tests
             Assert.Equal("json_extract(process_json,'$.zr_status') = 65536", state.Value);
             package.SourceType = ISourceType.MySQL;
             state.Initialize(package);
-            Assert.Equal("process_json->>'$.zr_status' < 64", state.Value.Trim());
+            combo.SelectedIndex = 2;
+            Assert.Equal("process_json->>'$.zr_status' = 65536", state.Value.Trim());
         }
 
         [Fact]
