@@ -45,9 +45,10 @@ namespace DataProcess
             }
 
             Regcache.Add("s", new Regex("\\s", RegexOptions.IgnoreCase));
-            // Accepts "DOI:", "DOI.", "DOI " or "DOI" followed by up to 50 non-space characters. For
-            // example, "doi:10.1/x y" and its own result "DOI 10.1/x" both become "DOI 10.1/x".
-            Regcache.Add("DOI", new Regex("DOI(:|\\.|\\s|)(?<v>[\\S]{1,50})", RegexOptions.IgnoreCase));
+            // Accepts "DOI:", "DOI.", "DOI", or a resolver link's "doi.org/", then any spaces and up to 50
+            // non-space characters. For example, "doi: 10.1/x y", "https://doi.org/10.1/x" and its own
+            // result "DOI 10.1/x" all become "DOI 10.1/x".
+            Regcache.Add("DOI", new Regex("DOI(\\.org/|:|\\.|)\\s*(?<v>[\\S]{1,50})", RegexOptions.IgnoreCase));
             Collects.Add(new Gridhook()
             {
                 Name = "DOI",
