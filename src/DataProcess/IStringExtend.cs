@@ -77,8 +77,9 @@ namespace DataProcess
             // character class.
             items.ForEach((x) => { if (!Dictionary.ContainsKey(x.key)) { Dictionary.Add(x.key, x.val); keys += x.key; } });
             // With no keys the Regex stays null and Trim returns the input unchanged. Because each
-            // key goes into a character class, only single-character keys map reliably.
-            if(keys.Length>0) Regex = new Regex("[" + keys  + "]"); 
+            // key goes into a character class, only single-character keys map reliably. The keys are
+            // escaped, "]" and "-" too, so each stands for itself in the class.
+            if(keys.Length>0) Regex = new Regex("[" + Regex.Escape(keys).Replace("]", "\\]").Replace("-", "\\-")  + "]"); 
         }
         /*IString*/
         public string Name { get; set; }

@@ -71,6 +71,10 @@ namespace DataProcess.Tests
             Assert.Equal("The Art of the Sea", StringFormater.Preposition.Trim("The Art Of The Sea"));
             Assert.Equal("a, b. C", IStringAction.CalligSpace.Trim("a ,b.C"));
             Assert.Equal("abc1", IStringAction.TrimStrEnd.Trim("abc1.)"));
+            // A mapping's keys are taken as they stand, "-", "^", "]" and "\\" too.
+            var file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "[{key:'^',val:'＾'},{key:'(',val:'（'},{key:'-',val:'－'},{key:'<',val:'《'},{key:']',val:'］'},{key:'\\\\',val:'＼'}]", System.Text.Encoding.Unicode);
+            Assert.Equal("x＾（1－2)《y>］＼", new IStringMpping(file).Trim("x^(1-2)<y>]\\"));
         }
     }
 }
