@@ -88,9 +88,9 @@ namespace DataProcess
 
         private void FormDuplicate_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is always cancelled and the window stays shown; only code can change its
-            // state.
-            e.Cancel = true;
+            // The user's close is cancelled and the window stays shown; only code can change its
+            // state. An application exit or a shutdown still closes it.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
         private void listBox1_DrawItem(object sender, DrawItemEventArgs e)

@@ -9,8 +9,8 @@ using Common.Net;
 namespace DataProcess
 {
     /// <summary>
-    /// Helper window that asks a local picker page to offer values for a field. Closing only hides
-    /// it.
+    /// Helper window that asks a local picker page to offer values for a field. The user's close only
+    /// hides it.
     /// </summary>
     public class FormPackageEditSelector : Form
     {
@@ -113,6 +113,8 @@ namespace DataProcess
 
         private void FormPackageEditSelector_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Only the user's close is cancelled, so an application exit or a shutdown still closes it.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             // Hiding instead of closing keeps the instance usable for later Install calls.
             Visible = false;
