@@ -206,7 +206,7 @@ namespace DataProcess
         /// <summary>
         /// Run-together forms are matched ignoring case.
         /// </summary>
-        private static Regex REG_ORGAN_CONNECTED = new Regex("Certerfor|Centrefor|Departmentof|Instituteof|Institutefor|universityof|ofuniversity|Collegeof", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_CONNECTED = new Regex("Centerfor|Centrefor|Departmentof|Instituteof|Institutefor|universityof|ofuniversity|Collegeof", (RegexOptions.IgnoreCase));
 
         /// <summary>
         /// Whole word between spaces or string edges only, so "professor," with a comma attached
@@ -439,7 +439,7 @@ namespace DataProcess
             
             public static Item MirrorQuality() => new Item("Mirror Quality", "evaluation_json.mirror_quality") { Enable = true, Self = true, Data = new List<Rule>
             {
-                new Rule("镜像等级") { Stat = State.Error, Memo = "镜像等级范围仅限1-9级", Func = (string v, Internal.MemoryRecord r, string k) => REG_MUST_INTEGER.IsMatch(v) ? State.Normal : State.Error }
+                new Rule("镜像等级") { Stat = State.Error, Memo = "镜像等级范围仅限1-9级", Func = (string v, Internal.MemoryRecord r, string k) => REG_MUST_INTEGER.IsMatch(v) && v.ToInt32() >= 1 && v.ToInt32() <= 9 ? State.Normal : State.Error }
             } };
             
             public static Item Reference() => new Item("Reference", "fulltext_json.reference") { Self = true, Data = new List<Rule>
@@ -510,7 +510,7 @@ namespace DataProcess
                 Specified.CountryDuplicate(),
                 new Rule("Location") { Stat = State.Error, Func = (string v, Internal.MemoryRecord r, string k) => Regex.IsMatch(v ?? "", "(,\\s*,|;)") ? State.Error : State.Normal },
                 new Rule("Location") { Stat = State.Error, Func = (string v, Internal.MemoryRecord r, string k) => Regex.IsMatch(v ?? "", "[_\\^]") ? State.Error : State.Normal },
-                new Rule("Block-length") { Stat = State.Warning, Memo = "部分内容块可识别的内容太少", Func = (string v, Internal.MemoryRecord r, string k) => v.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Where(w => REG_NON_ALPHABET.Replace(w, "").Length < 2).Any() ? State.Error : State.Normal }
+                new Rule("Block-length") { Stat = State.Warning, Memo = "部分内容块可识别的内容太少", Func = (string v, Internal.MemoryRecord r, string k) => v.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Where(w => REG_NON_ALPHABET.Replace(w, "").Length < 2).Any() ? State.Warning : State.Normal }
             } };
             
             public static Item Subject() => new Item("Subject", "subject") { Data = new List<Rule>

@@ -113,6 +113,8 @@ namespace DataProcess
                     rect.Offset(0, 13);
                     e.Graphics.DrawString(item.title, e.Font, brushText, e.Bounds, format);
                     e.Graphics.DrawString(otext, e.Font, brushOtext, rect, format);
+                    brushOtext.Dispose();
+                    format.Dispose();
                     e.DrawFocusRectangle();
                 }
                 catch

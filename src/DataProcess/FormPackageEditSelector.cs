@@ -56,8 +56,8 @@ namespace DataProcess
 
                 try
                 {
-                    // The whole template URL is appended to the local listener address as a path,
-                    // without encoding.
+                    // The whole template URL is appended to the local listener address as a path;
+                    // only a parent value in it is encoded.
                     Http.Get("http://localhost:3411/" + url);
                 }
                 catch { }
@@ -70,9 +70,9 @@ namespace DataProcess
             if (field != null)
             {
                 // For an entry with a Parent, {replace} is swapped for that parent field's current
-                // value in FieldGrid. FieldGrid must therefore be set before Install is called
-                // with such a key.
-                var url = field.Parent == null ? field.Template : field.Template.Replace("{replace}", FieldGrid.Get(field.Parent));
+                // value in FieldGrid, encoded as a path segment. FieldGrid must therefore be set
+                // before Install is called with such a key.
+                var url = field.Parent == null ? field.Template : field.Template.Replace("{replace}", Uri.EscapeDataString(FieldGrid.Get(field.Parent) ?? ""));
              
                 Push(url);
 

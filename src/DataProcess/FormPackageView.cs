@@ -394,7 +394,7 @@ namespace DataProcess
             // This uses the same one-based offset as Open. A ClipIndex of 0 (the "#" column)
             // passes a null key to the batch form.
             string key = ClipIndex > 0 ? Columns[ClipIndex - 1].Key : null;
-            new FormBatchwork(ListView1, key, ClipContext, 0) { FormPackageView = this }.ShowDialog();
+            using (var batchwork = new FormBatchwork(ListView1, key, ClipContext, 0) { FormPackageView = this }) batchwork.ShowDialog();
         }
 
         //质检通过

@@ -124,7 +124,7 @@ namespace DataProcess
                     MessageBox.Show("剪贴板中没有有效数据，请先复制要新增的内容。", "新增项");
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show("新增失败：" + ex.Message, "新增项"); }
         }
 
         private void Reset()
