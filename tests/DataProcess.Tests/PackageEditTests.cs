@@ -61,9 +61,9 @@ namespace DataProcess.Tests
         public void FormatHooksDoiAndYearMonth()
         {
             var edit = Open("{\"year\":\"\",\"month\":\"\"}");
-            // A space after "doi:" and a resolver link keep the number; the hook's own result, and the
-            // text-processing filter's "DOI 10.…", stay as they are.
-            foreach (var doi in new[] { "see doi:10.1000/xyz123 here", "DOI.10.1000/xyz123", "DOI 10.1000/xyz123", "doi: 10.1000/xyz123", "https://doi.org/10.1000/xyz123", "no identifier" })
+            // A space after "doi:" and a resolver link that the text-processing filter leaves keep the
+            // number; the hook's own result, and the filter's "DOI 10.…", stay as they are.
+            foreach (var doi in new[] { "see doi:10.1000/xyz123 here", "DOI.10.1000/xyz123", "DOI 10.1000/xyz123", "http://doi.org/10.1000/xyz123", "doi: 10.1000/xyz123", "no identifier" })
             {
                 Edit(edit, "publish_json.identifier", doi);
                 edit.Format();
