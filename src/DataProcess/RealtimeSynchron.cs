@@ -34,7 +34,9 @@ namespace DataProcess
                     if((current = Take()) != null)
                     {
                         var temp = new AutoResetEvent(false);
+                        var pushed = false;
                         Stav.PackageService.Push(current, b => {
+                            pushed = b;
                             if (b)
                             {
                                 Console.WriteLine($"rse OK -- {DateTime.Now}");
@@ -45,10 +47,14 @@ namespace DataProcess
                                 this.errors++;
                             }
                             this.Remove(current);
+                            // 推送失败的记录排回队尾，留待重试
+                            if (!b) lock (this.locker) this.Pool.Add(current);
                             this.AtItemsChanged?.Invoke(this, b ? RealtimeSynchronEvent.Succeed : RealtimeSynchronEvent.Failed, this.Count);
                             temp.Set();
                         });
                         temp.WaitOne();
+                        // 失败后等到有新记录加入或 5 秒后再推送
+                        if (!pushed) this.autoResetEvent.WaitOne(5000);
                     }
                     else
                     {

@@ -48,10 +48,16 @@ namespace DataProcess.Tests
         {
             Sandbox.SignIn(UserRoles.国道质检);
             var package = Make(ProceStatus.Inspect2, ManagedType.Clouds, Table(new[] { "JA", "t", "s", "{\"zr_status\":32}", "{}" }));
-            var added = 0;
-            Stav.RealtimeSynchron.AtItemsChanged += (s, e, c) => { if (e == RealtimeSynchronEvent.Added) added++; };
+            var added = 0; var queued = -1;
+            var pushed = new System.Threading.ManualResetEvent(false);
+            Assert.NotNull(Sandbox.StandIn);
+            Stav.RealtimeSynchron.Clear().AtItemsChanged += (s, e, c) => { if (e == RealtimeSynchronEvent.Added) added++; else if (queued < 0) { queued = c; pushed.Set(); } };
             Assert.NotNull(Records(package)[0].CouldsPassed().Save()?.Sync());
             Assert.Equal(1, added);
+            // The platform has no such package, so the push fails and the record stays queued.
+            Assert.True(pushed.WaitOne(10000));
+            Assert.Equal(1, queued);
+            Stav.RealtimeSynchron.Clear();
             var stored = Records(package)[0];
             Assert.Equal(64, stored.Status);
             Assert.Equal("u-tester", stored.Inspect2User);
