@@ -97,10 +97,14 @@ namespace DataProcess.Tests
                 DetectResult first = null;
                 List<DetectResult> all = null;
                 var completed = new ManualResetEvent(false);
-                mirror.GetMirrorSources(MirrorTypes.Publish | MirrorTypes.Cached).Detect(r => first = r, r => { all = r; completed.Set(); });
+                var calls = 0;
+                mirror.GetMirrorSources(MirrorTypes.Publish | MirrorTypes.Cached).Detect(r => first = r, r => { all = r; calls++; completed.Set(); });
                 Assert.True(completed.WaitOne(10000));
                 Assert.True(all.TrueForAll(r => r.Success));
                 Assert.Equal(MirrorTypes.Cached, first.Type);
+                // Both sources answered within the 2 seconds; the delayed check must not call completed again.
+                Thread.Sleep(2500);
+                Assert.Equal(1, calls);
             }
         }
     }

@@ -19,9 +19,11 @@ namespace DataProcess.Mirrors
             var locker = new object();
             var delayChecked = false;
             var firstResolved = false;
+            var completedCalled = false;
             void CheckResolved(MirrorSource source, DetectResult result)
             {
                 DetectResult resolved = null;
+                bool completing;
 
                 lock (locker)
                 {
@@ -49,13 +51,15 @@ namespace DataProcess.Mirrors
                             firstResolved = true;
                         }
                     }
+
+                    // Only the first check that sees every Tag set calls completed.
+                    completing = !completedCalled && list.All(x => x.Tag != null);
+                    if (completing) completedCalled = true;
                 }
 
                 if (resolved != null) first?.Invoke(resolved);
 
-                // Checked outside the lock, so two late callbacks may both see every Tag set and
-                // call completed twice.
-                if (list.All(x => x.Tag != null))
+                if (completing)
                     completed?.Invoke(list.ConvertAll(s => s.Tag as DetectResult));
             }
 
