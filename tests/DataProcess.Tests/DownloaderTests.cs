@@ -94,11 +94,15 @@ namespace DataProcess.Tests
             {
                 var mirror = Mirror(NewPackage(), "/files/a.pdf");
                 File.WriteAllBytes(mirror.Cachefile, Body);
+                // The record has no remote path: the shared and remote rules give no source for it.
+                var rule = new Rewriter { Matches = @"^[\\/]+host[\\/]+share", Replace = "http://127.0.0.1:1" };
+                MirrorExtend.Setting.SharedConfigure.Add(rule);
+                MirrorExtend.Setting.RemoteConfigure.Add(rule);
                 DetectResult first = null;
                 List<DetectResult> all = null;
                 var completed = new ManualResetEvent(false);
                 var calls = 0;
-                mirror.GetMirrorSources(MirrorTypes.Publish | MirrorTypes.Cached).Detect(r => first = r, r => { all = r; calls++; completed.Set(); });
+                mirror.GetMirrorSources(MirrorTypes.Publish | MirrorTypes.Cached | MirrorTypes.Shared | MirrorTypes.Remote).Detect(r => first = r, r => { all = r; calls++; completed.Set(); });
                 Assert.True(completed.WaitOne(10000));
                 Assert.True(all.TrueForAll(r => r.Success));
                 Assert.Equal(MirrorTypes.Cached, first.Type);

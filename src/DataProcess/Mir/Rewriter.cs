@@ -19,7 +19,7 @@ namespace DataProcess.Mir {
                 return pathValue;
             }
 
-            if ((this.regex ?? (this.regex = new Regex(this.Matches, RegexOptions.IgnoreCase))).IsMatch(pathValue)) {
+            if (pathValue != null && (this.regex ?? (this.regex = new Regex(this.Matches, RegexOptions.IgnoreCase))).IsMatch(pathValue)) {
                 return this.regex.Replace(pathValue, this.Replace);
             }
 
