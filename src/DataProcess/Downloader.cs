@@ -185,7 +185,8 @@ namespace DataProcess
         /// </summary>
         public void Stop()
         {
-            Status = DownloaderStat.Stoping;
+            // A downloader that is not running has no worker to bring it back to Standby.
+            if (Status != DownloaderStat.Standby) Status = DownloaderStat.Stoping;
             Interrupt = true;
             Core.Stop();
         }

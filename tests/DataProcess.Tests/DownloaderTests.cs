@@ -76,6 +76,8 @@ namespace DataProcess.Tests
                 File.WriteAllBytes(cached.Cachefile, Body);
                 var done = new List<Mirror>();
                 var downloader = new Downloader();
+                // Stopping a downloader that never ran leaves it ready to start.
+                downloader.Stop();
                 downloader.AtTaskChanged += (d, t) => { if (t.IsCompleted) lock (done) done.Add(t.Mirror); };
                 downloader.Add(served).Add(cached, true).Start();
                 for (var i = 0; i < 100 && downloader.Statis.Completed < 2; i++) Thread.Sleep(100);
