@@ -119,6 +119,8 @@ namespace DataProcess
             };
 
             Interrupt = false;
+            // Leaves Standby before the worker runs, so a second Start starts no second worker.
+            Status = DownloaderStat.Idleing;
             thread = new Thread(() =>
             {
                 // Interrupt is only checked between tasks; Core.Stop is what cuts a running task
