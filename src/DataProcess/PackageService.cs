@@ -304,12 +304,13 @@ namespace DataProcess
                 var table = package.Structure.Deserialize(data);
                 if (table != null)
                 {
-                    // Builds the database in a temporary file first and then copies it to the
-                    // original path; File.Copy throws if that file already exists.
+                    // Builds the database in a temporary file first, then copies it over the
+                    // original path and deletes the temporary file.
                     var ftemp = Temporary.GetRandomFileName();
                     var isou = new SQLiteSource(ftemp);
                     int count = isou.Create(table);
-                    File.Copy(ftemp, package.Storage.Original);
+                    File.Copy(ftemp, package.Storage.Original, true);
+                    File.Delete(ftemp);
                     callback?.Invoke(count);
                 }
                 else

@@ -106,6 +106,15 @@ namespace DataProcess.Tests
             Assert.Equal(OriginCompare.Changed, rows["标题"]);
             Assert.Equal(OriginCompare.Addition, rows["关键词"]);
             Assert.Equal(OriginCompare.Original, rows["文献类型"]);
+
+            // Downloaded again from the platform, the original replaces the earlier copy.
+            Assert.NotNull(Sandbox.StandIn);
+            var cloud = ISourceCreater.CreateISource(new Package { Name = "rec_diss_10_20240305141520", ManagedType = ManagedType.Clouds }).LoadStructure();
+            new SQLiteSource(cloud.Storage.Original).Create(Table(new[] { "JA", "old title", "", "{\"zr_status\":0}", "{}" }));
+            var count = 0;
+            Stav.PackageService.Origin(cloud, c => count = c).Join();
+            Assert.Equal(10, count);
+            Assert.Equal(10, new SQLiteSource(cloud.Storage.Original).Query().Tables[0].Rows.Count);
         }
     }
 }
