@@ -181,6 +181,7 @@ namespace DataProcess
             }, Stav.Token);
             // Blocks the calling thread until the PUT reports success or failure.
             resetEvent.WaitOne();
+            resetEvent.Dispose();
             return result;
         }
 
