@@ -49,7 +49,7 @@ namespace DataProcess
             }
             try
             {
-                // The move throws if File already exists; the error is only logged.
+                // MoveTo replaces an existing File; an error is only logged.
                 Tmpfile.IO().MoveTo(File);
                 Tmpfile.IO().Delete();
             }
