@@ -82,6 +82,8 @@ namespace DataProcess
             catch (Exception ex)
             {
                 Log4net.Write("<ERROR>:" + ex.Message);
+                // The download never starts, so the caller is told here that it has ended.
+                Completed?.Invoke(this);
             }
             return this;
         }
