@@ -49,7 +49,7 @@ namespace DataProcess
             }
             try
             {
-                // The move throws if File already exists; the error is only logged.
+                // MoveTo replaces an existing File; an error is only logged.
                 Tmpfile.IO().MoveTo(File);
                 Tmpfile.IO().Delete();
             }
@@ -82,6 +82,8 @@ namespace DataProcess
             catch (Exception ex)
             {
                 Log4net.Write("<ERROR>:" + ex.Message);
+                // The download never starts, so the caller is told here that it has ended.
+                Completed?.Invoke(this);
             }
             return this;
         }

@@ -119,6 +119,8 @@ namespace DataProcess
             };
 
             Interrupt = false;
+            // Leaves Standby before the worker runs, so a second Start starts no second worker.
+            Status = DownloaderStat.Idleing;
             thread = new Thread(() =>
             {
                 // Interrupt is only checked between tasks; Core.Stop is what cuts a running task
@@ -185,7 +187,8 @@ namespace DataProcess
         /// </summary>
         public void Stop()
         {
-            Status = DownloaderStat.Stoping;
+            // A downloader that is not running has no worker to bring it back to Standby.
+            if (Status != DownloaderStat.Standby) Status = DownloaderStat.Stoping;
             Interrupt = true;
             Core.Stop();
         }

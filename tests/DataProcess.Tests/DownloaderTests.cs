@@ -76,6 +76,8 @@ namespace DataProcess.Tests
                 File.WriteAllBytes(cached.Cachefile, Body);
                 var done = new List<Mirror>();
                 var downloader = new Downloader();
+                // Stopping a downloader that never ran leaves it ready to start.
+                downloader.Stop();
                 downloader.AtTaskChanged += (d, t) => { if (t.IsCompleted) lock (done) done.Add(t.Mirror); };
                 downloader.Add(served).Add(cached, true).Start();
                 for (var i = 0; i < 100 && downloader.Statis.Completed < 2; i++) Thread.Sleep(100);
@@ -94,13 +96,21 @@ namespace DataProcess.Tests
             {
                 var mirror = Mirror(NewPackage(), "/files/a.pdf");
                 File.WriteAllBytes(mirror.Cachefile, Body);
+                // The record has no remote path: the shared and remote rules give no source for it.
+                var rule = new Rewriter { Matches = @"^[\\/]+host[\\/]+share", Replace = "http://127.0.0.1:1" };
+                MirrorExtend.Setting.SharedConfigure.Add(rule);
+                MirrorExtend.Setting.RemoteConfigure.Add(rule);
                 DetectResult first = null;
                 List<DetectResult> all = null;
                 var completed = new ManualResetEvent(false);
-                mirror.GetMirrorSources(MirrorTypes.Publish | MirrorTypes.Cached).Detect(r => first = r, r => { all = r; completed.Set(); });
+                var calls = 0;
+                mirror.GetMirrorSources(MirrorTypes.Publish | MirrorTypes.Cached | MirrorTypes.Shared | MirrorTypes.Remote).Detect(r => first = r, r => { all = r; calls++; completed.Set(); });
                 Assert.True(completed.WaitOne(10000));
                 Assert.True(all.TrueForAll(r => r.Success));
                 Assert.Equal(MirrorTypes.Cached, first.Type);
+                // Both sources answered within the 2 seconds; the delayed check must not call completed again.
+                Thread.Sleep(2500);
+                Assert.Equal(1, calls);
             }
         }
     }

@@ -49,10 +49,16 @@ namespace DataProcess.Tests
         {
             Sandbox.SignIn(UserRoles.国道质检);
             var package = Make(ProceStatus.Inspect2, ManagedType.Clouds, Table(new[] { "JA", "t", "s", "{\"zr_status\":32}", "{}" }));
-            var added = 0;
-            Stav.RealtimeSynchron.AtItemsChanged += (s, e, c) => { if (e == RealtimeSynchronEvent.Added) added++; };
+            var added = 0; var queued = -1;
+            var pushed = new System.Threading.ManualResetEvent(false);
+            Assert.NotNull(Sandbox.StandIn);
+            Stav.RealtimeSynchron.Clear().AtItemsChanged += (s, e, c) => { if (e == RealtimeSynchronEvent.Added) added++; else if (queued < 0) { queued = c; pushed.Set(); } };
             Assert.NotNull(Records(package)[0].CouldsPassed().Save()?.Sync());
             Assert.Equal(1, added);
+            // The platform has no such package, so the push fails and the record stays queued.
+            Assert.True(pushed.WaitOne(10000));
+            Assert.Equal(1, queued);
+            Stav.RealtimeSynchron.Clear();
             var stored = Records(package)[0];
             Assert.Equal(64, stored.Status);
             Assert.Equal("u-tester", stored.Inspect2User);
@@ -101,6 +107,15 @@ namespace DataProcess.Tests
             Assert.Equal(OriginCompare.Changed, rows["标题"]);
             Assert.Equal(OriginCompare.Addition, rows["关键词"]);
             Assert.Equal(OriginCompare.Original, rows["文献类型"]);
+
+            // Downloaded again from the platform, the original replaces the earlier copy.
+            Assert.NotNull(Sandbox.StandIn);
+            var cloud = ISourceCreater.CreateISource(new Package { Name = "rec_diss_10_20240305141520", ManagedType = ManagedType.Clouds }).LoadStructure();
+            new SQLiteSource(cloud.Storage.Original).Create(Table(new[] { "JA", "old title", "", "{\"zr_status\":0}", "{}" }));
+            var count = 0;
+            Stav.PackageService.Origin(cloud, c => count = c).Join();
+            Assert.Equal(10, count);
+            Assert.Equal(10, new SQLiteSource(cloud.Storage.Original).Query().Tables[0].Rows.Count);
         }
     }
 }
