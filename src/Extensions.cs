@@ -45,7 +45,9 @@ public static class Extensions
     }
     public static DirectoryInfo CreateParentDirectory(this string strFile)
     {
-        return Path.GetDirectoryName(strFile).CreateDirectory();
+        // A bare file name has no folder part; its folder is the current one.
+        var strDir = Path.GetDirectoryName(strFile);
+        return (string.IsNullOrEmpty(strDir) ? "." : strDir).CreateDirectory();
     }
 
     public static Operator IO(this string path) => new Operator(path);
@@ -61,7 +63,9 @@ public static class Extensions
         }
         public Operator CreateParentDirectory()
         {
-            Path.GetDirectoryName(Value).IO().CreateDirectory();
+            // A bare file name has no folder part; its folder is the current one, which exists.
+            var folder = Path.GetDirectoryName(Value);
+            if (!string.IsNullOrEmpty(folder)) folder.IO().CreateDirectory();
             return this;
         }
         public Operator Delete()

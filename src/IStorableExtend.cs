@@ -71,8 +71,9 @@ public static class IStorableExtend
         if (!string.IsNullOrWhiteSpace(path))
         {
             // A blank path makes this a no-op. Otherwise the parent directory is created before
-            // writing.
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            // writing; a bare file name has none to create.
+            var folder = Path.GetDirectoryName(path);
+            if (!string.IsNullOrEmpty(folder)) Directory.CreateDirectory(folder);
             var contents = JsonConvert.SerializeObject(self, Formatting.Indented);
             File.WriteAllText(path, contents, System.Text.Encoding.Unicode);
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using DataProcess.Util;
 using Xunit;
 
@@ -45,6 +46,21 @@ namespace DataProcess.Tests
             Assert.Equal("a\r\nc", new List<string> { "a", "b", "c" }.AsString(s => s != "b"));
             Assert.Equal("", ((List<string>)null).AsString());
             Assert.Equal(new List<string> { "a", "b" }, "a\r\n\r\nb".ToLine());
+        }
+
+        [Fact]
+        public void BareFileNamesAreWrittenInTheCurrentFolder()
+        {
+            var before = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                "a.txt".IO().Write("x").WriteLine("y").MoveTo("b.txt");
+                Assert.Equal(new List<string> { "xy" }, "b.txt".IO().ReadLines());
+                new Setting().Save("setting.json");
+                Assert.True(File.Exists("setting.json"));
+            }
+            finally { Environment.CurrentDirectory = before; }
         }
     }
 }
