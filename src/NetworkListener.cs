@@ -44,43 +44,49 @@ public class NetworkListener
             listener.Start();
             while (true)
             {
-                string path = null;
-                // GetContext blocks until a request arrives, which is why the loop runs on its own
-                // thread.
-                HttpListenerContext context = listener.GetContext();
-                context.Response.StatusCode = 200;
-                string path0 = context.Request.RawUrl.TrimStart('/');
-                // Browsers request favicon.ico on their own, so those requests get a reply but
-                // raise no event.
-                if (!path0.ToLower().EndsWith("favicon.ico"))
+                // A client that drops the connection, or an Event that throws, ends only this
+                // request; once Stop has closed the listener, the loop ends.
+                try
                 {
-                    path = HttpUtility.UrlDecode(path0, Encoding.UTF8);
-                }
-                using (StreamWriter writer = new StreamWriter(context.Response.OutputStream))
-                {
-                    writer.WriteLine(@"<html><head><meta http-equiv=""Content-Type"" content=""text/html; charset=utf-8""/><title></title></head><body>");
-                    writer.WriteLine(string.Format(@"<div>Network Listener <b>RUNNING</b> at <b>{0}</b></div>", Port));
-                    // The raw path is HTML-encoded before it is echoed back into the page.
-                    writer.WriteLine(@"<div>Event path : " + HttpUtility.HtmlEncode(path0) + "</div>");
-                    writer.WriteLine(@"<div>Event time : " + DateTime.Now.ToString("r") + "</div>");
-                    writer.WriteLine(@"</body></html>");
-                }
-                if (path != null && Event != null)
-                {
-                    if (Window != null)
+                    string path = null;
+                    // GetContext blocks until a request arrives, which is why the loop runs on its own
+                    // thread.
+                    HttpListenerContext context = listener.GetContext();
+                    context.Response.StatusCode = 200;
+                    string path0 = context.Request.RawUrl.TrimStart('/');
+                    // Browsers request favicon.ico on their own, so those requests get a reply but
+                    // raise no event.
+                    if (!path0.ToLower().EndsWith("favicon.ico"))
                     {
-                        // Invoke needs a created, undisposed window; otherwise the event is
-                        // dropped.
-                        if (Window.Created && !Window.Disposing && !Window.IsDisposed)
+                        path = HttpUtility.UrlDecode(path0, Encoding.UTF8);
+                    }
+                    using (StreamWriter writer = new StreamWriter(context.Response.OutputStream))
+                    {
+                        writer.WriteLine(@"<html><head><meta http-equiv=""Content-Type"" content=""text/html; charset=utf-8""/><title></title></head><body>");
+                        writer.WriteLine(string.Format(@"<div>Network Listener <b>RUNNING</b> at <b>{0}</b></div>", Port));
+                        // The raw path is HTML-encoded before it is echoed back into the page.
+                        writer.WriteLine(@"<div>Event path : " + HttpUtility.HtmlEncode(path0) + "</div>");
+                        writer.WriteLine(@"<div>Event time : " + DateTime.Now.ToString("r") + "</div>");
+                        writer.WriteLine(@"</body></html>");
+                    }
+                    if (path != null && Event != null)
+                    {
+                        if (Window != null)
                         {
-                            Window.Invoke(new Action(() => Event(path)));
+                            // Invoke needs a created, undisposed window; otherwise the event is
+                            // dropped.
+                            if (Window.Created && !Window.Disposing && !Window.IsDisposed)
+                            {
+                                Window.Invoke(new Action(() => Event(path)));
+                            }
+                        }
+                        else
+                        {
+                            Event(path);
                         }
                     }
-                    else
-                    {
-                        Event(path);
-                    }
                 }
+                catch (Exception) { if (!listener.IsListening) break; }
             }
         }));
         // As a background thread, it does not keep the process alive when the application exits.
@@ -94,6 +100,8 @@ public class NetworkListener
         try
         {
             thread?.Abort();
+            // Closing the listener releases its port, so a listener can start on it again.
+            listener?.Close();
         }
         catch { }
         return this;

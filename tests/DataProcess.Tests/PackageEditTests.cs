@@ -84,14 +84,23 @@ namespace DataProcess.Tests
         {
             var edit = Open("{}");
             edit.Show();
-            new WebClient().DownloadString("http://localhost:3410/location/Paris%2C%20France");
-            for (int i = 0; i < 50 && edit.fieldGrid1.Get("location") != "Paris, France"; i++)
+            Listened(edit, "Paris%2C%20France", "Paris, France");
+            // Stopped and started again, the listener takes the same port once more.
+            edit.Listener.Stop().Start();
+            Listened(edit, "Berlin", "Berlin");
+            edit.Hide();
+        }
+
+        private static void Listened(FormPackageEdit edit, string sent, string value)
+        {
+            for (int i = 0; i < 50 && edit.fieldGrid1.Get("location") != value; i++)
             {
+                // The listener starts on its own thread, so the first requests may find no one yet.
+                try { if (i % 10 == 0) using (var r = WebRequest.Create("http://localhost:3410/location/" + sent).Action(q => q.Timeout = 2000).GetResponse()) { } } catch (WebException) { }
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
             }
-            Assert.Equal("Paris, France", edit.fieldGrid1.Get("location"));
-            edit.Hide();
+            Assert.Equal(value, edit.fieldGrid1.Get("location"));
         }
 
         [Fact]
