@@ -15,12 +15,12 @@ namespace Platform
             string ret = null;
 
             var auto = new AutoResetEvent(false);
-            // Success and failure callbacks both store the response body, so the caller cannot
-            // tell them apart; WaitOne blocks the calling thread until either callback fires.
-            Http.Put(API + "/tm/zj/rate", inspect1Rank, (d, c, g) => { ret = d; auto.Set(); }, (d, c, g) => { ret = d; auto.Set(); }, DataProcess.Stav.Token);
+            // A failure hands back its body with the status code in brackets, so it is never blank
+            // even when the body is; WaitOne blocks the calling thread until either callback fires.
+            Http.Put(API + "/tm/zj/rate", inspect1Rank, (d, c, g) => { ret = d; auto.Set(); }, (d, c, g) => { ret = d + "(" + c + ")"; auto.Set(); }, DataProcess.Stav.Token);
             auto.WaitOne();
 
-            // Blank responses come back as null.
+            // Blank responses come back as null: the rating was saved.
             return string.IsNullOrWhiteSpace(ret) ? null : ret;
         }
         //复核员打分
@@ -29,9 +29,8 @@ namespace Platform
             string ret = null;
 
             var auto = new AutoResetEvent(false);
-            // Same blocking pattern as the first-level rating; both outcomes hand back the raw
-            // body.
-            Http.Put(API + "/tm/zj2/rate", inspect2Rank, (d, c, g) => { ret = d; auto.Set(); }, (d, c, g) => { ret = d; auto.Set(); }, DataProcess.Stav.Token);
+            // Same blocking pattern as the first-level rating, and a failure is never blank.
+            Http.Put(API + "/tm/zj2/rate", inspect2Rank, (d, c, g) => { ret = d; auto.Set(); }, (d, c, g) => { ret = d + "(" + c + ")"; auto.Set(); }, DataProcess.Stav.Token);
             auto.WaitOne();
 
             return string.IsNullOrWhiteSpace(ret) ? null : ret;

@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -44,10 +47,15 @@ namespace DataProcess.Tests
                     Confirm(form, "groupInputB2", "100.5");
                     Confirm(form, "groupInputB2", "95.5", "groupInputcB3", "");
                     Confirm(form, "groupInputcB3", "8", "groupInputB4", " ");
-                    Assert.Equal(ProceStatus.Inspect1, Listed("inspector01", name).ProceStatus);
+                    // A rating that the server refuses with an empty body is not taken as saved.
+                    var api = form.PService.API;
+                    form.PService.API = Refusing();
                     Confirm(form, "groupInputB4", "较好");
+                    form.PService.API = api;
+                    Assert.Equal(ProceStatus.Inspect1, Listed("inspector01", name).ProceStatus);
+                    Confirm(form);
                 });
-                Assert.Equal(new[] { "正确率是百分比的，最低正确率是 10.00%", "正确率是百分比的，最低正确率是 10.00%", "请填写评分", "请填写评语" }, shown);
+                Assert.Equal(new[] { "正确率是百分比的，最低正确率是 10.00%", "正确率是百分比的，最低正确率是 10.00%", "请填写评分", "请填写评语", "数据推送失败，请尝试重新请求。\r\nPlatformService.PutInspect1Rank" }, shown);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
 
                 form = new FormStepChanging { Package = Listed("inspector01", name), Type = ProceStatusEventType.Pass2 };
@@ -80,6 +88,22 @@ namespace DataProcess.Tests
             Stav.PackageService.Management = new ManagedManagement().Load<ManagedManagement>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "package", "managed-management-package"));
 
             return Stav.PackageService.Query().Find(x => x.Name == name);
+        }
+
+        /// <summary>
+        /// 一个对每个请求都以 503 和空正文作答的服务器的地址
+        /// </summary>
+        static string Refusing()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var url = $"http://localhost:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+            probe.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            new Thread(() => { while (true) using (var response = listener.GetContext().Response) response.StatusCode = 503; }) { IsBackground = true }.Start();
+            return url.TrimEnd('/');
         }
 
         /// <summary>
