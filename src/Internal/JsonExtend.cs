@@ -37,13 +37,14 @@ namespace Internal
                 case JTokenType.Constructor: break;
                 case JTokenType.Property: break;
                 case JTokenType.Comment: break;
-                // Integers are read as int, so a value outside the int range throws here.
-                case JTokenType.Integer: result.Add(new KeyValuePair<string, object>(token.Path, token.Value<int>() )); break;
-                case JTokenType.Float: result.Add(new KeyValuePair<string, object>(token.Path, token.Value<float>())); break;
+                // Integers are read as int where they fit, as Get<int> expects; a larger one, such as
+                // a large id, stays long.
+                case JTokenType.Integer: result.Add(new KeyValuePair<string, object>(token.Path, token.Value<long>() is var l && l >= int.MinValue && l <= int.MaxValue ? (object)(int)l : l)); break;
+                case JTokenType.Float: result.Add(new KeyValuePair<string, object>(token.Path, token.Value<double>())); break;
                 case JTokenType.String: result.Add(new KeyValuePair<string, object>(token.Path, token.Value<string>())); break;
-                // Booleans, nulls, bytes, guids and time spans are dropped, so such leaves never
-                // reach the expanded list and their fields later read as null.
-                case JTokenType.Boolean: break;
+                // Nulls, bytes, guids and time spans are dropped, so such leaves never reach the
+                // expanded list and their fields later read as null.
+                case JTokenType.Boolean: result.Add(new KeyValuePair<string, object>(token.Path, token.Value<bool>())); break;
                 case JTokenType.Null: break;
                 case JTokenType.Undefined: break;
                 case JTokenType.Date: result.Add(new KeyValuePair<string, object>(token.Path, token.Value<DateTime>())); break;
@@ -99,8 +100,8 @@ namespace Internal
             {
                 value = dr[item];
                 // MySqlDateTime is not a type JValue accepts, so it is converted through its text
-                // form; a zero date that fails to parse throws.
-                if (item.DataType == typeof(MySql.Data.Types.MySqlDateTime))
+                // form; a zero date that fails to parse throws, and NULL stays null.
+                if (item.DataType == typeof(MySql.Data.Types.MySqlDateTime) && value != DBNull.Value)
                 {
                     value = DateTime.Parse( dr[item].ToString());
                 }

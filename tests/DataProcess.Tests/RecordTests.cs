@@ -14,16 +14,18 @@ namespace DataProcess.Tests
         /// <summary>
         /// One row as a source returns it, read through the shipped default structure.
         /// </summary>
-        static MemoryRecord Record(params (string column, object value)[] values)
+        static MemoryRecord Record(params (string column, object value)[] values) => Record(7L, typeof(DateTime), new DateTime(2020, 1, 2), values);
+
+        static MemoryRecord Record(long id, Type stampType, object stamp, params (string column, object value)[] values)
         {
             Sandbox.SignIn();
             var package = new Package { Name = "records" }.LoadStructure();
             var table = new DataTable();
             table.Columns.Add("id", typeof(long));
             table.Columns.Add("gui", typeof(string));
-            table.Columns.Add("rec_stamp", typeof(DateTime));
+            table.Columns.Add("rec_stamp", stampType);
             foreach (var v in values) table.Columns.Add(v.column, typeof(string));
-            table.Rows.Add(new object[] { 7L, "g7", new DateTime(2020, 1, 2) }.Concat(values.Select(v => v.value)).ToArray());
+            table.Rows.Add(new object[] { id, "g7", stamp }.Concat(values.Select(v => v.value)).ToArray());
             return package.Structure.Instance(table.Rows[0], package);
         }
 
@@ -51,6 +53,16 @@ namespace DataProcess.Tests
             Assert.Equal(JTokenType.String, stored["author_json"].Type);
             Assert.Equal("Li M", (string)JArray.Parse((string)stored["author_json"])[1]["author"]);
             Assert.Equal("T", (string)stored["title"]);
+        }
+
+        [Fact]
+        public void MySqlRowWithLargeIdAndNullDate()
+        {
+            // A MySQL row gives its DATETIME columns as MySqlDateTime, and NULL where none is set.
+            var record = Record(4294967296L, typeof(MySql.Data.Types.MySqlDateTime), DBNull.Value, ("process_json", "{\"zr_status\":16}"));
+            Assert.Equal(4294967296L, record.Get("id"));
+            Assert.Equal(16, record.Status);
+            Assert.Null(record.Get("rec_stamp"));
         }
 
         [Fact]
