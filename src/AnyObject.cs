@@ -115,7 +115,9 @@ public static class AnyObject
     {
         if (self == null) return string.Empty;
         var type = self.GetType();
-        var field = type.GetField(Enum.GetName(type, self));
+        // A combined flags value or an undefined number has no name, and so no field.
+        var name = Enum.GetName(type, self);
+        var field = name == null ? null : type.GetField(name);
         if (field != null)
         {
             if (Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute)) is DescriptionAttribute attr)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
 using DataProcess.Util;
 using Xunit;
 
@@ -61,6 +62,13 @@ namespace DataProcess.Tests
                 Assert.True(File.Exists("setting.json"));
             }
             finally { Environment.CurrentDirectory = before; }
+        }
+
+        [Fact]
+        public void FlagsWithoutANameAreDescribedByTheirText()
+        {
+            Assert.Equal("Top, Left", (AnchorStyles.Top | AnchorStyles.Left).GetDescription());
+            Assert.Equal("64", ((AnchorStyles)64).GetDescription());
         }
     }
 }
