@@ -11,8 +11,7 @@ public static class CpacityExtend
         if (cpacityUnit == CpacityUnit.Auto)
         {
             int unt = 0; double value = self;
-            // The loop stops at unit 4, but the enum only names units up to GB (3), so unit 4
-            // prints as the number 4.
+            // The loop stops at unit 4, TB, the largest unit the enum names.
             while (unt < 4 && value > RADIX)
             {
                 value /= RADIX; unt++;
@@ -30,5 +29,5 @@ public static class CpacityExtend
             return value.ToString(ToFormat(value)) + " " + cpacityUnit.ToString();
         }
     }
-    public enum CpacityUnit { Auto=-1, Byte=0, KB=1, MB=2, GB=3 }
+    public enum CpacityUnit { Auto=-1, Byte=0, KB=1, MB=2, GB=3, TB=4 }
 }

@@ -31,13 +31,15 @@ public class HorizontalRule : Control
         switch (verticalAlign)
         {
             case VerticalAligns.Top : line = Padding.Top; break;
-            // Middle ignores the top padding's offset: with Height 20, Top 4 and Bottom 0, the
-            // line is at 8, not 12.
-            case VerticalAligns.Middle : line = (this.Height - this.Padding.Bottom - this.Padding.Top)/2; break;
-            case VerticalAligns.Bottom: line = this.Height - this.Padding.Bottom; break;
+            // Middle is the centre of the padded area: with Height 20, Top 4 and Bottom 0, the
+            // line is at 12.
+            case VerticalAligns.Middle : line = this.Padding.Top + (this.Height - this.Padding.Bottom - this.Padding.Top)/2; break;
+            // The last row inside the control is Height - 1.
+            case VerticalAligns.Bottom: line = this.Height - this.Padding.Bottom - 1; break;
         }
         // The line spans the width between the left and right padding.
         e.Graphics.DrawLine(pen, this.Padding.Left, line, this.Width - this.Padding.Right, line);
+        pen.Dispose();
         base.OnPaint(e);
     }
 

@@ -17,7 +17,9 @@ public static class IStorableExtend
         Action<string> action = x => { if (!silent) { MessageBox.Show(file + "\r\n\r\n" + x, "Storable Load Error", MessageBoxButtons.OK, MessageBoxIcon.Error); } };
         if (File.Exists(file))
         {
-            var contents = File.ReadAllText(file, System.Text.Encoding.Unicode);
+            string contents;
+            try { contents = File.ReadAllText(file, System.Text.Encoding.Unicode); }
+            catch (Exception x) { action(x.Message); return default(T); }
             if (contents != null && !string.IsNullOrWhiteSpace(contents))
             {
                 try

@@ -53,11 +53,13 @@ public class Log4net
             try
             {
                 System.IO.Directory.CreateDirectory(Directory);
-                var writer = new System.IO.StreamWriter(FileName, true, System.Text.Encoding.Unicode);
-                writer.WriteLine(content);
-                writer.Flush();
-                writer.Close();
-                writer.Dispose();
+                // A failed write still closes the file, so later writes can open it.
+                using (var writer = new System.IO.StreamWriter(FileName, true, System.Text.Encoding.Unicode))
+                {
+                    writer.WriteLine(content);
+                    writer.Flush();
+                    writer.Close();
+                }
             }
             catch (Exception ex)
             {

@@ -96,9 +96,8 @@ namespace Ribbon
                 var match = new Regex(@"\d+").Match(comboBox1.Text);
                 if (match.Success)
                 {
-                    // A digit run too long for int throws here.
-                    int index = int.Parse(match.Value);
-                    if (index > 0 && index <= Maximum)
+                    // A digit run too long for int is no page either.
+                    if (int.TryParse(match.Value, out int index) && index > 0 && index <= Maximum)
                     {
                         PageIndx = index - 1;
                     }
