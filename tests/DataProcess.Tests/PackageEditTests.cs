@@ -1,6 +1,8 @@
 using System.Data;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using Internal;
 using Xunit;
 
@@ -85,6 +87,11 @@ namespace DataProcess.Tests
             var edit = Open("{}");
             edit.Show();
             Listened(edit, "Paris%2C%20France", "Paris, France");
+            // A client that drops the connection before the reply leaves the listener running.
+            var request = Encoding.ASCII.GetBytes("GET /location/Dropped HTTP/1.1\r\nHost: localhost\r\n\r\n");
+            using (var client = new TcpClient("127.0.0.1", 3410) { LingerState = new LingerOption(true, 0) })
+                client.GetStream().Write(request, 0, request.Length);
+            Listened(edit, "Rome", "Rome");
             // Stopped and started again, the listener takes the same port once more.
             edit.Listener.Stop().Start();
             Listened(edit, "Berlin", "Berlin");
