@@ -17,7 +17,9 @@ public static class IStorableExtend
         Action<string> action = x => { if (!silent) { MessageBox.Show(file + "\r\n\r\n" + x, "Storable Load Error", MessageBoxButtons.OK, MessageBoxIcon.Error); } };
         if (File.Exists(file))
         {
-            var contents = File.ReadAllText(file, System.Text.Encoding.Unicode);
+            string contents;
+            try { contents = File.ReadAllText(file, System.Text.Encoding.Unicode); }
+            catch (Exception x) { action(x.Message); return default(T); }
             if (contents != null && !string.IsNullOrWhiteSpace(contents))
             {
                 try
@@ -71,8 +73,9 @@ public static class IStorableExtend
         if (!string.IsNullOrWhiteSpace(path))
         {
             // A blank path makes this a no-op. Otherwise the parent directory is created before
-            // writing.
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            // writing; a bare file name has none to create.
+            var folder = Path.GetDirectoryName(path);
+            if (!string.IsNullOrEmpty(folder)) Directory.CreateDirectory(folder);
             var contents = JsonConvert.SerializeObject(self, Formatting.Indented);
             File.WriteAllText(path, contents, System.Text.Encoding.Unicode);
         }

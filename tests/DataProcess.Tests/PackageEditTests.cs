@@ -1,6 +1,8 @@
 using System.Data;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using Internal;
 using Xunit;
 
@@ -85,14 +87,28 @@ namespace DataProcess.Tests
         {
             var edit = Open("{}");
             edit.Show();
-            new WebClient().DownloadString("http://localhost:3410/location/Paris%2C%20France");
-            for (int i = 0; i < 50 && edit.fieldGrid1.Get("location") != "Paris, France"; i++)
+            Listened(edit, "Paris%2C%20France", "Paris, France");
+            // A client that drops the connection before the reply leaves the listener running.
+            var request = Encoding.ASCII.GetBytes("GET /location/Dropped HTTP/1.1\r\nHost: localhost\r\n\r\n");
+            using (var client = new TcpClient("127.0.0.1", 3410) { LingerState = new LingerOption(true, 0) })
+                client.GetStream().Write(request, 0, request.Length);
+            Listened(edit, "Rome", "Rome");
+            // Stopped and started again, the listener takes the same port once more.
+            edit.Listener.Stop().Start();
+            Listened(edit, "Berlin", "Berlin");
+            edit.Hide();
+        }
+
+        private static void Listened(FormPackageEdit edit, string sent, string value)
+        {
+            for (int i = 0; i < 50 && edit.fieldGrid1.Get("location") != value; i++)
             {
+                // The listener starts on its own thread, so the first requests may find no one yet.
+                try { if (i % 10 == 0) using (var r = WebRequest.Create("http://localhost:3410/location/" + sent).Action(q => q.Timeout = 2000).GetResponse()) { } } catch (WebException) { }
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
             }
-            Assert.Equal("Paris, France", edit.fieldGrid1.Get("location"));
-            edit.Hide();
+            Assert.Equal(value, edit.fieldGrid1.Get("location"));
         }
 
         [Fact]
