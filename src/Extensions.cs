@@ -63,9 +63,7 @@ public static class Extensions
         }
         public Operator CreateParentDirectory()
         {
-            // A bare file name has no folder part; its folder is the current one, which exists.
-            var folder = Path.GetDirectoryName(Value);
-            if (!string.IsNullOrEmpty(folder)) folder.IO().CreateDirectory();
+            Value.CreateParentDirectory();
             return this;
         }
         public Operator Delete()

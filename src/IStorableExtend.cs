@@ -74,8 +74,7 @@ public static class IStorableExtend
         {
             // A blank path makes this a no-op. Otherwise the parent directory is created before
             // writing; a bare file name has none to create.
-            var folder = Path.GetDirectoryName(path);
-            if (!string.IsNullOrEmpty(folder)) Directory.CreateDirectory(folder);
+            path.CreateParentDirectory();
             var contents = JsonConvert.SerializeObject(self, Formatting.Indented);
             File.WriteAllText(path, contents, System.Text.Encoding.Unicode);
         }
