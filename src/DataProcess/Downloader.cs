@@ -43,7 +43,7 @@ namespace DataProcess
         /// <summary>
         /// 当任务进度改变时
         /// </summary>
-        public Action<Downloader, DownloaderTask, DetectResult, DownloadProgressChangedEventArgs> AtTaskProgresed;
+        public Action<Downloader, DownloaderTask, DetectResult, DownloadProgressChangedEventArgs> AtTaskProgressed;
 
         /// <summary>
         /// 构造函数
@@ -311,7 +311,7 @@ namespace DataProcess
         /// <param name="arg"></param>
         private void internal_at_task_progressed(DownloaderTask task, DetectResult item, DownloadProgressChangedEventArgs arg)
         {
-            AtTaskProgresed?.Invoke(this, task, item, arg);
+            AtTaskProgressed?.Invoke(this, task, item, arg);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace DataProcess
             Stav.Downloader.AtStatusChanged += (d, s) => FormExtend.Invoke(this, () => ShowStatus(s));
             Stav.Downloader.AtQueuesChanged += (d, p) => FormExtend.Invoke(this, () => ShowQueues());
             Stav.Downloader.AtTaskChanged += (d, t) => FormExtend.Invoke(this, () => ShowTask(t));
-            Stav.Downloader.AtTaskProgresed += (d, t, r, e) => FormExtend.Invoke(this, () => ShowTask(t, r));
+            Stav.Downloader.AtTaskProgressed += (d, t, r, e) => FormExtend.Invoke(this, () => ShowTask(t, r));
         }
 
         private void FormDownloader_VisibleChanged(object sender, EventArgs e)
