@@ -61,7 +61,7 @@ namespace DataProcess
                         // Before taking a server's list, local packages of that type whose status
                         // falls in the queried flag set are disabled, so any package the server no
                         // longer returns is dropped below.
-                        result.Where(w => w.ManagedType == q.ManagedType && ((ProceStatus)q.ProceStatus).HasFlag(w.ProceStatus)).ToList()
+                        result.Where(w => w.ManagedType == q.ManagedType && q.ProceStatus.HasFlag(w.ProceStatus)).ToList()
                         .ForEach(x => x.SysEnabled = false);
 
                         data.ForEach(x =>
@@ -120,7 +120,7 @@ namespace DataProcess
             result?.ForEach(x => x.Save());
             // Saving happens before this filter, so disabled packages are still written with
             // SysEnabled false.
-            result = result?.Where(w => w.SysEnabled && w.oldStatus <= 64).ToList();
+            result = result?.Where(w => w.SysEnabled && w.oldStatus <= (int)ProceStatus.Passed2).ToList();
             /**
              * 基础数据是否首先源数据转换
              * 转换器对简单的对应关系做转换
