@@ -285,9 +285,9 @@ namespace DataProcess
                             changes.Add(new object[] { x, data[x]?.AsString() ?? "" });
                         }
                     });
-                    int r = package.ISource.Update(id, changes);
+                    int updated = package.ISource.Update(id, changes);
                     // Success only when exactly one row was updated.
-                    callback?.Invoke(r == 1);
+                    callback?.Invoke(updated == 1);
                 }
                 else
                 {
@@ -307,11 +307,11 @@ namespace DataProcess
                 {
                     // Builds the database in a temporary file first, then copies it over the
                     // original path and deletes the temporary file.
-                    var ftemp = Temporary.GetRandomFileName();
-                    var isou = new SQLiteSource(ftemp);
-                    int count = isou.Create(table);
-                    File.Copy(ftemp, package.Storage.Original, true);
-                    File.Delete(ftemp);
+                    var tempFile = Temporary.GetRandomFileName();
+                    var source = new SQLiteSource(tempFile);
+                    int count = source.Create(table);
+                    File.Copy(tempFile, package.Storage.Original, true);
+                    File.Delete(tempFile);
                     callback?.Invoke(count);
                 }
                 else
