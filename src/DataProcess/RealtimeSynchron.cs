@@ -33,11 +33,11 @@ namespace DataProcess
                 {
                     if((current = Take()) != null)
                     {
-                        var temp = new AutoResetEvent(false);
+                        var done = new AutoResetEvent(false);
                         var pushed = false;
-                        Stav.PackageService.Push(current, b => {
-                            pushed = b;
-                            if (b)
+                        Stav.PackageService.Push(current, success => {
+                            pushed = success;
+                            if (success)
                             {
                                 Console.WriteLine($"rse OK -- {DateTime.Now}");
                             }
@@ -48,11 +48,11 @@ namespace DataProcess
                             }
                             this.Remove(current);
                             // 推送失败的记录排回队尾，留待重试
-                            if (!b) lock (this.locker) this.Pool.Add(current);
-                            this.AtItemsChanged?.Invoke(this, b ? RealtimeSynchronEvent.Succeed : RealtimeSynchronEvent.Failed, this.Count);
-                            temp.Set();
+                            if (!success) lock (this.locker) this.Pool.Add(current);
+                            this.AtItemsChanged?.Invoke(this, success ? RealtimeSynchronEvent.Succeed : RealtimeSynchronEvent.Failed, this.Count);
+                            done.Set();
                         });
-                        temp.WaitOne();
+                        done.WaitOne();
                         // 失败后等到有新记录加入或 5 秒后再推送
                         if (!pushed) this.autoResetEvent.WaitOne(5000);
                     }
@@ -82,22 +82,22 @@ namespace DataProcess
             return this;
         }
 
-        public RealtimeSynchron Add(Internal.MemoryRecord r)
+        public RealtimeSynchron Add(Internal.MemoryRecord record)
         {
             lock (this.locker)
             {
-                this.Pool.Add(r);
+                this.Pool.Add(record);
             }
             this.AtItemsChanged?.Invoke(this, RealtimeSynchronEvent.Added,this.Count);
             this.autoResetEvent.Set();
             return this;
         }
 
-        public RealtimeSynchron Add(List<Internal.MemoryRecord> l)
+        public RealtimeSynchron Add(List<Internal.MemoryRecord> records)
         {
             lock (this.locker)
             {
-                this.Pool.AddRange(l);
+                this.Pool.AddRange(records);
             }
             this.AtItemsChanged?.Invoke(this, RealtimeSynchronEvent.Added, this.Count);
             this.autoResetEvent.Set();
