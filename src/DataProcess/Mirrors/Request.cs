@@ -11,7 +11,7 @@ namespace DataProcess.Mirrors
         /// </summary>
         public static bool Head(string url, int timeout = 3000)
         {
-            var R = false;
+            var available = false;
             try
             {
                 var req = (HttpWebRequest)WebRequest.Create(url);
@@ -19,7 +19,7 @@ namespace DataProcess.Mirrors
                 req.Timeout = timeout;
                 var resp = (HttpWebResponse)req.GetResponse();
                 // A response without a length has ContentLength -1 and fails this check.
-                if (resp.StatusCode == HttpStatusCode.OK && resp.ContentLength > 0) R = true;
+                if (resp.StatusCode == HttpStatusCode.OK && resp.ContentLength > 0) available = true;
                 resp.Close();
             }
             catch (Exception e)
@@ -28,7 +28,7 @@ namespace DataProcess.Mirrors
                 Console.WriteLine(e.Message);
             }
 
-            return R;
+            return available;
         }
     }
 }
