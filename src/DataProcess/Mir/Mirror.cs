@@ -55,7 +55,7 @@ namespace DataProcess.Mir {
         public string Hash { get; set; }
 
         public bool HashVerify(string hashid) {
-            return (this.Hash ?? "").ToString() == hashid;
+            return (this.Hash ?? "") == hashid;
         }
 
         public Mirror HashBinding(string hashid) {
