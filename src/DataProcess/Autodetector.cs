@@ -445,7 +445,7 @@ namespace DataProcess
             public static Item Reference() => new Item("Reference", "fulltext_json.reference") { Self = true, Data = new List<Rule>
             {
                 Specified.EdgeInvisibles(State.Error),
-                Specified.IStringMppingPunctuation(State.Error),
+                Specified.IStringMappingPunctuation(State.Error),
                 new Rule("Ban-reference") { Stat = State.Warning, Memo = "Reference 不应出现的单词 #<R>" + REG_REFERENCE?.ToString() + "#", Func  = (string v, Internal.MemoryRecord r, string k) => REG_REFERENCE.IsMatch(v) ? State.Warning : State.Normal }
             } };
             
@@ -470,7 +470,7 @@ namespace DataProcess
                 Specified.MultiPunctuation(State.Warning, true, true),
                 Specified.MultiPunctuationEx(State.Error, true, true),
                 Specified.EdgeInvisibles(State.Error, true, true),
-                Specified.IStringMppingPunctuation(State.Error, true, true),
+                Specified.IStringMappingPunctuation(State.Error, true, true),
                 new Rule("括号对称", State.Error, true, true) { Memo = "内容中包含括号非对称或括号嵌套(摘要除外)", Func = (string v, Internal.MemoryRecord r, string k) => k!= "description" && REG_PARENTHESES.IsMatch( REG_PARENTHESES_BLOCK.Replace(v ?? "", "")) ? State.Error : State.Normal },
                 new Rule("Hed-Incorrect", State.Error, true, true) { Memo = "第一个字符是非预期的 #<R>" + REG_HED_INCORRECT?.ToString() + "#", Func = (string v, Internal.MemoryRecord r, string k) => REG_HED_INCORRECT.IsMatch(v ?? "") ? State.Error : State.Normal },
             };
@@ -712,11 +712,11 @@ namespace DataProcess
             /// <summary>
             /// 未整理的标点符号
             /// </summary>
-            public static Rule IStringMppingPunctuation(State state = State.Warning, bool enable = true, bool global = false)
+            public static Rule IStringMappingPunctuation(State state = State.Warning, bool enable = true, bool global = false)
             {
-                // The pattern comes from IStringMpping.Punctuation; this rule only reports a
+                // The pattern comes from IStringMapping.Punctuation; this rule only reports a
                 // match.
-                return new Rule("Chinese-Punctuation", state, enable, global) { Memo = "包含未整理的中文字符 #<B>IString:Mpping:Punctuation#", Func = (string v, Internal.MemoryRecord r, string k) => IStringMpping.Punctuation.Regex.IsMatch(v) ? state : State.Normal };
+                return new Rule("Chinese-Punctuation", state, enable, global) { Memo = "包含未整理的中文字符 #<B>IString:Mpping:Punctuation#", Func = (string v, Internal.MemoryRecord r, string k) => IStringMapping.Punctuation.Regex.IsMatch(v) ? state : State.Normal };
             }
 
             /// <summary>

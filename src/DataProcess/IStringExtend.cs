@@ -60,14 +60,14 @@ namespace DataProcess
     /// <summary>
     /// 基于映射的字符整理
     /// </summary>
-    public class IStringMpping : IString
+    public class IStringMapping : IString
     {
         private class Keyval
         {
             public string key { get; set; }
             public string val { get; set; }
         }
-        public IStringMpping(string file)
+        public IStringMapping(string file)
         {
             // A missing or empty file reads as "[]", which gives an empty mapping.
             var jsonString = Extensions.IO(file).Read("[]"); var items = JsonConvert.DeserializeObject<List<Keyval>>(jsonString);
@@ -97,10 +97,10 @@ namespace DataProcess
         public int Count { get { return Dictionary.Count; } }
         /*-------------------------------------------------------------*/
         private static string const_punctuation = Application.StartupPath + "//package//mapping-punctuation-package";
-        public static IStringMpping Punctuation = new IStringMpping(const_punctuation) { Name = "半角映射", Keys = "Punctuation", Info = "替换全角标点到半角 (mapping-punctuation-package)" };
+        public static IStringMapping Punctuation = new IStringMapping(const_punctuation) { Name = "半角映射", Keys = "Punctuation", Info = "替换全角标点到半角 (mapping-punctuation-package)" };
         private static string const_wests = Application.StartupPath + "//package//mapping-wests-package";
-        public static IStringMpping Wests = new IStringMpping(const_wests) { Name = "西文映射", Keys = "Wests", Info = "特殊的西文字符替换成相似的英文字符 (mapping-wests-package)" };
+        public static IStringMapping Wests = new IStringMapping(const_wests) { Name = "西文映射", Keys = "Wests", Info = "特殊的西文字符替换成相似的英文字符 (mapping-wests-package)" };
         private static string const_custom = Application.StartupPath + "//package//mapping-custom-package";
-        public static IStringMpping Custom = new IStringMpping(const_custom) { Name = "附加映射", Keys = "Custom", Info = "附加补充的字符替换映射 (mapping-custom-package)" };
+        public static IStringMapping Custom = new IStringMapping(const_custom) { Name = "附加映射", Keys = "Custom", Info = "附加补充的字符替换映射 (mapping-custom-package)" };
     }
 }

@@ -64,7 +64,7 @@ namespace DataProcess
                 },
                 Func = (v,r)=>{
                     
-                    v = IStringMpping.Punctuation.Trim(v);
+                    v = IStringMapping.Punctuation.Trim(v);
                     // The test uses the record's doc_type, not this field, so one matching
                     // doc_type keeps newlines in every field of that record.
                     v = DOC_TYPE_NEWLINE.Contains(r.Get<String>("doc_type")) ? v :REG_NEWLINE.Replace(v," ");

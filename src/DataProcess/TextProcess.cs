@@ -124,9 +124,9 @@ namespace DataProcess
         {
             IStringConstraint.Default,
             IStringAction.Single,
-            IStringMpping.Custom,
-            IStringMpping.Punctuation,
-            IStringMpping.Wests,
+            IStringMapping.Custom,
+            IStringMapping.Punctuation,
+            IStringMapping.Wests,
             IStringAction.Ascii,
             IStringFilter.Default,
             IStringAction.CalligSpace,

@@ -74,7 +74,7 @@ namespace DataProcess.Tests
             // A mapping's keys are taken as they stand, "-", "^", "]" and "\\" too.
             var file = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(file, "[{key:'^',val:'＾'},{key:'(',val:'（'},{key:'-',val:'－'},{key:'<',val:'《'},{key:']',val:'］'},{key:'\\\\',val:'＼'}]", System.Text.Encoding.Unicode);
-            Assert.Equal("x＾（1－2)《y>］＼", new IStringMpping(file).Trim("x^(1-2)<y>]\\"));
+            Assert.Equal("x＾（1－2)《y>］＼", new IStringMapping(file).Trim("x^(1-2)<y>]\\"));
         }
     }
 }
