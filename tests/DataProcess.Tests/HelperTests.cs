@@ -20,7 +20,7 @@ namespace DataProcess.Tests
         [Fact]
         public void JavaTicksAreBeijingTime()
         {
-            Assert.Equal(new DateTime(1970, 1, 1, 8, 0, 0), JavaDateCoverter.Covert(0L));
+            Assert.Equal(new DateTime(1970, 1, 1, 8, 0, 0), JavaDateConverter.Convert(0L));
             var time = new DateTime(2021, 5, 6, 7, 8, 9, 123);
             Assert.Equal(1620256089123L, time.ToJavaTick());
             Assert.Equal(time, time.ToJavaTick().ToDateTime(true));

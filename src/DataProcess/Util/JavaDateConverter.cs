@@ -5,7 +5,7 @@ namespace DataProcess.Util
     /**
      * Java日期格式互转
      */
-    public static class JavaDateCoverter
+    public static class JavaDateConverter
     {
 
         /// <summary>
@@ -18,21 +18,21 @@ namespace DataProcess.Util
         /// </summary>
         /// <param name="javaTicks">java的timestamp</param>
         /// <returns>C#的datetime</returns>
-        public static DateTime Covert(long javaTicks) { return (new DateTime(OFFSET + javaTicks * 10000)).AddHours(8); }
+        public static DateTime Convert(long javaTicks) { return (new DateTime(OFFSET + javaTicks * 10000)).AddHours(8); }
         /// <summary>
         /// C#的datetime转java的timestamp
         /// </summary>
         /// <param name="dateTime">C#的datetime</param>
         /// <returns>java的timestamp</returns>
-        public static long Covert(DateTime dateTime) { return (dateTime.AddHours(-8).Ticks - OFFSET) / 10000; }
+        public static long Convert(DateTime dateTime) { return (dateTime.AddHours(-8).Ticks - OFFSET) / 10000; }
 
         /// <summary>
         /// long转时间
         /// </summary>
-        public static DateTime ToDateTime(this long ticks, bool isJavaTick = false) { return isJavaTick ? Covert(ticks) : new DateTime(ticks); }
+        public static DateTime ToDateTime(this long ticks, bool isJavaTick = false) { return isJavaTick ? Convert(ticks) : new DateTime(ticks); }
         /// <summary>
         /// 获取javaTick
         /// </summary>
-        public static long ToJavaTick(this DateTime dateTime) { return Covert(dateTime); }
+        public static long ToJavaTick(this DateTime dateTime) { return Convert(dateTime); }
     }
 }
