@@ -129,7 +129,7 @@ namespace DataProcess
             {
                 result?.ForEach(x => ISourceConverter.TryConvert(x));
             }
-            result?.ForEach(x => ISourceCreater.CreateISource(x).LoadStructure());
+            result?.ForEach(x => ISourceCreator.CreateISource(x).LoadStructure());
             return result;
         }
 

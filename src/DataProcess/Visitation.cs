@@ -26,7 +26,7 @@ namespace DataProcess
                     SourceType = ISourceType.MySQL,
                     connectionName = _connectionName
                 };
-                var s = ISourceCreater.CreateISource(p, false);
+                var s = ISourceCreator.CreateISource(p, false);
                 StructureExtend.LoadStructure(s);
                 var total = p.Count();
                 // An empty table counts as a failure, the same as an unreadable count.

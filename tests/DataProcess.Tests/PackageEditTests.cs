@@ -19,7 +19,7 @@ namespace DataProcess.Tests
         {
             Sandbox.SignIn();
             Stav.Checker = Stav.Checker ?? Autodetector.Initialize();
-            var package = ISourceCreater.CreateISource(new Package { Name = "edit-" + System.Guid.NewGuid().ToString("N"), oldStatus = 1, ManagedType = ManagedType.Manual }).LoadStructure();
+            var package = ISourceCreator.CreateISource(new Package { Name = "edit-" + System.Guid.NewGuid().ToString("N"), oldStatus = 1, ManagedType = ManagedType.Manual }).LoadStructure();
             var table = new DataTable();
             foreach (var c in new[] { "gui", "rec_stamp", "title", "location", "source_json", "process_json", "publish_json" }) table.Columns.Add(c, typeof(string));
             table.Columns.Add("id", typeof(long));

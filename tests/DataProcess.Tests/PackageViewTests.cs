@@ -20,7 +20,7 @@ namespace DataProcess.Tests
 
         static Package Make(ProceStatus status, ManagedType managed, DataTable table)
         {
-            var package = ISourceCreater.CreateISource(new Package { Name = "view-" + System.Guid.NewGuid().ToString("N"), oldStatus = (int)status, ManagedType = managed });
+            var package = ISourceCreator.CreateISource(new Package { Name = "view-" + System.Guid.NewGuid().ToString("N"), oldStatus = (int)status, ManagedType = managed });
             package.ISource.Create(table);
             return package.LoadStructure();
         }
@@ -110,7 +110,7 @@ namespace DataProcess.Tests
 
             // Downloaded again from the platform, the original replaces the earlier copy.
             Assert.NotNull(Sandbox.StandIn);
-            var cloud = ISourceCreater.CreateISource(new Package { Name = "rec_diss_10_20240305141520", ManagedType = ManagedType.Clouds }).LoadStructure();
+            var cloud = ISourceCreator.CreateISource(new Package { Name = "rec_diss_10_20240305141520", ManagedType = ManagedType.Clouds }).LoadStructure();
             new SQLiteSource(cloud.Storage.Original).Create(Table(new[] { "JA", "old title", "", "{\"zr_status\":0}", "{}" }));
             var count = 0;
             Stav.PackageService.Origin(cloud, c => count = c).Join();

@@ -3,7 +3,7 @@ namespace DataProcess
     /// <summary>
     /// 按数据包的存储类型创建数据源
     /// </summary>
-    public static class ISourceCreater
+    public static class ISourceCreator
     {
         public static Package CreateISource(Package p, bool silent = true)
         {
