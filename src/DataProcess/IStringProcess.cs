@@ -13,7 +13,7 @@ namespace DataProcess
         [JsonProperty] public string Name { get; set; }
         [JsonProperty] public List<string> Filter { get; set; }
         [JsonProperty] public string Constraint { get; set; }
-        [JsonProperty] public List<TextProcessSwich> Config { get; set; }  
+        [JsonProperty] public List<TextProcessSwitch> Config { get; set; }  
         /// <summary>
         /// This throws if Config is null or holds no "Prepare" switch.
         /// </summary>

@@ -16,7 +16,7 @@ namespace DataProcess
     /// Only Name and Status go to JSON. Chained reattaches IString by Name.
     /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
-    public class TextProcessSwich
+    public class TextProcessSwitch
     {
         [JsonProperty]
         public string Name { get; set; }
@@ -97,24 +97,24 @@ namespace DataProcess
         /// columns and the Config positions the settings window maps by, and Constraint must stay
         /// last.
         /// </summary>
-        public static List<TextProcessSwich> Standard
+        public static List<TextProcessSwitch> Standard
         {
             get
             {
-                var config = new List<TextProcessSwich>
+                var config = new List<TextProcessSwitch>
                 {
-                    new TextProcessSwich { Name = "Single", Status = true },
-                    new TextProcessSwich { Name = "Custom", Status = true },
-                    new TextProcessSwich { Name = "Punctuation", Status = true },
-                    new TextProcessSwich { Name = "Wests", Status = true },
-                    new TextProcessSwich { Name = "Ascii", Status = false },
-                    new TextProcessSwich { Name = "Filter", Status = true },
-                    new TextProcessSwich { Name = "CalligSpace", Status = true },
-                    new TextProcessSwich { Name = "TrimSpace", Status = true },
-                    new TextProcessSwich { Name = "IgnoreSpace", Status = false },
-                    new TextProcessSwich { Name = "TrimStrEnd", Status = false },
-                    new TextProcessSwich { Name = "Prepare", Status = false },
-                    new TextProcessSwich { Name = "Constraint", Status = true },
+                    new TextProcessSwitch { Name = "Single", Status = true },
+                    new TextProcessSwitch { Name = "Custom", Status = true },
+                    new TextProcessSwitch { Name = "Punctuation", Status = true },
+                    new TextProcessSwitch { Name = "Wests", Status = true },
+                    new TextProcessSwitch { Name = "Ascii", Status = false },
+                    new TextProcessSwitch { Name = "Filter", Status = true },
+                    new TextProcessSwitch { Name = "CalligSpace", Status = true },
+                    new TextProcessSwitch { Name = "TrimSpace", Status = true },
+                    new TextProcessSwitch { Name = "IgnoreSpace", Status = false },
+                    new TextProcessSwitch { Name = "TrimStrEnd", Status = false },
+                    new TextProcessSwitch { Name = "Prepare", Status = false },
+                    new TextProcessSwitch { Name = "Constraint", Status = true },
                 };
                 return config.Chained();
             }
@@ -136,7 +136,7 @@ namespace DataProcess
             IStringAction.Prepare,
         };
 
-        public static List<TextProcessSwich> Chained(this List<TextProcessSwich> fieldData)
+        public static List<TextProcessSwitch> Chained(this List<TextProcessSwitch> fieldData)
         {
             // Matches Name to Keys. A name with no entry leaves IString null.
             fieldData?.ForEach(x => x.IString = MemoryCollection.Find(f => f.Keys == x.Name));

@@ -54,7 +54,7 @@ namespace DataProcess.Tests
             {
                 Filter = new List<string> { "a^b^c", "x", "q^" },
                 Constraint = "<A>\\d+",
-                Config = new List<TextProcessSwich> { new TextProcessSwich { Name = "Filter", Status = true }, new TextProcessSwich { Name = "Constraint", Status = true } }
+                Config = new List<TextProcessSwitch> { new TextProcessSwitch { Name = "Filter", Status = true }, new TextProcessSwitch { Name = "Constraint", Status = true } }
             };
             // "a^b^c" splits at the first '^'; "x" and "q^" are removed as they stand.
             Assert.Equal("b^c---q", new IStringFilter(field.Filter).Trim("a-x-q^-q"));
