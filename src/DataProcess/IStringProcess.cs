@@ -122,7 +122,7 @@ namespace DataProcess
     /// <summary>
     /// 元数据字段整理
     /// </summary>
-    public class StringFormater : IStringAction
+    public class StringFormatter : IStringAction
     {
         public static List<IString> Predefineds
         {
@@ -131,23 +131,23 @@ namespace DataProcess
         /// <summary>
         /// TrimSpace runs first, so runs of spaces collapse before the case changes.
         /// </summary>
-        public static StringFormater ToLower = new StringFormater() { Name = "小写形式", Keys = "ToLower", Info = "全部转换为小写字母 (TrimSpace-Lower)", Func = (x) => IStringAction.TrimSpace.Trim(x).ToLower().Trim() };
-        public static StringFormater ToUpper = new StringFormater() { Name = "大写形式", Keys = "ToUpper", Info = "全部转换为大写字母 (TrimSpace-Upper)", Func = (x) => IStringAction.TrimSpace.Trim(x).ToUpper().Trim() };
+        public static StringFormatter ToLower = new StringFormatter() { Name = "小写形式", Keys = "ToLower", Info = "全部转换为小写字母 (TrimSpace-Lower)", Func = (x) => IStringAction.TrimSpace.Trim(x).ToLower().Trim() };
+        public static StringFormatter ToUpper = new StringFormatter() { Name = "大写形式", Keys = "ToUpper", Info = "全部转换为大写字母 (TrimSpace-Upper)", Func = (x) => IStringAction.TrimSpace.Trim(x).ToUpper().Trim() };
         private static Regex _Word = new Regex(@"(^|\x20|[\,\.\:\;\?\!])[a-z]");
         /// <summary>
         /// This lower-cases everything first, then capitalises any letter at the start, after a
         /// space or right after punctuation.
         /// </summary>
-        public static StringFormater Word = new StringFormater() { Name = "词首大写", Keys = "Word", Info = "每个单词都只有首字母大写 (x20,.:;?!)", Func = (x) => _Word.Replace(StringFormater.ToLower.Trim(x), (m) => m.Value.ToUpper()) };
+        public static StringFormatter Word = new StringFormatter() { Name = "词首大写", Keys = "Word", Info = "每个单词都只有首字母大写 (x20,.:;?!)", Func = (x) => _Word.Replace(StringFormatter.ToLower.Trim(x), (m) => m.Value.ToUpper()) };
         private static Regex _Sentence = new Regex(@"(^|[\.\:\;\?\!])\x20?[a-z]");
-        public static StringFormater Sentence = new StringFormater() { Name = "句首大写", Keys = "Sentence", Info = "根据标点规则句子的一个字母大写 (.:;?!)", Func = (x) => _Sentence.Replace(StringFormater.ToLower.Trim(x), (m) => m.Value.ToUpper()) };
+        public static StringFormatter Sentence = new StringFormatter() { Name = "句首大写", Keys = "Sentence", Info = "根据标点规则句子的一个字母大写 (.:;?!)", Func = (x) => _Sentence.Replace(StringFormatter.ToLower.Trim(x), (m) => m.Value.ToUpper()) };
         private static Regex _SafeSave = new Regex(@"[^\r\n\t\x20-\x7E]");
-        public static StringFormater SafeSave = new StringFormater() { Name = "安全字符", Keys = "Safesave", Info = "@删除Mysql数据库无法保存的字符 ([^\r\n\t -~])", Func = (x) => _SafeSave.Replace(x, " ") };
+        public static StringFormatter SafeSave = new StringFormatter() { Name = "安全字符", Keys = "Safesave", Info = "@删除Mysql数据库无法保存的字符 ([^\r\n\t -~])", Func = (x) => _SafeSave.Replace(x, " ") };
         /// <summary>
         /// Only a whole word with a space before it is lowered, so a leading "The" keeps its
         /// capital.
         /// </summary>
         private static Regex _Preposition = new Regex(@"(?<=\x20)(for|of|the|at|in|on)(?=($|\x20))", RegexOptions.IgnoreCase);
-        public static StringFormater Preposition = new StringFormater() { Name = "介词小写", Keys = "Preposition", Info = "介词转换为小写 (?<=\\x20)(for|of|the|at|in|on)(?=($|\\x20))", Func = (x) => _Preposition.Replace(x, (m) => m.Value.ToLower()) };
+        public static StringFormatter Preposition = new StringFormatter() { Name = "介词小写", Keys = "Preposition", Info = "介词转换为小写 (?<=\\x20)(for|of|the|at|in|on)(?=($|\\x20))", Func = (x) => _Preposition.Replace(x, (m) => m.Value.ToLower()) };
     }
 }

@@ -66,9 +66,9 @@ namespace DataProcess.Tests
         [Fact]
         public void FormatersChangeCase()
         {
-            Assert.Equal("The History Of Art.A", StringFormater.Word.Trim("the  HISTORY of art.a"));
-            Assert.Equal("Hello. World: Yes", StringFormater.Sentence.Trim("HELLO.  WORLD: YES"));
-            Assert.Equal("The Art of the Sea", StringFormater.Preposition.Trim("The Art Of The Sea"));
+            Assert.Equal("The History Of Art.A", StringFormatter.Word.Trim("the  HISTORY of art.a"));
+            Assert.Equal("Hello. World: Yes", StringFormatter.Sentence.Trim("HELLO.  WORLD: YES"));
+            Assert.Equal("The Art of the Sea", StringFormatter.Preposition.Trim("The Art Of The Sea"));
             Assert.Equal("a, b. C", IStringAction.CalligSpace.Trim("a ,b.C"));
             Assert.Equal("abc1", IStringAction.TrimStrEnd.Trim("abc1.)"));
             // A mapping's keys are taken as they stand, "-", "^", "]" and "\\" too.
