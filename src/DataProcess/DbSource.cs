@@ -50,19 +50,19 @@ namespace DataProcess
             return table.Rows.Cast<DataRow>().Sum(row => Execute(c => c.ExecuteNonQuery(), $"REPLACE INTO `{Table}` ({names}) VALUES ({marks})", row.ItemArray));
         }
 
-        public DataSet Query(string condtion = null)
+        public DataSet Query(string condition = null)
         {
             return Execute(c =>
             {
                 var ds = new DataSet();
                 ds.Tables.Add(Table).Load(c.ExecuteReader());
                 return ds;
-            }, $"SELECT * FROM `{Table}`{condtion}");
+            }, $"SELECT * FROM `{Table}`{condition}");
         }
 
-        public int Count(string condtion = null)
+        public int Count(string condition = null)
         {
-            return System.Convert.ToInt32(Execute(c => c.ExecuteScalar(), $"SELECT COUNT(*) FROM `{Table}`{condtion}"));
+            return System.Convert.ToInt32(Execute(c => c.ExecuteScalar(), $"SELECT COUNT(*) FROM `{Table}`{condition}"));
         }
 
         public int Update(string pkCol, string pkVal, string setCol, object setVal)

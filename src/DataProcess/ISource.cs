@@ -18,16 +18,16 @@ namespace DataProcess
         /// <summary>
         /// 查询未处理状态数据
         /// </summary>
-        /// <param name="condtion">SQL脚本条件，where后部分语句</param>
+        /// <param name="condition">SQL脚本条件，where后部分语句</param>
         /// <returns>返回查询结果</returns>
-        DataSet Query(string condtion = null);
+        DataSet Query(string condition = null);
 
         /// <summary>
         /// 探测指定条件下的数量
         /// </summary>
-        /// <param name="condtion">SQL脚本条件，where后部分语句</param>
+        /// <param name="condition">SQL脚本条件，where后部分语句</param>
         /// <returns>返回条件下的数量</returns>
-        int Count(string condtion = null);
+        int Count(string condition = null);
 
         /// <summary>
         /// Writes setVal into setCol of the row where pkCol equals pkVal, and returns a count.
