@@ -46,7 +46,7 @@ namespace DataProcess
         /// </summary>
         private static Regex REG_AUTHOR = new Regex("(;\\x20*jr|,[^\\x20])", (RegexOptions.IgnoreCase));
 
-        private static Regex REG_AUTHOR_WARINGS = new Regex("[,\\.]");
+        private static Regex REG_AUTHOR_WARNINGS = new Regex("[,\\.]");
 
         private static List<string> LIST_EMAILS = new List<string> { "author_json[0].email", "author_json[1].email", "author_json[2].email" };
 
@@ -70,9 +70,9 @@ namespace DataProcess
         /// <summary>
         /// The single space after "DOI" is required, and the whole value must be one identifier.
         /// </summary>
-        private static Regex ERG_IDENTIFIER1 = new Regex("^DOI\\x2010\\.[\\d\\.]{4,}(/[a-zA-Z\\d\\-\\(\\)\\._]+){1,}$");
+        private static Regex REG_IDENTIFIER1 = new Regex("^DOI\\x2010\\.[\\d\\.]{4,}(/[a-zA-Z\\d\\-\\(\\)\\._]+){1,}$");
 
-        private static Regex ERG_IDENTIFIER2 = new Regex("[a-zA-Z0-9]$");
+        private static Regex REG_IDENTIFIER2 = new Regex("[a-zA-Z0-9]$");
 
         /// <summary>
         /// Allows 0 as well as 1 to 12. The alternation order puts two-digit months first, but the
@@ -82,7 +82,7 @@ namespace DataProcess
 
         private static Regex REG_SEASONS = new Regex("(SPR|SUM|FAL|AUT|WIN)", (RegexOptions.IgnoreCase));
 
-        private static Regex REG_MONTHES = new Regex("(JAN|FEB|MAR|APR|MAY|JUN|JUL|AUG|SEP|OCT|NOV|DEC)", (RegexOptions.IgnoreCase));
+        private static Regex REG_MONTHS = new Regex("(JAN|FEB|MAR|APR|MAY|JUN|JUL|AUG|SEP|OCT|NOV|DEC)", (RegexOptions.IgnoreCase));
 
         private static Regex REG_DIGITAL_DATE = new Regex("^[^a-z]+$", (RegexOptions.IgnoreCase));
 
@@ -95,7 +95,7 @@ namespace DataProcess
             { "WIN", 12 }
         };
 
-        private static Dictionary<string, int> DIC_MONTHES = new Dictionary<string, int>
+        private static Dictionary<string, int> DIC_MONTHS = new Dictionary<string, int>
         {
             { "JAN", 1 },
             { "FEB", 2 },
@@ -417,7 +417,7 @@ namespace DataProcess
             
             public static Item Identifier() => new Item("Identifier", "publish_json.identifier") { Self = true, Data = new List<Rule>
             {
-                new Rule("Non-identifier") { Stat = State.Error, Memo = "错误的唯一标识格式", Func = (string v, Internal.MemoryRecord r, string k) => !realExist(v) || (ERG_IDENTIFIER1.IsMatch(v) && ERG_IDENTIFIER2.IsMatch(v)) ? State.Normal : State.Error }
+                new Rule("Non-identifier") { Stat = State.Error, Memo = "错误的唯一标识格式", Func = (string v, Internal.MemoryRecord r, string k) => !realExist(v) || (REG_IDENTIFIER1.IsMatch(v) && REG_IDENTIFIER2.IsMatch(v)) ? State.Normal : State.Error }
             } };
             
             public static Item Month() => new Item("Month", "publish_json.month") { Self = true, Data = new List<Rule>
@@ -425,7 +425,7 @@ namespace DataProcess
                 new Rule("Non-month") { Stat = State.Error, Memo = "错误的月份格式", Func = (string v, Internal.MemoryRecord r, string k) => REG_MUST_MONTH.IsMatch(v) ? State.Normal : State.Error },
                 new Rule("Mis-month") { Stat = State.Error, Memo = "月份漏标", Func = (string v, Internal.MemoryRecord r, string k) => v.ToInt32() == 0 && findExist(r, "publish_json.publish_time") ? State.Error : State.Normal },
                 new Rule("Dis-seasons") { Stat = State.Warning, Memo = "与PublishTime/Seasons不一致", Func = (string v, Internal.MemoryRecord r, string k) => findMatch(r, "publish_json.publish_time", REG_SEASONS) is string text && DIC_SEASONS[text.ToUpper()] != v.ToInt32() ? State.Warning : State.Normal },
-                new Rule("Dis-abbrmonth") { Stat = State.Error, Memo = "与PublishTime/Abbrmonth不一致", Func = (string v, Internal.MemoryRecord r, string k) => findMatch(r, "publish_json.publish_time", REG_MONTHES) is { } text && DIC_MONTHES[text.ToUpper()] != v.ToInt32() ? State.Error : State.Normal },
+                new Rule("Dis-abbrmonth") { Stat = State.Error, Memo = "与PublishTime/Abbrmonth不一致", Func = (string v, Internal.MemoryRecord r, string k) => findMatch(r, "publish_json.publish_time", REG_MONTHS) is { } text && DIC_MONTHS[text.ToUpper()] != v.ToInt32() ? State.Error : State.Normal },
                 new Rule("Dis-publishtime") { Stat = State.Error, Memo = "与PublishTime/Digital不一致", Func = (string v, Internal.MemoryRecord r, string k) => findMatch(r, "publish_json.publish_time", REG_DIGITAL_DATE) is { } text && REG_FIND_YEAR.Replace(text, "*").IndexOf(v) == -1 ? State.Error : State.Normal }
             } };
             
@@ -598,7 +598,7 @@ namespace DataProcess
                 new Rule("Err-format") { Stat = State.Error, Memo = "作者格式错误或不可收受的字符 #<R>" + REG_AUTHOR?.ToString() + "#", Func = (string v, Internal.MemoryRecord r, string k) => REG_AUTHOR.IsMatch(v) ? State.Error : State.Normal },
                 new Rule("Skipped") { Stat = State.Error, Memo = "作者必须依次填充，不能有空位", Func = (string v, Internal.MemoryRecord r, string k) => string.IsNullOrWhiteSpace(v) && LIST_AUTHOR.Skip(i + 1).Any(a => findExist(r, a)) ? State.Error : State.Normal },
                 new Rule("Duplicated") { Stat = State.Error, Memo = "与前面的作者重复", Func = (string v, Internal.MemoryRecord r, string k) => string.IsNullOrWhiteSpace(v) || !LIST_AUTHOR.Take(i).Any( _ => findValue(r, _) is string a && realEquals(v, a)) ? State.Normal : State.Error },
-                new Rule("Non-confidences") { Stat = State.Warning, Memo = "不可信的字符 #<R>" + REG_AUTHOR_WARINGS + "#", Func = (string v, Internal.MemoryRecord r, string k) => REG_AUTHOR_WARINGS.IsMatch(v) ? State.Warning : State.Normal }
+                new Rule("Non-confidences") { Stat = State.Warning, Memo = "不可信的字符 #<R>" + REG_AUTHOR_WARNINGS + "#", Func = (string v, Internal.MemoryRecord r, string k) => REG_AUTHOR_WARNINGS.IsMatch(v) ? State.Warning : State.Normal }
             } };
             
             public static Item Email(int i) => new Item("Email" + (i + 1), LIST_EMAILS[i]) { Self = true, Data = new List<Rule>
@@ -1093,18 +1093,18 @@ namespace DataProcess
         {
             public Rule() { }
 
-            public Rule(string name, bool enalbe = true, bool global = false)
+            public Rule(string name, bool enable = true, bool global = false)
             {
                 Name = name;
-                Enable = enalbe;
+                Enable = enable;
                 Global = global;
             }
 
-            public Rule(string name, State stat, bool enalbe = true, bool global = false)
+            public Rule(string name, State stat, bool enable = true, bool global = false)
             {
                 Name = name;
                 Stat = stat;
-                Enable = enalbe;
+                Enable = enable;
                 Global = global;
             }
 
