@@ -273,7 +273,7 @@ namespace DataProcess
                     ItemResult itemResult = new ItemResult
                     {
                         Item = item,
-                        Data = (from r in Globals.Where((Rule whr) => !item.Self && !item.Data.Any((Rule any) => any.Name == whr.Name)).Concat(item.Data)
+                        Data = (from r in Globals.Where((Rule global) => !item.Self && !item.Data.Any((Rule own) => own.Name == global.Name)).Concat(item.Data)
                                 where r.Enable
                                 select new RuleResult(r.Func(row.SubItems[1].Text ?? "", record, item.Key), r)).ToList()
                     };
@@ -308,7 +308,7 @@ namespace DataProcess
                             ItemResult itemResult = new ItemResult
                             {
                                 Item = item,
-                                Data = (from r in Globals.Where((Rule whr) => !item.Self && !item.Data.Any((Rule any) => any.Name == whr.Name)).Concat(item.Data)
+                                Data = (from r in Globals.Where((Rule global) => !item.Self && !item.Data.Any((Rule own) => own.Name == global.Name)).Concat(item.Data)
                                         where r.Enable
                                         select new RuleResult(r.Func(cell.Text ?? "", record, item.Key), r)).ToList()
                             };
@@ -340,7 +340,7 @@ namespace DataProcess
                             ItemResult itemResult = new ItemResult
                             {
                                 Item = item,
-                                Data = (from r in Globals.Where((Rule whr) => !item.Self && !item.Data.Any((Rule any) => any.Name == whr.Name)).Concat(item.Data)
+                                Data = (from r in Globals.Where((Rule global) => !item.Self && !item.Data.Any((Rule own) => own.Name == global.Name)).Concat(item.Data)
                                         where r.Enable
                                         select new RuleResult(r.Func(cell.Text ?? "", record, item.Key), r)).ToList()
                             };
@@ -921,11 +921,11 @@ namespace DataProcess
             public static Rule NumberInclude(State state = State.Warning, bool enable = true, bool global = false)
             {
                 // 0-9
-                Regex _regex_ = new Regex("\\d");
+                Regex regex = new Regex("\\d");
                 return new Rule("Include-Number", state, enable, global)
                 {
                     Memo = "包含数字",
-                    Func = (string v, Internal.MemoryRecord r, string k) => _regex_.IsMatch(v) ? state : State.Normal
+                    Func = (string v, Internal.MemoryRecord r, string k) => regex.IsMatch(v) ? state : State.Normal
                 };
             }
 
@@ -935,11 +935,11 @@ namespace DataProcess
             public static Rule NumberOnly(State state = State.Warning, bool enable = true, bool global = false)
             {
                 // The pattern allows an empty value, so a blank field passes NumberOnly.
-                Regex _regex_ = new Regex("^\\d*$");
+                Regex regex = new Regex("^\\d*$");
                 return new Rule("Only-Number", state, enable, global)
                 {
                     Memo = "仅数字组成",
-                    Func = (string v, Internal.MemoryRecord r, string k) => _regex_.IsMatch(v) ? State.Normal : state
+                    Func = (string v, Internal.MemoryRecord r, string k) => regex.IsMatch(v) ? State.Normal : state
                 };
             }
 
