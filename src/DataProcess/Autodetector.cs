@@ -609,8 +609,8 @@ namespace DataProcess
                     if (realExist(v))
                     {
                         string[] array = (v+";"+ string.Join(";", LIST_EMAILS.Take(i).Select((string s) => findValue(r, s)))).ToLower().Split(new string[] { ";", " " }, StringSplitOptions.RemoveEmptyEntries);
-                        bool flag = ((IEnumerable<string>)array).GroupBy((string g) => g).Any((IGrouping<string, string> a) => ((IEnumerable<string>)a).Count() > 1);
-                        return (flag) ? State.Error : State.Normal;
+                        bool duplicated = array.GroupBy((string g) => g).Any((IGrouping<string, string> a) => a.Count() > 1);
+                        return duplicated ? State.Error : State.Normal;
                     }
                     else
                     {
@@ -1136,7 +1136,7 @@ namespace DataProcess
         public static Autodetector Initialize()
         {
 
-            Autodetector a = new Autodetector()
+            return new Autodetector()
             {
                 Version = "2018.03.14",
 
@@ -1189,7 +1189,6 @@ namespace DataProcess
                     Definiens.Department(2)
                 }
             };
-            return a;
         }
 
         public string Version { get; set; }
