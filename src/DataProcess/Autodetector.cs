@@ -24,7 +24,7 @@ namespace DataProcess
 
         private static Regex REG_ORGAN_BAN_LIST = new Regex("[\\?\\!′§¶~\\*†ˆ˘€‡`ˇ]");
 
-        public static Regex REG_NON_ALPHABET = new Regex("[^a-z]", (RegexOptions.IgnoreCase));
+        public static Regex REG_NON_ALPHABET = new Regex("[^a-z]", RegexOptions.IgnoreCase);
 
         private static List<string> LIST_ORGANAMES = new List<string> { "author_json[0].organ_name", "author_json[1].organ_name", "author_json[2].organ_name" };
 
@@ -38,13 +38,13 @@ namespace DataProcess
         /// A title counts only when it is followed by "." or a space, so names that merely start
         /// with these letters, such as "Drake", pass.
         /// </summary>
-        private static Regex REG_AUTHOR_PREFIX = new Regex("^\\s*(dr|mr|ms)(\\.|\\x20)", (RegexOptions.IgnoreCase));
+        private static Regex REG_AUTHOR_PREFIX = new Regex("^\\s*(dr|mr|ms)(\\.|\\x20)", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Matches "; jr" with optional spaces, or a comma followed directly by a non-space
         /// character.
         /// </summary>
-        private static Regex REG_AUTHOR = new Regex("(;\\x20*jr|,[^\\x20])", (RegexOptions.IgnoreCase));
+        private static Regex REG_AUTHOR = new Regex("(;\\x20*jr|,[^\\x20])", RegexOptions.IgnoreCase);
 
         private static Regex REG_AUTHOR_WARNINGS = new Regex("[,\\.]");
 
@@ -54,7 +54,7 @@ namespace DataProcess
         /// Case is ignored, so upper-case addresses also pass. Any other separator, or trailing
         /// text, fails the whole value.
         /// </summary>
-        private static Regex REG_MUST_EMAIL = new Regex("^([a-z_\\-\\.\\d]+@([a-z\\d\\-]+\\.)+([a-z]{2,4}|\\d{1,3}))(;\\x20[a-z_\\-\\.\\d]+@([a-z\\d\\-]+\\.)+([a-z]{2,4}|\\d{1,3}))*$", (RegexOptions.IgnoreCase));
+        private static Regex REG_MUST_EMAIL = new Regex("^([a-z_\\-\\.\\d]+@([a-z\\d\\-]+\\.)+([a-z]{2,4}|\\d{1,3}))(;\\x20[a-z_\\-\\.\\d]+@([a-z\\d\\-]+\\.)+([a-z]{2,4}|\\d{1,3}))*$", RegexOptions.IgnoreCase);
 
         private static List<string> DOC_TYPE_VALUES = new List<string>
         {
@@ -80,11 +80,11 @@ namespace DataProcess
         /// </summary>
         private static Regex REG_MUST_MONTH = new Regex("^(12|11|10|[0-9])$");
 
-        private static Regex REG_SEASONS = new Regex("(SPR|SUM|FAL|AUT|WIN)", (RegexOptions.IgnoreCase));
+        private static Regex REG_SEASONS = new Regex("(SPR|SUM|FAL|AUT|WIN)", RegexOptions.IgnoreCase);
 
-        private static Regex REG_MONTHS = new Regex("(JAN|FEB|MAR|APR|MAY|JUN|JUL|AUG|SEP|OCT|NOV|DEC)", (RegexOptions.IgnoreCase));
+        private static Regex REG_MONTHS = new Regex("(JAN|FEB|MAR|APR|MAY|JUN|JUL|AUG|SEP|OCT|NOV|DEC)", RegexOptions.IgnoreCase);
 
-        private static Regex REG_DIGITAL_DATE = new Regex("^[^a-z]+$", (RegexOptions.IgnoreCase));
+        private static Regex REG_DIGITAL_DATE = new Regex("^[^a-z]+$", RegexOptions.IgnoreCase);
 
         private static Dictionary<string, int> DIC_SEASONS = new Dictionary<string, int>
         {
@@ -115,7 +115,7 @@ namespace DataProcess
 
         private static Regex REG_FIND_YEAR = new Regex("(19|20)\\d\\d");
 
-        private static Regex REG_REFERENCE = new Regex("(Reference|Work\\s*Cited)", (RegexOptions.IgnoreCase));
+        private static Regex REG_REFERENCE = new Regex("(Reference|Work\\s*Cited)", RegexOptions.IgnoreCase);
 
         private static Regex REG_EDGE_INVISIBLES = new Regex("(^\\s+|\\s+$)");
 
@@ -196,50 +196,50 @@ namespace DataProcess
         /// </summary>
         private static Regex REG_ORGAN_FORMAT = new Regex("(\\s+[,;]|[,;]\\S|[,;]\\s*[,;]|\\s{2,})");
 
-        private static Regex REG_ORGAN_IMPORTANT = new Regex("(university\\x20of\\x20(california|maryland|texas)|medical\\x20center|school\\x20of\\x20medicine)", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_IMPORTANT = new Regex("(university\\x20of\\x20(california|maryland|texas)|medical\\x20center|school\\x20of\\x20medicine)", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Whole words only. "and" is in the list, so any organ with "and" warns.
         /// </summary>
-        private static Regex REG_ORGAN_WARNING = new Regex("(^|[^a-z])(student|and|departments|from|fellow|senior|president|consultant|practice|registrar|principal|dean|director)($|[^a-z])", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_WARNING = new Regex("(^|[^a-z])(student|and|departments|from|fellow|senior|president|consultant|practice|registrar|principal|dean|director)($|[^a-z])", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Run-together forms are matched ignoring case.
         /// </summary>
-        private static Regex REG_ORGAN_CONNECTED = new Regex("Centerfor|Centrefor|Departmentof|Instituteof|Institutefor|universityof|ofuniversity|Collegeof", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_CONNECTED = new Regex("Centerfor|Centrefor|Departmentof|Instituteof|Institutefor|universityof|ofuniversity|Collegeof", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Whole word between spaces or string edges only, so "professor," with a comma attached
         /// does not match.
         /// </summary>
-        private static Regex REG_ORGAN_JOB_ERROR = new Regex("(^|\\x20)(professor|corresponding|lecturer|resident|officer)($|\\x20)", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_JOB_ERROR = new Regex("(^|\\x20)(professor|corresponding|lecturer|resident|officer)($|\\x20)", RegexOptions.IgnoreCase);
 
-        private static Regex REG_ORGAN_ABSOLUTELY = new Regex("university", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_ABSOLUTELY = new Regex("university", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Whole-token match, so "universit" alone is flagged but "university" is not.
         /// </summary>
-        private static Regex REG_WORD_INCOMPLETE = new Regex("(^|[^a-z])(universit|tist|gist)($|[^a-z])", (RegexOptions.IgnoreCase));
+        private static Regex REG_WORD_INCOMPLETE = new Regex("(^|[^a-z])(universit|tist|gist)($|[^a-z])", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Any letter standing alone between non-letters, for example "A" in "Dept A".
         /// </summary>
-        private static Regex REG_WORD_SINGLE = new Regex("(^|[^a-z])[a-z]($|[^a-z])", (RegexOptions.IgnoreCase));
+        private static Regex REG_WORD_SINGLE = new Regex("(^|[^a-z])[a-z]($|[^a-z])", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Words are counted only when bounded by spaces or string edges.
         /// </summary>
-        private static Regex REG_NON_ENGLISH = new Regex("(^|\\x20)(aux|con|de|del|des|du|el|en|est|et|fur|la|les|los|ou|por|ses|sur|un|y)($|\\x20)", (RegexOptions.IgnoreCase));
+        private static Regex REG_NON_ENGLISH = new Regex("(^|\\x20)(aux|con|de|del|des|du|el|en|est|et|fur|la|les|los|ou|por|ses|sur|un|y)($|\\x20)", RegexOptions.IgnoreCase);
 
-        private static Regex REG_GREEK_ALPHABET = new Regex("(^|\\x20)(alpha|beta|gamma|delta|epsilon|zeta|eta|theta|iota|kappa|lambda|mu|nu|xi|omicron|pi|rho|sigma|tau|upsilon|phi|chi|psi|omega)($|\\x20)", (RegexOptions.IgnoreCase));
+        private static Regex REG_GREEK_ALPHABET = new Regex("(^|\\x20)(alpha|beta|gamma|delta|epsilon|zeta|eta|theta|iota|kappa|lambda|mu|nu|xi|omicron|pi|rho|sigma|tau|upsilon|phi|chi|psi|omega)($|\\x20)", RegexOptions.IgnoreCase);
 
-        private static Regex REG_DES_BANLIST = new Regex("Abstract|Description|Summary", (RegexOptions.IgnoreCase));
+        private static Regex REG_DES_BANLIST = new Regex("Abstract|Description|Summary", RegexOptions.IgnoreCase);
 
         private static Regex REG_DES_AUTOMATIC_FEATURE = new Regex("[\\^_\\$]");
 
-        private static Regex REG_DES_AUTOMATIC_SOURCES = new Regex("arxiv|biorxiv", (RegexOptions.IgnoreCase));
+        private static Regex REG_DES_AUTOMATIC_SOURCES = new Regex("arxiv|biorxiv", RegexOptions.IgnoreCase);
 
-        private static Regex REG_KEY_BANLIST = new Regex("(subject|index|key[^a-z]?word)", (RegexOptions.IgnoreCase));
+        private static Regex REG_KEY_BANLIST = new Regex("(subject|index|key[^a-z]?word)", RegexOptions.IgnoreCase);
 
         private static Regex REG_KEY_WARNING = new Regex("([_\\^,\\.\\\\/-]|;[^\\x20])");
 
@@ -359,7 +359,7 @@ namespace DataProcess
         public static Func<Internal.MemoryRecord, string, string> findYear = delegate (Internal.MemoryRecord record, string key)
         {
             string input = record.Get(key) as string;
-            Match match = ((input != null) ? REG_FIND_YEAR.Match(input) : null);
+            Match match = input != null ? REG_FIND_YEAR.Match(input) : null;
             return (match != null && match.Success) ? match.Value : null;
         };
 
