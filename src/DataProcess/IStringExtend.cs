@@ -34,13 +34,13 @@ namespace DataProcess
         public static IStringAction Single = new IStringAction() { Name = "删除回车", Keys = "Single", Info = "删除所有的回车符 - " + _Single.ToString(), Func = (s) => _Single.Replace(s, " ") };
         private static Regex _Ascii = new Regex(@"[^\x20-\x7e\r\n]+", RegexOptions.IgnoreCase);
         public static IStringAction Ascii = new IStringAction() { Name = "仅限英文", Keys = "Ascii", Info = "限留常规的Ascii字符 - " + _Ascii.ToString(), Func = (s) => _Ascii.Replace(s, " ") };
-        private static Regex _CalligAppedAfter = new Regex(@"[\.,\:;\?\!][a-zA-Z]");
-        private static Regex _CalligRemovBefore = new Regex(@"[\x20]+[,\.;:!\?]");
+        private static Regex _CalligAppendAfter = new Regex(@"[\.,\:;\?\!][a-zA-Z]");
+        private static Regex _CalligRemoveBefore = new Regex(@"[\x20]+[,\.;:!\?]");
         /// <summary>
         /// Missing spaces are inserted after punctuation first, then spaces before punctuation are
         /// removed, so "a ,b" becomes "a,b" and then "a, b".
         /// </summary>
-        public static IStringAction CalligSpace = new IStringAction() { Name = "标点空格", Keys = "CalligSpace", Info = "根据标点规则和英文书写规则调整空格 - " + _CalligAppedAfter.ToString() + " - " + _CalligRemovBefore.ToString(), Func = (s) => _CalligRemovBefore.Replace(_CalligAppedAfter.Replace(s, (m) => m.Value.Insert(1, " ")), (M) => M.Value.Trim()) };
+        public static IStringAction CalligSpace = new IStringAction() { Name = "标点空格", Keys = "CalligSpace", Info = "根据标点规则和英文书写规则调整空格 - " + _CalligAppendAfter.ToString() + " - " + _CalligRemoveBefore.ToString(), Func = (s) => _CalligRemoveBefore.Replace(_CalligAppendAfter.Replace(s, (m) => m.Value.Insert(1, " ")), (M) => M.Value.Trim()) };
         /// <summary>
         /// Besides ASCII space and tab, this also matches the ideographic space, U+E004 and the
         /// non-breaking space.
@@ -54,8 +54,8 @@ namespace DataProcess
         /// This removes every trailing character that is not a letter or digit, so "abc1.)" becomes
         /// "abc1".
         /// </summary>
-        private static Regex _TmStrEnd = new Regex(@"[^0-9a-zA-Z]+$");
-        public static IStringAction TrimStrEnd = new IStringAction() { Name = "字母结尾", Keys = "TrimStrEnd", Info = "删除结尾的无效字符 - " + _TmStrEnd.ToString(), Func = (x) => _TmStrEnd.Replace(x, "") };
+        private static Regex _TrimStrEnd = new Regex(@"[^0-9a-zA-Z]+$");
+        public static IStringAction TrimStrEnd = new IStringAction() { Name = "字母结尾", Keys = "TrimStrEnd", Info = "删除结尾的无效字符 - " + _TrimStrEnd.ToString(), Func = (x) => _TrimStrEnd.Replace(x, "") };
     }
     /// <summary>
     /// 基于映射的字符整理
