@@ -63,25 +63,25 @@ namespace DataProcess
             if (!string.IsNullOrWhiteSpace(this.Constraint) && this.Constraint.Length > 3)
             {
                 var head = this.Constraint.Substring(0, 3);
-                var rege = this.Constraint.Substring(3);
+                var pattern = this.Constraint.Substring(3);
                 // The regex is built on every call, so an invalid pattern throws here.
-                var regx = new Regex(rege);
-                var stmp = "";
+                var regex = new Regex(pattern);
+                var result = "";
                 switch (head)
                 {
                     case "<A>":
-                        foreach (Match item in regx.Matches(input))
+                        foreach (Match item in regex.Matches(input))
                         {
-                            stmp = stmp + (stmp == "" ? "" : "; ") + item.Value;
+                            result = result + (result == "" ? "" : "; ") + item.Value;
                         }
                         break;
                     case "<V>":
-                        stmp = regx.IsMatch(input) ? regx.Match(input).Value : "";
+                        result = regex.IsMatch(input) ? regex.Match(input).Value : "";
                         break;
                     default:
                         break;
                 }
-                return stmp;
+                return result;
             }
             else
                 return input;
