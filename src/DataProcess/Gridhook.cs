@@ -78,22 +78,22 @@ namespace DataProcess
                     var m = Regcache["YEAR"].Match(textBox.Text);
                     if (m.Success)
                     {
-                        var item_0 = fieldGrid.Data.Find(f => f.Name == "publish_json.year")?.Tag as ListViewItem;
+                        var yearItem = fieldGrid.Data.Find(f => f.Name == "publish_json.year")?.Tag as ListViewItem;
                         // The year is filled only when the year field does not already hold a 19xx
                         // or 20xx value.
-                        if (item_0 != null && !Regcache["YEAR"].IsMatch(item_0.SubItems[1].Text))
+                        if (yearItem != null && !Regcache["YEAR"].IsMatch(yearItem.SubItems[1].Text))
                         {
-                            item_0.SubItems[1].Text = m.Value;
+                            yearItem.SubItems[1].Text = m.Value;
                         }
                     }
 
-                    int n = IStringMonth.GetMonth(textBox.Text);
-                    if (n > 0)
+                    int month = IStringMonth.GetMonth(textBox.Text);
+                    if (month > 0)
                     {
-                        var item_0 = fieldGrid.Data.Find(f => f.Name == "publish_json.month")?.Tag as ListViewItem;
-                        if (item_0 != null && !Regcache["MONTH"].IsMatch(item_0.SubItems[1].Text))
+                        var monthItem = fieldGrid.Data.Find(f => f.Name == "publish_json.month")?.Tag as ListViewItem;
+                        if (monthItem != null && !Regcache["MONTH"].IsMatch(monthItem.SubItems[1].Text))
                         {
-                            item_0.SubItems[1].Text = n.ToString();
+                            monthItem.SubItems[1].Text = month.ToString();
                         }
                     }
                 }
@@ -144,8 +144,8 @@ namespace DataProcess
                             {
                                 // An organ is only filled for authors 1 and 2 whose author value
                                 // has content.
-                                var dataitem_0 = GetGridItem("author_json[" + i + "].author", StringState.Content);
-                                if (dataitem_0 == null) return;
+                                var authorItem = GetGridItem("author_json[" + i + "].author", StringState.Content);
+                                if (authorItem == null) return;
                                 var dataitem = GetGridItem("author_json[" + i + "].organ", StringState.Empty);
                                 dataitem?.Action(a => a.SubItems[1].Text = i < arr.Length ? arr[i].Trim() : arr[0].Trim());
                             });
@@ -192,7 +192,7 @@ namespace DataProcess
                         // have an organ.
                         new List<int>() { 1, 2 }.ForEach(i =>
                         {
-                            if (GetGridItem("author_json[" + i + "].organ", StringState.Content) is var dataitem_0 && dataitem_0 != null)
+                            if (GetGridItem("author_json[" + i + "].organ", StringState.Content) is var organItem && organItem != null)
                             {
                                 var dataitem = GetGridItem("author_json[" + i + "].organ_name", StringState.Empty);
                                 dataitem?.Action(a => a.SubItems[1].Text = textBox.Text);
