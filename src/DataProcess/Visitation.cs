@@ -21,7 +21,7 @@ namespace DataProcess
                 var p = new Package()
                 {
                     Name = table,
-                    oldStatus = 64,
+                    oldStatus = (int)ProceStatus.Passed2,
                     ManagedType = ManagedType.Clouds,
                     SourceType = ISourceType.MySQL,
                     connectionName = _connectionName
