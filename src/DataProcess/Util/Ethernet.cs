@@ -16,7 +16,7 @@ namespace DataProcess.Util
                 if (ni.NetworkInterfaceType == NetworkInterfaceType.Ethernet)
                 {
                     string mac = "";
-                    foreach (byte _mac in ni.GetPhysicalAddress().GetAddressBytes()) mac += ":" + _mac.ToString("X2");
+                    foreach (byte octet in ni.GetPhysicalAddress().GetAddressBytes()) mac += ":" + octet.ToString("X2");
                     // Each byte is prefixed with ':' and the leading one is then trimmed, giving
                     // "00:1A:2B:3C:4D:5E". An interface with no address gives "".
                     macs.Add(mac.Trim(':'));
