@@ -39,7 +39,7 @@ namespace DataProcess
             string value = key;
             if (!string.IsNullOrWhiteSpace(key))
             {
-                string key_que = null;
+                string queuedKey = null;
                 lock (locker)
                 {
                     if (Map.ContainsKey(key))
@@ -50,14 +50,14 @@ namespace DataProcess
                     {
                         if (!Que.Contains(key))
                         {
-                            Que.Add(key_que = key);
+                            Que.Add(queuedKey = key);
                         }
                     }
                 }
 
-                if (!string.IsNullOrWhiteSpace(key_que))
+                if (!string.IsNullOrWhiteSpace(queuedKey))
                 {
-                    Set(key_que);
+                    Set(queuedKey);
                 }
             }
 
