@@ -1,6 +1,5 @@
 #pragma warning disable 
 using Common.Net;
-using DataProcess;
 using System;
 using System.IO;
 using System.Linq;
