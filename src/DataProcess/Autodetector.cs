@@ -24,7 +24,7 @@ namespace DataProcess
 
         private static Regex REG_ORGAN_BAN_LIST = new Regex("[\\?\\!′§¶~\\*†ˆ˘€‡`ˇ]");
 
-        public static Regex REG_NON_ALPHABET = new Regex("[^a-z]", (RegexOptions.IgnoreCase));
+        public static Regex REG_NON_ALPHABET = new Regex("[^a-z]", RegexOptions.IgnoreCase);
 
         private static List<string> LIST_ORGANAMES = new List<string> { "author_json[0].organ_name", "author_json[1].organ_name", "author_json[2].organ_name" };
 
@@ -38,15 +38,15 @@ namespace DataProcess
         /// A title counts only when it is followed by "." or a space, so names that merely start
         /// with these letters, such as "Drake", pass.
         /// </summary>
-        private static Regex REG_AUTHOR_PREFIX = new Regex("^\\s*(dr|mr|ms)(\\.|\\x20)", (RegexOptions.IgnoreCase));
+        private static Regex REG_AUTHOR_PREFIX = new Regex("^\\s*(dr|mr|ms)(\\.|\\x20)", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Matches "; jr" with optional spaces, or a comma followed directly by a non-space
         /// character.
         /// </summary>
-        private static Regex REG_AUTHOR = new Regex("(;\\x20*jr|,[^\\x20])", (RegexOptions.IgnoreCase));
+        private static Regex REG_AUTHOR = new Regex("(;\\x20*jr|,[^\\x20])", RegexOptions.IgnoreCase);
 
-        private static Regex REG_AUTHOR_WARINGS = new Regex("[,\\.]");
+        private static Regex REG_AUTHOR_WARNINGS = new Regex("[,\\.]");
 
         private static List<string> LIST_EMAILS = new List<string> { "author_json[0].email", "author_json[1].email", "author_json[2].email" };
 
@@ -54,7 +54,7 @@ namespace DataProcess
         /// Case is ignored, so upper-case addresses also pass. Any other separator, or trailing
         /// text, fails the whole value.
         /// </summary>
-        private static Regex REG_MUST_EMAIL = new Regex("^([a-z_\\-\\.\\d]+@([a-z\\d\\-]+\\.)+([a-z]{2,4}|\\d{1,3}))(;\\x20[a-z_\\-\\.\\d]+@([a-z\\d\\-]+\\.)+([a-z]{2,4}|\\d{1,3}))*$", (RegexOptions.IgnoreCase));
+        private static Regex REG_MUST_EMAIL = new Regex("^([a-z_\\-\\.\\d]+@([a-z\\d\\-]+\\.)+([a-z]{2,4}|\\d{1,3}))(;\\x20[a-z_\\-\\.\\d]+@([a-z\\d\\-]+\\.)+([a-z]{2,4}|\\d{1,3}))*$", RegexOptions.IgnoreCase);
 
         private static List<string> DOC_TYPE_VALUES = new List<string>
         {
@@ -70,9 +70,9 @@ namespace DataProcess
         /// <summary>
         /// The single space after "DOI" is required, and the whole value must be one identifier.
         /// </summary>
-        private static Regex ERG_IDENTIFIER1 = new Regex("^DOI\\x2010\\.[\\d\\.]{4,}(/[a-zA-Z\\d\\-\\(\\)\\._]+){1,}$");
+        private static Regex REG_IDENTIFIER1 = new Regex("^DOI\\x2010\\.[\\d\\.]{4,}(/[a-zA-Z\\d\\-\\(\\)\\._]+){1,}$");
 
-        private static Regex ERG_IDENTIFIER2 = new Regex("[a-zA-Z0-9]$");
+        private static Regex REG_IDENTIFIER2 = new Regex("[a-zA-Z0-9]$");
 
         /// <summary>
         /// Allows 0 as well as 1 to 12. The alternation order puts two-digit months first, but the
@@ -80,11 +80,11 @@ namespace DataProcess
         /// </summary>
         private static Regex REG_MUST_MONTH = new Regex("^(12|11|10|[0-9])$");
 
-        private static Regex REG_SEASONS = new Regex("(SPR|SUM|FAL|AUT|WIN)", (RegexOptions.IgnoreCase));
+        private static Regex REG_SEASONS = new Regex("(SPR|SUM|FAL|AUT|WIN)", RegexOptions.IgnoreCase);
 
-        private static Regex REG_MONTHES = new Regex("(JAN|FEB|MAR|APR|MAY|JUN|JUL|AUG|SEP|OCT|NOV|DEC)", (RegexOptions.IgnoreCase));
+        private static Regex REG_MONTHS = new Regex("(JAN|FEB|MAR|APR|MAY|JUN|JUL|AUG|SEP|OCT|NOV|DEC)", RegexOptions.IgnoreCase);
 
-        private static Regex REG_DIGITAL_DATE = new Regex("^[^a-z]+$", (RegexOptions.IgnoreCase));
+        private static Regex REG_DIGITAL_DATE = new Regex("^[^a-z]+$", RegexOptions.IgnoreCase);
 
         private static Dictionary<string, int> DIC_SEASONS = new Dictionary<string, int>
         {
@@ -95,7 +95,7 @@ namespace DataProcess
             { "WIN", 12 }
         };
 
-        private static Dictionary<string, int> DIC_MONTHES = new Dictionary<string, int>
+        private static Dictionary<string, int> DIC_MONTHS = new Dictionary<string, int>
         {
             { "JAN", 1 },
             { "FEB", 2 },
@@ -115,7 +115,7 @@ namespace DataProcess
 
         private static Regex REG_FIND_YEAR = new Regex("(19|20)\\d\\d");
 
-        private static Regex REG_REFERENCE = new Regex("(Reference|Work\\s*Cited)", (RegexOptions.IgnoreCase));
+        private static Regex REG_REFERENCE = new Regex("(Reference|Work\\s*Cited)", RegexOptions.IgnoreCase);
 
         private static Regex REG_EDGE_INVISIBLES = new Regex("(^\\s+|\\s+$)");
 
@@ -196,50 +196,50 @@ namespace DataProcess
         /// </summary>
         private static Regex REG_ORGAN_FORMAT = new Regex("(\\s+[,;]|[,;]\\S|[,;]\\s*[,;]|\\s{2,})");
 
-        private static Regex REG_ORGAN_IMPORTANT = new Regex("(university\\x20of\\x20(california|maryland|texas)|medical\\x20center|school\\x20of\\x20medicine)", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_IMPORTANT = new Regex("(university\\x20of\\x20(california|maryland|texas)|medical\\x20center|school\\x20of\\x20medicine)", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Whole words only. "and" is in the list, so any organ with "and" warns.
         /// </summary>
-        private static Regex REG_ORGAN_WARNING = new Regex("(^|[^a-z])(student|and|departments|from|fellow|senior|president|consultant|practice|registrar|principal|dean|director)($|[^a-z])", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_WARNING = new Regex("(^|[^a-z])(student|and|departments|from|fellow|senior|president|consultant|practice|registrar|principal|dean|director)($|[^a-z])", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Run-together forms are matched ignoring case.
         /// </summary>
-        private static Regex REG_ORGAN_CONNECTED = new Regex("Centerfor|Centrefor|Departmentof|Instituteof|Institutefor|universityof|ofuniversity|Collegeof", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_CONNECTED = new Regex("Centerfor|Centrefor|Departmentof|Instituteof|Institutefor|universityof|ofuniversity|Collegeof", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Whole word between spaces or string edges only, so "professor," with a comma attached
         /// does not match.
         /// </summary>
-        private static Regex REG_ORGAN_JOB_ERROR = new Regex("(^|\\x20)(professor|corresponding|lecturer|resident|officer)($|\\x20)", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_JOB_ERROR = new Regex("(^|\\x20)(professor|corresponding|lecturer|resident|officer)($|\\x20)", RegexOptions.IgnoreCase);
 
-        private static Regex REG_ORGAN_ABSOLUTELY = new Regex("university", (RegexOptions.IgnoreCase));
+        private static Regex REG_ORGAN_ABSOLUTELY = new Regex("university", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Whole-token match, so "universit" alone is flagged but "university" is not.
         /// </summary>
-        private static Regex REG_WORD_INCOMPLETE = new Regex("(^|[^a-z])(universit|tist|gist)($|[^a-z])", (RegexOptions.IgnoreCase));
+        private static Regex REG_WORD_INCOMPLETE = new Regex("(^|[^a-z])(universit|tist|gist)($|[^a-z])", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Any letter standing alone between non-letters, for example "A" in "Dept A".
         /// </summary>
-        private static Regex REG_WORD_SINGLE = new Regex("(^|[^a-z])[a-z]($|[^a-z])", (RegexOptions.IgnoreCase));
+        private static Regex REG_WORD_SINGLE = new Regex("(^|[^a-z])[a-z]($|[^a-z])", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Words are counted only when bounded by spaces or string edges.
         /// </summary>
-        private static Regex REG_NON_ENGLISH = new Regex("(^|\\x20)(aux|con|de|del|des|du|el|en|est|et|fur|la|les|los|ou|por|ses|sur|un|y)($|\\x20)", (RegexOptions.IgnoreCase));
+        private static Regex REG_NON_ENGLISH = new Regex("(^|\\x20)(aux|con|de|del|des|du|el|en|est|et|fur|la|les|los|ou|por|ses|sur|un|y)($|\\x20)", RegexOptions.IgnoreCase);
 
-        private static Regex REG_GREEK_ALPHABET = new Regex("(^|\\x20)(alpha|beta|gamma|delta|epsilon|zeta|eta|theta|iota|kappa|lambda|mu|nu|xi|omicron|pi|rho|sigma|tau|upsilon|phi|chi|psi|omega)($|\\x20)", (RegexOptions.IgnoreCase));
+        private static Regex REG_GREEK_ALPHABET = new Regex("(^|\\x20)(alpha|beta|gamma|delta|epsilon|zeta|eta|theta|iota|kappa|lambda|mu|nu|xi|omicron|pi|rho|sigma|tau|upsilon|phi|chi|psi|omega)($|\\x20)", RegexOptions.IgnoreCase);
 
-        private static Regex REG_DES_BANLIST = new Regex("Abstract|Description|Summary", (RegexOptions.IgnoreCase));
+        private static Regex REG_DES_BANLIST = new Regex("Abstract|Description|Summary", RegexOptions.IgnoreCase);
 
         private static Regex REG_DES_AUTOMATIC_FEATURE = new Regex("[\\^_\\$]");
 
-        private static Regex REG_DES_AUTOMATIC_SOURCES = new Regex("arxiv|biorxiv", (RegexOptions.IgnoreCase));
+        private static Regex REG_DES_AUTOMATIC_SOURCES = new Regex("arxiv|biorxiv", RegexOptions.IgnoreCase);
 
-        private static Regex REG_KEY_BANLIST = new Regex("(subject|index|key[^a-z]?word)", (RegexOptions.IgnoreCase));
+        private static Regex REG_KEY_BANLIST = new Regex("(subject|index|key[^a-z]?word)", RegexOptions.IgnoreCase);
 
         private static Regex REG_KEY_WARNING = new Regex("([_\\^,\\.\\\\/-]|;[^\\x20])");
 
@@ -273,7 +273,7 @@ namespace DataProcess
                     ItemResult itemResult = new ItemResult
                     {
                         Item = item,
-                        Data = (from r in Globals.Where((Rule whr) => !item.Self && !item.Data.Any((Rule any) => any.Name == whr.Name)).Concat(item.Data)
+                        Data = (from r in Globals.Where((Rule global) => !item.Self && !item.Data.Any((Rule own) => own.Name == global.Name)).Concat(item.Data)
                                 where r.Enable
                                 select new RuleResult(r.Func(row.SubItems[1].Text ?? "", record, item.Key), r)).ToList()
                     };
@@ -308,7 +308,7 @@ namespace DataProcess
                             ItemResult itemResult = new ItemResult
                             {
                                 Item = item,
-                                Data = (from r in Globals.Where((Rule whr) => !item.Self && !item.Data.Any((Rule any) => any.Name == whr.Name)).Concat(item.Data)
+                                Data = (from r in Globals.Where((Rule global) => !item.Self && !item.Data.Any((Rule own) => own.Name == global.Name)).Concat(item.Data)
                                         where r.Enable
                                         select new RuleResult(r.Func(cell.Text ?? "", record, item.Key), r)).ToList()
                             };
@@ -340,7 +340,7 @@ namespace DataProcess
                             ItemResult itemResult = new ItemResult
                             {
                                 Item = item,
-                                Data = (from r in Globals.Where((Rule whr) => !item.Self && !item.Data.Any((Rule any) => any.Name == whr.Name)).Concat(item.Data)
+                                Data = (from r in Globals.Where((Rule global) => !item.Self && !item.Data.Any((Rule own) => own.Name == global.Name)).Concat(item.Data)
                                         where r.Enable
                                         select new RuleResult(r.Func(cell.Text ?? "", record, item.Key), r)).ToList()
                             };
@@ -359,7 +359,7 @@ namespace DataProcess
         public static Func<Internal.MemoryRecord, string, string> findYear = delegate (Internal.MemoryRecord record, string key)
         {
             string input = record.Get(key) as string;
-            Match match = ((input != null) ? REG_FIND_YEAR.Match(input) : null);
+            Match match = input != null ? REG_FIND_YEAR.Match(input) : null;
             return (match != null && match.Success) ? match.Value : null;
         };
 
@@ -417,7 +417,7 @@ namespace DataProcess
             
             public static Item Identifier() => new Item("Identifier", "publish_json.identifier") { Self = true, Data = new List<Rule>
             {
-                new Rule("Non-identifier") { Stat = State.Error, Memo = "错误的唯一标识格式", Func = (string v, Internal.MemoryRecord r, string k) => !realExist(v) || (ERG_IDENTIFIER1.IsMatch(v) && ERG_IDENTIFIER2.IsMatch(v)) ? State.Normal : State.Error }
+                new Rule("Non-identifier") { Stat = State.Error, Memo = "错误的唯一标识格式", Func = (string v, Internal.MemoryRecord r, string k) => !realExist(v) || (REG_IDENTIFIER1.IsMatch(v) && REG_IDENTIFIER2.IsMatch(v)) ? State.Normal : State.Error }
             } };
             
             public static Item Month() => new Item("Month", "publish_json.month") { Self = true, Data = new List<Rule>
@@ -425,7 +425,7 @@ namespace DataProcess
                 new Rule("Non-month") { Stat = State.Error, Memo = "错误的月份格式", Func = (string v, Internal.MemoryRecord r, string k) => REG_MUST_MONTH.IsMatch(v) ? State.Normal : State.Error },
                 new Rule("Mis-month") { Stat = State.Error, Memo = "月份漏标", Func = (string v, Internal.MemoryRecord r, string k) => v.ToInt32() == 0 && findExist(r, "publish_json.publish_time") ? State.Error : State.Normal },
                 new Rule("Dis-seasons") { Stat = State.Warning, Memo = "与PublishTime/Seasons不一致", Func = (string v, Internal.MemoryRecord r, string k) => findMatch(r, "publish_json.publish_time", REG_SEASONS) is string text && DIC_SEASONS[text.ToUpper()] != v.ToInt32() ? State.Warning : State.Normal },
-                new Rule("Dis-abbrmonth") { Stat = State.Error, Memo = "与PublishTime/Abbrmonth不一致", Func = (string v, Internal.MemoryRecord r, string k) => findMatch(r, "publish_json.publish_time", REG_MONTHES) is { } text && DIC_MONTHES[text.ToUpper()] != v.ToInt32() ? State.Error : State.Normal },
+                new Rule("Dis-abbrmonth") { Stat = State.Error, Memo = "与PublishTime/Abbrmonth不一致", Func = (string v, Internal.MemoryRecord r, string k) => findMatch(r, "publish_json.publish_time", REG_MONTHS) is { } text && DIC_MONTHS[text.ToUpper()] != v.ToInt32() ? State.Error : State.Normal },
                 new Rule("Dis-publishtime") { Stat = State.Error, Memo = "与PublishTime/Digital不一致", Func = (string v, Internal.MemoryRecord r, string k) => findMatch(r, "publish_json.publish_time", REG_DIGITAL_DATE) is { } text && REG_FIND_YEAR.Replace(text, "*").IndexOf(v) == -1 ? State.Error : State.Normal }
             } };
             
@@ -445,7 +445,7 @@ namespace DataProcess
             public static Item Reference() => new Item("Reference", "fulltext_json.reference") { Self = true, Data = new List<Rule>
             {
                 Specified.EdgeInvisibles(State.Error),
-                Specified.IStringMppingPunctuation(State.Error),
+                Specified.IStringMappingPunctuation(State.Error),
                 new Rule("Ban-reference") { Stat = State.Warning, Memo = "Reference 不应出现的单词 #<R>" + REG_REFERENCE?.ToString() + "#", Func  = (string v, Internal.MemoryRecord r, string k) => REG_REFERENCE.IsMatch(v) ? State.Warning : State.Normal }
             } };
             
@@ -470,7 +470,7 @@ namespace DataProcess
                 Specified.MultiPunctuation(State.Warning, true, true),
                 Specified.MultiPunctuationEx(State.Error, true, true),
                 Specified.EdgeInvisibles(State.Error, true, true),
-                Specified.IStringMppingPunctuation(State.Error, true, true),
+                Specified.IStringMappingPunctuation(State.Error, true, true),
                 new Rule("括号对称", State.Error, true, true) { Memo = "内容中包含括号非对称或括号嵌套(摘要除外)", Func = (string v, Internal.MemoryRecord r, string k) => k!= "description" && REG_PARENTHESES.IsMatch( REG_PARENTHESES_BLOCK.Replace(v ?? "", "")) ? State.Error : State.Normal },
                 new Rule("Hed-Incorrect", State.Error, true, true) { Memo = "第一个字符是非预期的 #<R>" + REG_HED_INCORRECT?.ToString() + "#", Func = (string v, Internal.MemoryRecord r, string k) => REG_HED_INCORRECT.IsMatch(v ?? "") ? State.Error : State.Normal },
             };
@@ -598,7 +598,7 @@ namespace DataProcess
                 new Rule("Err-format") { Stat = State.Error, Memo = "作者格式错误或不可收受的字符 #<R>" + REG_AUTHOR?.ToString() + "#", Func = (string v, Internal.MemoryRecord r, string k) => REG_AUTHOR.IsMatch(v) ? State.Error : State.Normal },
                 new Rule("Skipped") { Stat = State.Error, Memo = "作者必须依次填充，不能有空位", Func = (string v, Internal.MemoryRecord r, string k) => string.IsNullOrWhiteSpace(v) && LIST_AUTHOR.Skip(i + 1).Any(a => findExist(r, a)) ? State.Error : State.Normal },
                 new Rule("Duplicated") { Stat = State.Error, Memo = "与前面的作者重复", Func = (string v, Internal.MemoryRecord r, string k) => string.IsNullOrWhiteSpace(v) || !LIST_AUTHOR.Take(i).Any( _ => findValue(r, _) is string a && realEquals(v, a)) ? State.Normal : State.Error },
-                new Rule("Non-confidences") { Stat = State.Warning, Memo = "不可信的字符 #<R>" + REG_AUTHOR_WARINGS + "#", Func = (string v, Internal.MemoryRecord r, string k) => REG_AUTHOR_WARINGS.IsMatch(v) ? State.Warning : State.Normal }
+                new Rule("Non-confidences") { Stat = State.Warning, Memo = "不可信的字符 #<R>" + REG_AUTHOR_WARNINGS + "#", Func = (string v, Internal.MemoryRecord r, string k) => REG_AUTHOR_WARNINGS.IsMatch(v) ? State.Warning : State.Normal }
             } };
             
             public static Item Email(int i) => new Item("Email" + (i + 1), LIST_EMAILS[i]) { Self = true, Data = new List<Rule>
@@ -609,8 +609,8 @@ namespace DataProcess
                     if (realExist(v))
                     {
                         string[] array = (v+";"+ string.Join(";", LIST_EMAILS.Take(i).Select((string s) => findValue(r, s)))).ToLower().Split(new string[] { ";", " " }, StringSplitOptions.RemoveEmptyEntries);
-                        bool flag = ((IEnumerable<string>)array).GroupBy((string g) => g).Any((IGrouping<string, string> a) => ((IEnumerable<string>)a).Count() > 1);
-                        return (flag) ? State.Error : State.Normal;
+                        bool duplicated = array.GroupBy((string g) => g).Any((IGrouping<string, string> a) => a.Count() > 1);
+                        return duplicated ? State.Error : State.Normal;
                     }
                     else
                     {
@@ -712,11 +712,11 @@ namespace DataProcess
             /// <summary>
             /// 未整理的标点符号
             /// </summary>
-            public static Rule IStringMppingPunctuation(State state = State.Warning, bool enable = true, bool global = false)
+            public static Rule IStringMappingPunctuation(State state = State.Warning, bool enable = true, bool global = false)
             {
-                // The pattern comes from IStringMpping.Punctuation; this rule only reports a
+                // The pattern comes from IStringMapping.Punctuation; this rule only reports a
                 // match.
-                return new Rule("Chinese-Punctuation", state, enable, global) { Memo = "包含未整理的中文字符 #<B>IString:Mpping:Punctuation#", Func = (string v, Internal.MemoryRecord r, string k) => IStringMpping.Punctuation.Regex.IsMatch(v) ? state : State.Normal };
+                return new Rule("Chinese-Punctuation", state, enable, global) { Memo = "包含未整理的中文字符 #<B>IString:Mpping:Punctuation#", Func = (string v, Internal.MemoryRecord r, string k) => IStringMapping.Punctuation.Regex.IsMatch(v) ? state : State.Normal };
             }
 
             /// <summary>
@@ -921,11 +921,11 @@ namespace DataProcess
             public static Rule NumberInclude(State state = State.Warning, bool enable = true, bool global = false)
             {
                 // 0-9
-                Regex _regex_ = new Regex("\\d");
+                Regex regex = new Regex("\\d");
                 return new Rule("Include-Number", state, enable, global)
                 {
                     Memo = "包含数字",
-                    Func = (string v, Internal.MemoryRecord r, string k) => _regex_.IsMatch(v) ? state : State.Normal
+                    Func = (string v, Internal.MemoryRecord r, string k) => regex.IsMatch(v) ? state : State.Normal
                 };
             }
 
@@ -935,11 +935,11 @@ namespace DataProcess
             public static Rule NumberOnly(State state = State.Warning, bool enable = true, bool global = false)
             {
                 // The pattern allows an empty value, so a blank field passes NumberOnly.
-                Regex _regex_ = new Regex("^\\d*$");
+                Regex regex = new Regex("^\\d*$");
                 return new Rule("Only-Number", state, enable, global)
                 {
                     Memo = "仅数字组成",
-                    Func = (string v, Internal.MemoryRecord r, string k) => _regex_.IsMatch(v) ? State.Normal : state
+                    Func = (string v, Internal.MemoryRecord r, string k) => regex.IsMatch(v) ? State.Normal : state
                 };
             }
 
@@ -1093,18 +1093,18 @@ namespace DataProcess
         {
             public Rule() { }
 
-            public Rule(string name, bool enalbe = true, bool global = false)
+            public Rule(string name, bool enable = true, bool global = false)
             {
                 Name = name;
-                Enable = enalbe;
+                Enable = enable;
                 Global = global;
             }
 
-            public Rule(string name, State stat, bool enalbe = true, bool global = false)
+            public Rule(string name, State stat, bool enable = true, bool global = false)
             {
                 Name = name;
                 Stat = stat;
-                Enable = enalbe;
+                Enable = enable;
                 Global = global;
             }
 
@@ -1136,7 +1136,7 @@ namespace DataProcess
         public static Autodetector Initialize()
         {
 
-            Autodetector a = new Autodetector()
+            return new Autodetector()
             {
                 Version = "2018.03.14",
 
@@ -1189,7 +1189,6 @@ namespace DataProcess
                     Definiens.Department(2)
                 }
             };
-            return a;
         }
 
         public string Version { get; set; }

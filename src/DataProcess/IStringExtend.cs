@@ -34,13 +34,13 @@ namespace DataProcess
         public static IStringAction Single = new IStringAction() { Name = "删除回车", Keys = "Single", Info = "删除所有的回车符 - " + _Single.ToString(), Func = (s) => _Single.Replace(s, " ") };
         private static Regex _Ascii = new Regex(@"[^\x20-\x7e\r\n]+", RegexOptions.IgnoreCase);
         public static IStringAction Ascii = new IStringAction() { Name = "仅限英文", Keys = "Ascii", Info = "限留常规的Ascii字符 - " + _Ascii.ToString(), Func = (s) => _Ascii.Replace(s, " ") };
-        private static Regex _CalligAppedAfter = new Regex(@"[\.,\:;\?\!][a-zA-Z]");
-        private static Regex _CalligRemovBefore = new Regex(@"[\x20]+[,\.;:!\?]");
+        private static Regex _CalligAppendAfter = new Regex(@"[\.,\:;\?\!][a-zA-Z]");
+        private static Regex _CalligRemoveBefore = new Regex(@"[\x20]+[,\.;:!\?]");
         /// <summary>
         /// Missing spaces are inserted after punctuation first, then spaces before punctuation are
         /// removed, so "a ,b" becomes "a,b" and then "a, b".
         /// </summary>
-        public static IStringAction CalligSpace = new IStringAction() { Name = "标点空格", Keys = "CalligSpace", Info = "根据标点规则和英文书写规则调整空格 - " + _CalligAppedAfter.ToString() + " - " + _CalligRemovBefore.ToString(), Func = (s) => _CalligRemovBefore.Replace(_CalligAppedAfter.Replace(s, (m) => m.Value.Insert(1, " ")), (M) => M.Value.Trim()) };
+        public static IStringAction CalligSpace = new IStringAction() { Name = "标点空格", Keys = "CalligSpace", Info = "根据标点规则和英文书写规则调整空格 - " + _CalligAppendAfter.ToString() + " - " + _CalligRemoveBefore.ToString(), Func = (s) => _CalligRemoveBefore.Replace(_CalligAppendAfter.Replace(s, (m) => m.Value.Insert(1, " ")), (M) => M.Value.Trim()) };
         /// <summary>
         /// Besides ASCII space and tab, this also matches the ideographic space, U+E004 and the
         /// non-breaking space.
@@ -54,20 +54,20 @@ namespace DataProcess
         /// This removes every trailing character that is not a letter or digit, so "abc1.)" becomes
         /// "abc1".
         /// </summary>
-        private static Regex _TmStrEnd = new Regex(@"[^0-9a-zA-Z]+$");
-        public static IStringAction TrimStrEnd = new IStringAction() { Name = "字母结尾", Keys = "TrimStrEnd", Info = "删除结尾的无效字符 - " + _TmStrEnd.ToString(), Func = (x) => _TmStrEnd.Replace(x, "") };
+        private static Regex _TrimStrEnd = new Regex(@"[^0-9a-zA-Z]+$");
+        public static IStringAction TrimStrEnd = new IStringAction() { Name = "字母结尾", Keys = "TrimStrEnd", Info = "删除结尾的无效字符 - " + _TrimStrEnd.ToString(), Func = (x) => _TrimStrEnd.Replace(x, "") };
     }
     /// <summary>
     /// 基于映射的字符整理
     /// </summary>
-    public class IStringMpping : IString
+    public class IStringMapping : IString
     {
         private class Keyval
         {
             public string key { get; set; }
             public string val { get; set; }
         }
-        public IStringMpping(string file)
+        public IStringMapping(string file)
         {
             // A missing or empty file reads as "[]", which gives an empty mapping.
             var jsonString = Extensions.IO(file).Read("[]"); var items = JsonConvert.DeserializeObject<List<Keyval>>(jsonString);
@@ -97,10 +97,10 @@ namespace DataProcess
         public int Count { get { return Dictionary.Count; } }
         /*-------------------------------------------------------------*/
         private static string const_punctuation = Application.StartupPath + "//package//mapping-punctuation-package";
-        public static IStringMpping Punctuation = new IStringMpping(const_punctuation) { Name = "半角映射", Keys = "Punctuation", Info = "替换全角标点到半角 (mapping-punctuation-package)" };
+        public static IStringMapping Punctuation = new IStringMapping(const_punctuation) { Name = "半角映射", Keys = "Punctuation", Info = "替换全角标点到半角 (mapping-punctuation-package)" };
         private static string const_wests = Application.StartupPath + "//package//mapping-wests-package";
-        public static IStringMpping Wests = new IStringMpping(const_wests) { Name = "西文映射", Keys = "Wests", Info = "特殊的西文字符替换成相似的英文字符 (mapping-wests-package)" };
+        public static IStringMapping Wests = new IStringMapping(const_wests) { Name = "西文映射", Keys = "Wests", Info = "特殊的西文字符替换成相似的英文字符 (mapping-wests-package)" };
         private static string const_custom = Application.StartupPath + "//package//mapping-custom-package";
-        public static IStringMpping Custom = new IStringMpping(const_custom) { Name = "附加映射", Keys = "Custom", Info = "附加补充的字符替换映射 (mapping-custom-package)" };
+        public static IStringMapping Custom = new IStringMapping(const_custom) { Name = "附加映射", Keys = "Custom", Info = "附加补充的字符替换映射 (mapping-custom-package)" };
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-
-using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
@@ -16,7 +14,7 @@ namespace DataProcess
     /// Only Name and Status go to JSON. Chained reattaches IString by Name.
     /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
-    public class TextProcessSwich
+    public class TextProcessSwitch
     {
         [JsonProperty]
         public string Name { get; set; }
@@ -63,25 +61,25 @@ namespace DataProcess
             if (!string.IsNullOrWhiteSpace(this.Constraint) && this.Constraint.Length > 3)
             {
                 var head = this.Constraint.Substring(0, 3);
-                var rege = this.Constraint.Substring(3);
+                var pattern = this.Constraint.Substring(3);
                 // The regex is built on every call, so an invalid pattern throws here.
-                var regx = new Regex(rege);
-                var stmp = "";
+                var regex = new Regex(pattern);
+                var result = "";
                 switch (head)
                 {
                     case "<A>":
-                        foreach (Match item in regx.Matches(input))
+                        foreach (Match item in regex.Matches(input))
                         {
-                            stmp = stmp + (stmp == "" ? "" : "; ") + item.Value;
+                            result = result + (result == "" ? "" : "; ") + item.Value;
                         }
                         break;
                     case "<V>":
-                        stmp = regx.IsMatch(input) ? regx.Match(input).Value : "";
+                        result = regex.IsMatch(input) ? regex.Match(input).Value : "";
                         break;
                     default:
                         break;
                 }
-                return stmp;
+                return result;
             }
             else
                 return input;
@@ -97,24 +95,24 @@ namespace DataProcess
         /// columns and the Config positions the settings window maps by, and Constraint must stay
         /// last.
         /// </summary>
-        public static List<TextProcessSwich> Standard
+        public static List<TextProcessSwitch> Standard
         {
             get
             {
-                var config = new List<TextProcessSwich>
+                var config = new List<TextProcessSwitch>
                 {
-                    new TextProcessSwich { Name = "Single", Status = true },
-                    new TextProcessSwich { Name = "Custom", Status = true },
-                    new TextProcessSwich { Name = "Punctuation", Status = true },
-                    new TextProcessSwich { Name = "Wests", Status = true },
-                    new TextProcessSwich { Name = "Ascii", Status = false },
-                    new TextProcessSwich { Name = "Filter", Status = true },
-                    new TextProcessSwich { Name = "CalligSpace", Status = true },
-                    new TextProcessSwich { Name = "TrimSpace", Status = true },
-                    new TextProcessSwich { Name = "IgnoreSpace", Status = false },
-                    new TextProcessSwich { Name = "TrimStrEnd", Status = false },
-                    new TextProcessSwich { Name = "Prepare", Status = false },
-                    new TextProcessSwich { Name = "Constraint", Status = true },
+                    new TextProcessSwitch { Name = "Single", Status = true },
+                    new TextProcessSwitch { Name = "Custom", Status = true },
+                    new TextProcessSwitch { Name = "Punctuation", Status = true },
+                    new TextProcessSwitch { Name = "Wests", Status = true },
+                    new TextProcessSwitch { Name = "Ascii", Status = false },
+                    new TextProcessSwitch { Name = "Filter", Status = true },
+                    new TextProcessSwitch { Name = "CalligSpace", Status = true },
+                    new TextProcessSwitch { Name = "TrimSpace", Status = true },
+                    new TextProcessSwitch { Name = "IgnoreSpace", Status = false },
+                    new TextProcessSwitch { Name = "TrimStrEnd", Status = false },
+                    new TextProcessSwitch { Name = "Prepare", Status = false },
+                    new TextProcessSwitch { Name = "Constraint", Status = true },
                 };
                 return config.Chained();
             }
@@ -124,9 +122,9 @@ namespace DataProcess
         {
             IStringConstraint.Default,
             IStringAction.Single,
-            IStringMpping.Custom,
-            IStringMpping.Punctuation,
-            IStringMpping.Wests,
+            IStringMapping.Custom,
+            IStringMapping.Punctuation,
+            IStringMapping.Wests,
             IStringAction.Ascii,
             IStringFilter.Default,
             IStringAction.CalligSpace,
@@ -136,7 +134,7 @@ namespace DataProcess
             IStringAction.Prepare,
         };
 
-        public static List<TextProcessSwich> Chained(this List<TextProcessSwich> fieldData)
+        public static List<TextProcessSwitch> Chained(this List<TextProcessSwitch> fieldData)
         {
             // Matches Name to Keys. A name with no entry leaves IString null.
             fieldData?.ForEach(x => x.IString = MemoryCollection.Find(f => f.Keys == x.Name));

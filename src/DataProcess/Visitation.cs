@@ -21,12 +21,12 @@ namespace DataProcess
                 var p = new Package()
                 {
                     Name = table,
-                    oldStatus = 64,
+                    oldStatus = (int)ProceStatus.Passed2,
                     ManagedType = ManagedType.Clouds,
                     SourceType = ISourceType.MySQL,
                     connectionName = _connectionName
                 };
-                var s = ISourceCreater.CreateISource(p, false);
+                var s = ISourceCreator.CreateISource(p, false);
                 StructureExtend.LoadStructure(s);
                 var total = p.Count();
                 // An empty table counts as a failure, the same as an unreadable count.

@@ -54,7 +54,7 @@ namespace DataProcess.Tests
             {
                 Filter = new List<string> { "a^b^c", "x", "q^" },
                 Constraint = "<A>\\d+",
-                Config = new List<TextProcessSwich> { new TextProcessSwich { Name = "Filter", Status = true }, new TextProcessSwich { Name = "Constraint", Status = true } }
+                Config = new List<TextProcessSwitch> { new TextProcessSwitch { Name = "Filter", Status = true }, new TextProcessSwitch { Name = "Constraint", Status = true } }
             };
             // "a^b^c" splits at the first '^'; "x" and "q^" are removed as they stand.
             Assert.Equal("b^c---q", new IStringFilter(field.Filter).Trim("a-x-q^-q"));
@@ -66,15 +66,15 @@ namespace DataProcess.Tests
         [Fact]
         public void FormatersChangeCase()
         {
-            Assert.Equal("The History Of Art.A", StringFormater.Word.Trim("the  HISTORY of art.a"));
-            Assert.Equal("Hello. World: Yes", StringFormater.Sentence.Trim("HELLO.  WORLD: YES"));
-            Assert.Equal("The Art of the Sea", StringFormater.Preposition.Trim("The Art Of The Sea"));
+            Assert.Equal("The History Of Art.A", StringFormatter.Word.Trim("the  HISTORY of art.a"));
+            Assert.Equal("Hello. World: Yes", StringFormatter.Sentence.Trim("HELLO.  WORLD: YES"));
+            Assert.Equal("The Art of the Sea", StringFormatter.Preposition.Trim("The Art Of The Sea"));
             Assert.Equal("a, b. C", IStringAction.CalligSpace.Trim("a ,b.C"));
             Assert.Equal("abc1", IStringAction.TrimStrEnd.Trim("abc1.)"));
             // A mapping's keys are taken as they stand, "-", "^", "]" and "\\" too.
             var file = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(file, "[{key:'^',val:'＾'},{key:'(',val:'（'},{key:'-',val:'－'},{key:'<',val:'《'},{key:']',val:'］'},{key:'\\\\',val:'＼'}]", System.Text.Encoding.Unicode);
-            Assert.Equal("x＾（1－2)《y>］＼", new IStringMpping(file).Trim("x^(1-2)<y>]\\"));
+            Assert.Equal("x＾（1－2)《y>］＼", new IStringMapping(file).Trim("x^(1-2)<y>]\\"));
         }
     }
 }
