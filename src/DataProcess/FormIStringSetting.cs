@@ -8,7 +8,7 @@ namespace DataProcess
     public partial class FormIStringSetting : Form
     {
         const string BOOL_TRUE = "○";
-        const string BOOL_FLAS = "×";
+        const string BOOL_FALSE = "×";
 
         /// <summary>
         /// Column index of the cell last under the mouse. ListView_MouseMove sets it and a double
@@ -33,14 +33,14 @@ namespace DataProcess
 
             Action<IString, int, HorizontalAlignment> addColumns = (x, w, a) =>
             {
-                var clh = new ColumnHeader
+                var column = new ColumnHeader
                 {
                     Text = x.Name,
                     TextAlign = a,
                     Width = w,
                     Tag = x,
                 };
-                this.listview.Columns.Add(clh);
+                this.listview.Columns.Add(column);
             };
 
             // Columns are the field name, one per Standard switch with Constraint last, then
@@ -57,7 +57,7 @@ namespace DataProcess
                 // Config following Standard order with Constraint last.
                 x.Config.Where(c => c.Name != "Constraint").ToList().ForEach(c =>
                 {
-                    lvi.SubItems.Add(c.Status ? BOOL_TRUE : BOOL_FLAS);
+                    lvi.SubItems.Add(c.Status ? BOOL_TRUE : BOOL_FALSE);
                 });
                 lvi.SubItems.Add(x.Constraint);
                 lvi.SubItems.Add(x.Filter.AsString(sploty: " | "));
@@ -80,22 +80,22 @@ namespace DataProcess
                     {
                         for (int i = 0; i < x.Count; i++)
                         {
-                            this.listview.SelectedItems[0].SubItems[i + 1].Text = (tpf.Config[i].Status = x[i]) ? BOOL_TRUE : BOOL_FLAS;
+                            this.listview.SelectedItems[0].SubItems[i + 1].Text = (tpf.Config[i].Status = x[i]) ? BOOL_TRUE : BOOL_FALSE;
                         }
                         this.listview.SelectedItems[0].SubItems[this.listview.Columns.Count - 1].Text = (tpf.Filter = y).AsString(sploty: " | ");
                         Save();
                     }));
                 };
 
-                var fisd = new FormIStringSettingDetail
+                var detail = new FormIStringSettingDetail
                 {
                     TextProcessField = tpf,
                     Callback = callback,
                 };
 
-                fisd.Initialize();
+                detail.Initialize();
                 // The callback runs only on confirm, and each confirm saves at once.
-                fisd.ShowDialog();
+                detail.ShowDialog();
             }
         }
 
@@ -126,7 +126,7 @@ namespace DataProcess
                 // columns open the dialog, as does a double click before any mouse move.
                 if (this.index > 0 && this.index < (this.listview.Columns.Count - 2))
                 {
-                    this.listview.SelectedItems[0].SubItems[this.index].Text = tpf.Config[this.index - 1].Toggle() ? BOOL_TRUE : BOOL_FLAS;
+                    this.listview.SelectedItems[0].SubItems[this.index].Text = tpf.Config[this.index - 1].Toggle() ? BOOL_TRUE : BOOL_FALSE;
                     Save();
                 }
                 else
