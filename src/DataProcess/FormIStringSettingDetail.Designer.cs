@@ -19,7 +19,7 @@ namespace DataProcess
             this.textBox = new System.Windows.Forms.TextBox();
             this.checkBoxB = new System.Windows.Forms.CheckBox();
             this.checkBoxA = new System.Windows.Forms.CheckBox();
-            this.lable_title = new System.Windows.Forms.Label();
+            this.label_title = new System.Windows.Forms.Label();
             this.checkBoxC = new System.Windows.Forms.CheckBox();
             this.checkBoxD = new System.Windows.Forms.CheckBox();
             this.checkBoxE = new System.Windows.Forms.CheckBox();
@@ -67,16 +67,16 @@ namespace DataProcess
             this.checkBoxA.TabStop = false;
             this.checkBoxA.Text = "自动整理";
             this.checkBoxA.UseVisualStyleBackColor = true;
-            // lable_title
-            this.lable_title.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            // label_title
+            this.label_title.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.lable_title.Font = new System.Drawing.Font("宋体", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lable_title.Location = new System.Drawing.Point(12, 16);
-            this.lable_title.Name = "lable_title";
-            this.lable_title.Size = new System.Drawing.Size(360, 28);
-            this.lable_title.TabIndex = 18;
-            this.lable_title.Text = "Title";
-            this.lable_title.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label_title.Font = new System.Drawing.Font("宋体", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_title.Location = new System.Drawing.Point(12, 16);
+            this.label_title.Name = "label_title";
+            this.label_title.Size = new System.Drawing.Size(360, 28);
+            this.label_title.TabIndex = 18;
+            this.label_title.Text = "Title";
+            this.label_title.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // checkBoxC
             this.checkBoxC.AutoSize = true;
             this.checkBoxC.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -220,7 +220,7 @@ namespace DataProcess
             this.Controls.Add(this.checkBoxE);
             this.Controls.Add(this.checkBoxD);
             this.Controls.Add(this.checkBoxC);
-            this.Controls.Add(this.lable_title);
+            this.Controls.Add(this.label_title);
             this.Controls.Add(this.checkBoxB);
             this.Controls.Add(this.checkBoxA);
             this.Controls.Add(this.textBox);
@@ -237,7 +237,7 @@ namespace DataProcess
         private System.Windows.Forms.TextBox textBox;
         private System.Windows.Forms.CheckBox checkBoxB;
         private System.Windows.Forms.CheckBox checkBoxA;
-        private System.Windows.Forms.Label lable_title;
+        private System.Windows.Forms.Label label_title;
         private System.Windows.Forms.CheckBox checkBoxC;
         private System.Windows.Forms.CheckBox checkBoxD;
         private System.Windows.Forms.CheckBox checkBoxE;

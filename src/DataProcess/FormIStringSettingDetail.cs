@@ -8,7 +8,7 @@ namespace DataProcess
 {
     public partial class FormIStringSettingDetail : Form
     {
-        List<CheckBox> CheckBoxs = new List<CheckBox>();
+        List<CheckBox> CheckBoxes = new List<CheckBox>();
 
         public FormIStringSettingDetail()
         {
@@ -25,17 +25,17 @@ namespace DataProcess
         /// </summary>
         public FormIStringSettingDetail Initialize()
         {
-            this.Text = $"字段整理 | {this.lable_title.Text = this.TextProcessField.Name}";
-            foreach (var ft in this.Controls)
+            this.Text = $"字段整理 | {this.label_title.Text = this.TextProcessField.Name}";
+            foreach (var control in this.Controls)
             {
-                if (ft.GetType() == typeof(CheckBox))
+                if (control.GetType() == typeof(CheckBox))
                 {
-                    this.CheckBoxs.Add(ft as CheckBox);
+                    this.CheckBoxes.Add(control as CheckBox);
                 }
             }
             // Sorting by name makes checkBoxA to checkBoxK follow Config order, whatever order the
             // designer added them in. A new checkbox must keep this name order.
-            this.CheckBoxs = this.CheckBoxs.OrderBy(c => c.Name).ToList<CheckBox>();
+            this.CheckBoxes = this.CheckBoxes.OrderBy(c => c.Name).ToList();
 
             // Counts only non-Constraint entries. More of them than the eleven checkboxes throws
             // ArgumentOutOfRangeException.
@@ -44,10 +44,10 @@ namespace DataProcess
             {
                 if (c.Name != "Constraint")
                 {
-                    this.toolTip1.SetToolTip(this.CheckBoxs[index], c.IString.Info);
-                    this.CheckBoxs[index].ForeColor = c.Name == "Filter" ? Color.OrangeRed : Color.Black;
-                    this.CheckBoxs[index].Text = c.IString.Name;
-                    this.CheckBoxs[index].Checked = c.Status;
+                    this.toolTip1.SetToolTip(this.CheckBoxes[index], c.IString.Info);
+                    this.CheckBoxes[index].ForeColor = c.Name == "Filter" ? Color.OrangeRed : Color.Black;
+                    this.CheckBoxes[index].Text = c.IString.Name;
+                    this.CheckBoxes[index].Checked = c.Status;
                     index++;
                 }
             });
@@ -60,7 +60,7 @@ namespace DataProcess
         private void button1_Click(object sender, EventArgs e)
         {
             var result = new List<bool>();
-            this.CheckBoxs.ForEach(x => result.Add(x.Checked));
+            this.CheckBoxes.ForEach(x => result.Add(x.Checked));
             this.Callback?.Invoke(result, this.textBox.Text.ToLine());
             this.Close();
         }
