@@ -22,7 +22,7 @@ namespace DataProcess
             this.InitializeComponent();
         }
 
-        public bool IsViewlistd
+        public bool IsListVisible
         {
             // The list and the message label fill the same area, so showing one always hides the
             // other.
@@ -35,7 +35,7 @@ namespace DataProcess
         {
             FormExtend.Invoke(this, () =>
                 {
-                    IsViewlistd = false;
+                    IsListVisible = false;
                     // This is an assignment, not a comparison: it sets the label colour and then
                     // branches on error. Errors keep the fixed title; other messages become the
                     // title, with a fallback when null.
@@ -60,7 +60,7 @@ namespace DataProcess
                  if (result.duplicated)
                  {
 
-                     IsViewlistd = true;
+                     IsListVisible = true;
                      // The title shows the highest similarity to four decimals, e.g. 0.87654 shows
                      // as 0.8765.
                      Text = $"相似度：{result.list.OrderByDescending(o => o.similarity).FirstOrDefault().similarity.ToString("f4")}";
@@ -68,7 +68,7 @@ namespace DataProcess
                  }
                  else
                  {
-                     IsException = IsViewlistd = false;
+                     IsException = IsListVisible = false;
                      // The interpolation also sets the label text, so the title and the label both
                      // report that nothing similar was found.
                      Text = $"相似度：0 {message1.Text = $"无相似数据"}";
