@@ -207,7 +207,7 @@ namespace DataProcess
                 // row is selected.
                 if (ListView1.SelectedItems.Count == 1)
                 {
-                    this.deepWatch1.Activea(ClipIndex);
+                    this.deepWatch1.Activate(ClipIndex);
                     this.FloatWindow.Install(x, ClipIndex);
                 }
             }));

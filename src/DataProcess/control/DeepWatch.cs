@@ -56,7 +56,7 @@ namespace DataProcess.control {
         /// 切换到指定页
         /// </summary>
         /// <param name="Index"></param>
-        public DeepWatch Activea(Int32 Index) {
+        public DeepWatch Activate(Int32 Index) {
             if (this.Visible) {
                 this.tabControl1.SelectedIndex = Index;
             }
@@ -76,8 +76,7 @@ namespace DataProcess.control {
         public DeepWatch Rendering() {
             if (this.Visible) {
 
-                TabPage tabControl1_SelectedTab = this.tabControl1.SelectedTab;
-                tabControl1_SelectedTab?.Action(tab => txtControl1.Parent = tab);
+                this.tabControl1.SelectedTab?.Action(tab => txtControl1.Parent = tab);
 
                 if (Data == null) {
                     txtControl1.Enabled = false;
