@@ -44,12 +44,12 @@ namespace DataProcess
             M1预先整理.Visible = Stav.CurrentUser.Powindex() > 0;
         }
 
-        public void UserInterface(Action acton)
+        public void UserInterface(Action action)
         {
             // Invoke is skipped until the window handle exists. Before that, the action is dropped
             // rather than run.
             if (this.Created)
-                this.Invoke(acton);
+                this.Invoke(action);
         }
 
         public Package Package { get; set; }
@@ -400,28 +400,28 @@ namespace DataProcess
         //质检通过
         private void M2质检通过_Click(object sender, EventArgs e)
         {
-            var sls = ListView1.Items(i => i.Selected).ToList();
+            var selected = ListView1.Items(i => i.Selected).ToList();
             if (MessageBox.Show($"确定要质检通过已选定的数据吗?    \r\n" +
-                $"共 {sls.Count} 行", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                $"共 {selected.Count} 行", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 // Save may return null. In that case the row is neither synced nor recoloured, but
                 // the count in the message still includes it.
-                sls.ForEach(i => (i.Tag as MemoryRecord).CouldsPassed().Save()
+                selected.ForEach(i => (i.Tag as MemoryRecord).CouldsPassed().Save()
                     ?.Sync().Action(x => i.Coloring()));
-                MessageBox.Show($"已质检通过选定的 {sls.Count} 行数据 !", "执行成功");
+                MessageBox.Show($"已质检通过选定的 {selected.Count} 行数据 !", "执行成功");
             }
         }
 
         //撤销质检
         private void M2撤销质检_Click(object sender, EventArgs e)
         {
-            var sls = ListView1.Items(i => i.Selected).ToList();
+            var selected = ListView1.Items(i => i.Selected).ToList();
             if (MessageBox.Show($"确定要撤销质检已选定的数据吗?    \r\n" +
-                $"共 {sls.Count} 行", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                $"共 {selected.Count} 行", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                sls.ForEach(i => (i.Tag as MemoryRecord).CouldsImpass().Save()
+                selected.ForEach(i => (i.Tag as MemoryRecord).CouldsImpass().Save()
                     ?.Sync().Action(x => i.Coloring()));
-                MessageBox.Show($"已撤销质检选定的 {sls.Count} 行数据 !", "执行成功");
+                MessageBox.Show($"已撤销质检选定的 {selected.Count} 行数据 !", "执行成功");
             }
         }
 
@@ -445,16 +445,16 @@ namespace DataProcess
             // gone before the modal confirmation box appears.
             ContextMenu1.Hide();
             Application.DoEvents();
-            var sls = ListView1.Items(i => i.Selected).ToList();
-            string items = e.ClickedItem.Text;
+            var selected = ListView1.Items(i => i.Selected).ToList();
+            string text = e.ClickedItem.Text;
             // The status code is read from the first two characters of the clicked item's text.
             // For example, "16 一检通过" gives 16. Every item under 设置状态 must keep a two-digit numeric
             // prefix, or int.Parse throws.
-            int status = int.Parse(items.Substring(0, 2));
-            if (MessageBox.Show($"将选定的数据状态标记为 <{items}>\r\n" +
-                $"共 {sls.Count} 行", "设置状态", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+            int status = int.Parse(text.Substring(0, 2));
+            if (MessageBox.Show($"将选定的数据状态标记为 <{text}>\r\n" +
+                $"共 {selected.Count} 行", "设置状态", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                sls.ForEach(i => (i.Tag as MemoryRecord).Action(a => a.Status = status).Save()
+                selected.ForEach(i => (i.Tag as MemoryRecord).Action(a => a.Status = status).Save()
                     ?.Sync().Action(x => i.Coloring()));
                 MessageBox.Show($"已成功设置数据状态", "执行成功");
             }
@@ -463,15 +463,15 @@ namespace DataProcess
         //删除数据
         private void M2删除数据_Click(object sender, EventArgs e)
         {
-            var sls = ListView1.Items(i => i.Selected).ToList();
+            var selected = ListView1.Items(i => i.Selected).ToList();
             if (MessageBox.Show($"确定要删除选定的数据吗? 此操作不可撤销! \r\n" +
-                $"共 {sls.Count} 行", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
+                $"共 {selected.Count} 行", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
             {
-                Log4net.Write($"用户删除 ：{sls.Count}");
+                Log4net.Write($"用户删除 ：{selected.Count}");
                 int effect = 0;
                 // A row is removed from the list only when its Delete reports success. The final
                 // message counts only those rows, so it may be lower than the number selected.
-                sls.ForEach(x =>
+                selected.ForEach(x =>
                 {
                     if ((x.Tag as MemoryRecord).Delete())
                     {
@@ -575,8 +575,8 @@ namespace DataProcess
 
         private void M1预先整理_Click(object sender, EventArgs e)
         {
-            var frmloo = new FormLoopook { Package = this.Package, Filter = dataProcestate1.Value };
-            if (frmloo.ShowDialog() == DialogResult.OK)
+            var loopook = new FormLoopook { Package = this.Package, Filter = dataProcestate1.Value };
+            if (loopook.ShowDialog() == DialogResult.OK)
                 this.DataRefresh(false);
         }
 
@@ -622,11 +622,11 @@ namespace DataProcess
             Clipboard.SetText(e.ClickedItem.Text);
             // Clicking a status item copies its text, then flashes the item for about 100 ms as
             // feedback. DoEvents makes the colour change paint before the thread sleeps.
-            var cl = e.ClickedItem.BackColor;
+            var color = e.ClickedItem.BackColor;
             e.ClickedItem.BackColor = Color.LightSkyBlue;
             Application.DoEvents();
             System.Threading.Thread.Sleep(100);
-            e.ClickedItem.BackColor = cl;
+            e.ClickedItem.BackColor = color;
         }
     }
 }
