@@ -18,7 +18,7 @@ namespace DataProcess
         [DllImport("User32.dll", EntryPoint = "SendMessage")]
         public static extern int SendMessage(IntPtr hWnd, int Msg, IntPtr wParam, string lParam);
 
-        private IntPtr IntPtr = IntPtr.Zero;
+        private IntPtr SearchBox = IntPtr.Zero;
 
         private IntPtr PdfPtr = IntPtr.Zero;
 
@@ -46,9 +46,9 @@ namespace DataProcess
 
         private void Search(string key)
         {
-            if (IntPtr != IntPtr.Zero || (IntPtr = Find(PdfPtr)) != IntPtr.Zero)
+            if (SearchBox != IntPtr.Zero || (SearchBox = Find(PdfPtr)) != IntPtr.Zero)
             {
-                SendMessage(IntPtr, WM_SETTEXT, IntPtr.Zero, key);
+                SendMessage(SearchBox, WM_SETTEXT, IntPtr.Zero, key);
             }
         }
 
@@ -113,10 +113,10 @@ namespace DataProcess
         {
             try
             {
-                string object_ = Clipboard.GetText();
-                if (!string.IsNullOrWhiteSpace(object_) && object_.Length < 32)
+                string text = Clipboard.GetText();
+                if (!string.IsNullOrWhiteSpace(text) && text.Length < 32)
                 {
-                    this.Items.Insert(0, new ToolStripMenuItem(object_));
+                    this.Items.Insert(0, new ToolStripMenuItem(text));
                     this.Save();
                 }
                 else
