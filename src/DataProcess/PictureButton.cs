@@ -44,23 +44,23 @@ namespace DataProcess
             set
             {
                 this.stopped = value;
-                this.internal_update();
+                this.UpdateImage();
             }
         }
 
-        private void internal_update()
+        private void UpdateImage()
         {
             this.pictureBox1.Image = (this.Enabled && !this.Stopped) ? this.Image : this.ImageGray;
         }
 
         private void PictureButton_Load(object sender, EventArgs e)
         {
-            this.internal_update();
+            this.UpdateImage();
         }
 
         private void PictureButton_EnabledChanged(object sender, EventArgs e)
         {
-            this.internal_update();
+            this.UpdateImage();
         }
 
         public event Action<PictureButton> AtClick;
