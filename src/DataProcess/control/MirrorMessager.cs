@@ -34,7 +34,7 @@ namespace DataProcess.control
             return this;
         }
         public enum MirrorMessagerStatus { Nothing, Blanked, Errored, Progres }
-        private void Display(MirrorMessagerStatus status, string Error, DownloadProgressChangedEventArgs args = null)
+        private void Display(MirrorMessagerStatus status, string message, DownloadProgressChangedEventArgs args = null)
         {
             // Invoke runs the update on the control's UI thread and blocks until it finishes, so
             // download callbacks on other threads can call these methods.
@@ -50,7 +50,7 @@ namespace DataProcess.control
                         this.Show();
                         break;
                     case MirrorMessagerStatus.Errored:
-                        this.label4.Text = Error;
+                        this.label4.Text = message;
                         // The chained assignment hides labels 1–3 and evaluates to false, so
                         // comparing it with false makes label4 the only visible label.
                         this.label4.Visible = (this.label3.Visible = this.label2.Visible = this.label1.Visible = false) == false;
