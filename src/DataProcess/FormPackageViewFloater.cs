@@ -97,8 +97,8 @@ namespace DataProcess
             if (Item.Tag is MemoryRecord memory)
             {
                 memory.Set(Field.Key, textBox1.Text);
-                MemoryRecord saves = memory.Save();
-                if (saves != null) saves.Sync();
+                MemoryRecord saved = memory.Save();
+                if (saved != null) saved.Sync();
                 PackageView.Sync(Item);
             }
         }
