@@ -113,7 +113,7 @@ namespace DataProcess
                 // cannot be sent with empty fields.
                 button1.Enabled = false;
 
-                var s = PService.WorkloadStatistic(Package.Name); if (s != null) MessageBox.Show("计算字段失败");
+                var err = PService.WorkloadStatistic(Package.Name); if (err != null) MessageBox.Show("计算字段失败");
                 else PService.GetTableStatusInformation(Package.Name, x =>
                 {
                     // The callback may run off the UI thread, so all control access is marshalled
@@ -214,7 +214,7 @@ namespace DataProcess
 
                 if (string.IsNullOrWhiteSpace(groupInputB4.Value)) { MessageBox.Show("请填写评语"); return false; }
 
-                var s = new Platform.Inspect1Rank()
+                var rank = new Platform.Inspect1Rank()
                 {
                     allotId = Package.Name,
                     fieldInvalidCount = int.Parse(groupInputB1.Value),
@@ -223,7 +223,7 @@ namespace DataProcess
                     userMark = groupInputB4.Value
                 };
 
-                var err = PService.PutInspect1Rank(s);
+                var err = PService.PutInspect1Rank(rank);
                 if (err != null) { MessageBox.Show("数据推送失败，请尝试重新请求。\r\nPlatformService.PutInspect1Rank", "推送失败", MessageBoxButtons.OK, MessageBoxIcon.Error); return false; }
             }
 
@@ -239,14 +239,14 @@ namespace DataProcess
 
                 if (string.IsNullOrWhiteSpace(groupInputC2.Value)) { MessageBox.Show("请填写评语"); return false; }
 
-                var s = new Platform.Inspect2Rank()
+                var rank = new Platform.Inspect2Rank()
                 {
                     allotId = Package.Name,
                     inspect2RightRate = float.Parse(groupInputC1.Value),
                     inspect2Mark = groupInputC2.Value
                 };
 
-                var err = new Platform.PlatformService().PutInspect2Rank(s);
+                var err = new Platform.PlatformService().PutInspect2Rank(rank);
                 if (err != null) { MessageBox.Show("数据推送失败，请尝试重新请求。\r\nPlatformService.PutInspect2Rank", "推送失败", MessageBoxButtons.OK, MessageBoxIcon.Error); return false; }
             }
 
