@@ -350,16 +350,16 @@ namespace DataProcess
         //是否执行内容菜单事件
         private void ContextMenu1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            var c = ListView1.SelectedItems.Count;
-            foreach (var cc in ContextMenu1.Items)
+            var count = ListView1.SelectedItems.Count;
+            foreach (var item in ContextMenu1.Items)
             {
                 // The Tag on a top-level menu item decides when it is enabled. "any" needs at
                 // least one selected row, "one" needs exactly one, and items without a Tag are
                 // left as they are. Sub-menus are not visited.
-                if (cc is ToolStripMenuItem f && f.Tag is string s)
+                if (item is ToolStripMenuItem f && f.Tag is string s)
                 {
-                    if (s == "any") f.Enabled = c > 0;
-                    if (s == "one") f.Enabled = c == 1;
+                    if (s == "any") f.Enabled = count > 0;
+                    if (s == "one") f.Enabled = count == 1;
                 }
             }
         }
