@@ -24,7 +24,7 @@ namespace DataProcess
                 var lvi = new ListViewItem(x.Name, 0) { Tag = x };
                 lvi.SubItems.Add(x.User);
                 lvi.SubItems.Add(x.Count.ToString());
-                lvi.SubItems.Add(x.Size.ToCpacity());
+                lvi.SubItems.Add(x.Size.ToCapacity());
                 listView1.Items.Add(lvi);
             });
             listView1.EndUpdate();
