@@ -46,10 +46,10 @@ public static class About
         {
             // Falls back to the file name of the entry assembly when there is no title attribute
             // or its title is empty.
-            object[] action = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
-            if (action.Length > 0)
+            object[] attributes = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
+            if (attributes.Length > 0)
             {
-                AssemblyTitleAttribute title = (AssemblyTitleAttribute)action[0];
+                AssemblyTitleAttribute title = (AssemblyTitleAttribute)attributes[0];
                 if (title.Title != "")
                 {
                     return title.Title;
@@ -83,11 +83,11 @@ public static class About
             {
                 // The revision packs the date as (year - 2020) * 10000 + month * 100 + day; for
                 // example, 50312 gives March 12, 2025.
-                int ass = Assembly.GetEntryAssembly().GetName().Version.Revision;
-                int year = 2020 + ass / 10000;
-                int mont = ass % 10000 / 100;
-                int watt = ass % 100;
-                return new DateTime(year, mont, watt);
+                int revision = Assembly.GetEntryAssembly().GetName().Version.Revision;
+                int year = 2020 + revision / 10000;
+                int month = revision % 10000 / 100;
+                int day = revision % 100;
+                return new DateTime(year, month, day);
             }
             catch
             {
