@@ -14,9 +14,9 @@ public static class AnyObject
         return self;
     }
 
-    public static T Condition<T>(this T self, Func<T, bool> condtion, Action<T> Act)
+    public static T Condition<T>(this T self, Func<T, bool> condition, Action<T> Act)
     {
-        if (condtion(self))
+        if (condition(self))
         {
             Act(self);
         }
@@ -75,12 +75,12 @@ public static class AnyObject
     }
 
 
-    public static string AsString(this List<string> self, Func<string, bool> predicate = null, string sploty = "\r\n")
+    public static string AsString(this List<string> self, Func<string, bool> predicate = null, string separator = "\r\n")
     {
         var sb = new StringBuilder();
         // A null list gives an empty string, and the separator goes only between items, e.g.
         // ["a","b"] gives "a\r\nb".
-        self?.Where(predicate == null ? p => true : predicate).ToList()?.ForEach(x => sb.Append((sb.Length > 0 ? sploty : "") + x));
+        self?.Where(predicate == null ? p => true : predicate).ToList()?.ForEach(x => sb.Append((sb.Length > 0 ? separator : "") + x));
         return sb.ToString();
     }
     public static List<string> ToLine(this string self, Func<string, bool> predicate = null)

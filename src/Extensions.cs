@@ -139,9 +139,9 @@ public static class Extensions
 
         public bool ExistsFile => File.Exists(Value);
         public bool ExistsDirectory => Directory.Exists(Value);
-        public Operator SeparatorConvert(string separato = @"/")
+        public Operator SeparatorConvert(string separator = @"/")
         {
-            Value = new System.Text.RegularExpressions.Regex(@"[\\/]").Replace(Value, separato);
+            Value = new System.Text.RegularExpressions.Regex(@"[\\/]").Replace(Value, separator);
             return this;
         }
         public Operator SeparatorTrim(int startat = 0)

@@ -60,7 +60,7 @@ namespace DataProcess
                     lvi.SubItems.Add(c.Status ? BOOL_TRUE : BOOL_FLAS);
                 });
                 lvi.SubItems.Add(x.Constraint);
-                lvi.SubItems.Add(x.Filter.AsString(sploty: " | "));
+                lvi.SubItems.Add(x.Filter.AsString(separator: " | "));
                 lvi.Tag = x;
                 this.listview.Items.Add(lvi);
             });
@@ -82,7 +82,7 @@ namespace DataProcess
                         {
                             this.listview.SelectedItems[0].SubItems[i + 1].Text = (tpf.Config[i].Status = x[i]) ? BOOL_TRUE : BOOL_FLAS;
                         }
-                        this.listview.SelectedItems[0].SubItems[this.listview.Columns.Count - 1].Text = (tpf.Filter = y).AsString(sploty: " | ");
+                        this.listview.SelectedItems[0].SubItems[this.listview.Columns.Count - 1].Text = (tpf.Filter = y).AsString(separator: " | ");
                         Save();
                     }));
                 };

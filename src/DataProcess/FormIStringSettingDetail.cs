@@ -52,7 +52,7 @@ namespace DataProcess
                 }
             });
             // One filter per line, with the caret placed at the end.
-            this.textBox.Text = this.TextProcessField.Filter.AsString(sploty: "\r\n");
+            this.textBox.Text = this.TextProcessField.Filter.AsString(separator: "\r\n");
             this.textBox.SelectionStart = this.textBox.Text.Length;
             return this;
         }
