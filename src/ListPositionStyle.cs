@@ -19,17 +19,17 @@ public class ListPositionStyle
     }
 
     /// <summary>
-    /// Each call moves to the next letter; from index 26 onward Stlye is null.
+    /// Each call moves to the next letter; from index 26 onward Style is null.
     /// </summary>
     public Position Next()
     {
         Index++;
-        return new Position { Index = Index, Stlye = Index < Template.Length ? Template.Substring(Index, 1) : null };
+        return new Position { Index = Index, Style = Index < Template.Length ? Template.Substring(Index, 1) : null };
     }
 
     public class Position
     {
-        public string Stlye { set; get; }
+        public string Style { set; get; }
         public int Index { set; get; }
     }
 }
