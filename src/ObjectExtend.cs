@@ -29,15 +29,15 @@ public static class ObjectExtend
     /// </summary>
     /// <typeparam name="T">类型</typeparam>
     /// <param name="self">对象</param>
-    /// <param name="deft">指定默认值</param>
+    /// <param name="defaultValue">指定默认值</param>
     /// <returns></returns>
-    public static T As<T>(this Object self, T deft)
+    public static T As<T>(this Object self, T defaultValue)
     {
         if (self is T)
         {
             return (T)self;
         }
-        return deft;
+        return defaultValue;
     }
 
     /// <summary>
@@ -61,9 +61,7 @@ public static class ObjectExtend
     {
         // Only what Json.NET serializes is copied, so non-public state is lost.
         string json = JsonConvert.SerializeObject(self);
-        T res = JsonConvert.DeserializeObject<T>(json);
-
-        return res;
+        return JsonConvert.DeserializeObject<T>(json);
     }
 
     public static string AsReality(this object self)
