@@ -53,19 +53,19 @@ public class NetworkListener
                     // thread.
                     HttpListenerContext context = listener.GetContext();
                     context.Response.StatusCode = 200;
-                    string path0 = context.Request.RawUrl.TrimStart('/');
+                    string rawPath = context.Request.RawUrl.TrimStart('/');
                     // Browsers request favicon.ico on their own, so those requests get a reply but
                     // raise no event.
-                    if (!path0.ToLower().EndsWith("favicon.ico"))
+                    if (!rawPath.ToLower().EndsWith("favicon.ico"))
                     {
-                        path = HttpUtility.UrlDecode(path0, Encoding.UTF8);
+                        path = HttpUtility.UrlDecode(rawPath, Encoding.UTF8);
                     }
                     using (StreamWriter writer = new StreamWriter(context.Response.OutputStream))
                     {
                         writer.WriteLine(@"<html><head><meta http-equiv=""Content-Type"" content=""text/html; charset=utf-8""/><title></title></head><body>");
                         writer.WriteLine(string.Format(@"<div>Network Listener <b>RUNNING</b> at <b>{0}</b></div>", Port));
                         // The raw path is HTML-encoded before it is echoed back into the page.
-                        writer.WriteLine(@"<div>Event path : " + HttpUtility.HtmlEncode(path0) + "</div>");
+                        writer.WriteLine(@"<div>Event path : " + HttpUtility.HtmlEncode(rawPath) + "</div>");
                         writer.WriteLine(@"<div>Event time : " + DateTime.Now.ToString("r") + "</div>");
                         writer.WriteLine(@"</body></html>");
                     }
