@@ -84,8 +84,8 @@ namespace Internal
                     break;
                 case NodeType.Arrays:
                     if (token[path] == null) token[path] = new JArray();
-                    JArray arr3 = token[path] as JArray;
-                    while (arr3.Count <= node.Index) arr3.Add(new JObject());
+                    JArray array = token[path] as JArray;
+                    while (array.Count <= node.Index) array.Add(new JObject());
                     // An array segment must be followed by a child, since Node.Next is passed on
                     // and a null node would fail here.
                     Collapse(node.Next, token[path][node.Index], value);
@@ -108,12 +108,12 @@ namespace Internal
                 json.Add(item.ColumnName, new JValue(value));
             }
             secondaryDeserialize?.ForEach(f => {
-                string btn = json[f]?.Value<string>();
+                string text = json[f]?.Value<string>();
                 // Only columns whose text is non-blank are parsed back to JSON; blank ones stay as
                 // strings.
-                if (btn!=null && !string.IsNullOrWhiteSpace(btn))
+                if (text!=null && !string.IsNullOrWhiteSpace(text))
                 {
-                    json[f] = JToken.Parse(btn);
+                    json[f] = JToken.Parse(text);
                 }
             });
             return json;
