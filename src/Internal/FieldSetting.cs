@@ -12,9 +12,9 @@ namespace Internal
         /// </summary>
         public static List<FieldDisplay> Save(string platform, List<FieldDisplay> data)
         {
-            var f = DataProcess.Stav.GlobalStorage.FieldSetting(platform);
-            var c = JsonConvert.SerializeObject(data, Formatting.Indented);
-            IoExtend.Io(f).WriteAllText(c);
+            var path = DataProcess.Stav.GlobalStorage.FieldSetting(platform);
+            var json = JsonConvert.SerializeObject(data, Formatting.Indented);
+            IoExtend.Io(path).WriteAllText(json);
             return data;
         }
         /// <summary>
