@@ -11,15 +11,15 @@ namespace Internal
         {
             // The pattern is anchored at both ends, so a key without a match gives an empty Key
             // and no index or child, not an exception.
-            var mGrules = REG.Match(key);
-            this.Key = mGrules.Groups["k"].Value;
-            if (!string.IsNullOrEmpty(mGrules.Groups["i"].Value))
+            var match = REG.Match(key);
+            this.Key = match.Groups["k"].Value;
+            if (!string.IsNullOrEmpty(match.Groups["i"].Value))
             {
-                this.Index = int.Parse(mGrules.Groups["i"].Value);
+                this.Index = int.Parse(match.Groups["i"].Value);
             }
-            if (!string.IsNullOrWhiteSpace(mGrules.Groups["n"].Value))
+            if (!string.IsNullOrWhiteSpace(match.Groups["n"].Value))
             {
-                this.Next = new Node(mGrules.Groups["n"].Value);
+                this.Next = new Node(match.Groups["n"].Value);
             }
         }
         /// <summary>
@@ -29,7 +29,7 @@ namespace Internal
         {
             get
             {
-                return (NodeType)(
+                return (
                 this.Index >= 0 ? NodeType.Arrays :
                 this.Next == null ? NodeType.Single :
                 NodeType.Object
