@@ -19,8 +19,8 @@ namespace Internal
             Func<string, string> path = (string k) => Application.StartupPath + @"\package\" + $"field-structure-{k}-package";
             // Search order is the package's own structure name, then the managed type in lower
             // case, then "default"; the first existing file wins.
-            var arr = new List<string>() { self.structuresName, self.ManagedType.ToString().ToLower(), "default" };
-            var file = arr.Select(s => path(s)).Where(w => File.Exists(w)).FirstOrDefault();
+            var names = new List<string>() { self.structuresName, self.ManagedType.ToString().ToLower(), "default" };
+            var file = names.Select(s => path(s)).Where(w => File.Exists(w)).FirstOrDefault();
             // Step starts at 0 for edit work and 2 otherwise, then rises by one when the current
             // user's Powindex exceeds it, so it ranges over 0 to 3.
             var step = self.ProceStatus.IsEditWorks() ? 0 : 2; step += DataProcess.Stav.CurrentUser.Powindex() > step ? 1 : 0;
