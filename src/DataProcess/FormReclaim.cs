@@ -19,7 +19,7 @@ namespace DataProcess
         {
             listView1.BeginUpdate();
             listView1.Items.Clear();
-            Reclaim.Reclaimation.Scan().ForEach(x =>
+            Reclaim.Reclamation.Scan().ForEach(x =>
             {
                 var lvi = new ListViewItem(x.Name, 0) { Tag = x };
                 lvi.SubItems.Add(x.User);

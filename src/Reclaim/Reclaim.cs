@@ -52,7 +52,7 @@ namespace Reclaim
             }
         }
     }
-    public static class Reclaimation
+    public static class Reclamation
     {
         /// <summary>
         /// The log folder comes first, then one entry per folder under each user's data folder;

@@ -18,7 +18,7 @@ namespace DataProcess.Tests
             File.WriteAllBytes(Path.Combine(a, "mirror", "1.pdf"), new byte[700]);
             Directory.CreateDirectory(Path.Combine(Stav.UserStorage.DataDirectory, "pb"));
 
-            var list = Reclaim.Reclaimation.Scan();
+            var list = Reclaim.Reclamation.Scan();
             Assert.Equal("Log4net", list[0].User);
             Assert.True(list[0].Count > 0 && list[0].Size > 0);
             var mine = list.Where(x => x.User == user).OrderBy(x => x.Name).ToList();
@@ -27,7 +27,7 @@ namespace DataProcess.Tests
             Assert.Equal(new[] { 1000L, 0L }, mine.Select(x => x.Size));
 
             Assert.True(mine[0].Delete());
-            Assert.Equal(new[] { "pb" }, Reclaim.Reclaimation.Scan().Where(x => x.User == user).Select(x => x.Name));
+            Assert.Equal(new[] { "pb" }, Reclaim.Reclamation.Scan().Where(x => x.User == user).Select(x => x.Name));
         }
     }
 }
