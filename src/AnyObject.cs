@@ -43,9 +43,9 @@ public static class AnyObject
         // returns false.
         return predicate(self) ? self : replacement;
     }
-    public static string IfInvalid(this string self, string arg1)
+    public static string IfInvalid(this string self, string replacement)
     {
-        return string.IsNullOrWhiteSpace(self) ? arg1 : self;
+        return string.IsNullOrWhiteSpace(self) ? replacement : self;
     }
     public static bool IsValid(this string self)
     {
