@@ -15,7 +15,7 @@ namespace Internal
         public DataRow Row { get; set; }
         public List<Property> Data { get; set; } = new List<Property>();
         public bool IsChanged => Data.Any(a => a.IsChanged == true);
-        public int Changedes => Data.Where(a => a.IsChanged == true).Count();
+        public int ChangedCount => Data.Where(a => a.IsChanged == true).Count();
         /// <summary>
         /// The getter returns null for an unknown key, so the setter then throws a null reference.
         /// </summary>
