@@ -19,12 +19,12 @@ namespace DataProcess
         {
             listView1.BeginUpdate();
             listView1.Items.Clear();
-            Reclaim.Reclaimation.Scan().ForEach(x =>
+            Reclaim.Reclamation.Scan().ForEach(x =>
             {
                 var lvi = new ListViewItem(x.Name, 0) { Tag = x };
                 lvi.SubItems.Add(x.User);
                 lvi.SubItems.Add(x.Count.ToString());
-                lvi.SubItems.Add(x.Size.ToCpacity());
+                lvi.SubItems.Add(x.Size.ToCapacity());
                 listView1.Items.Add(lvi);
             });
             listView1.EndUpdate();
