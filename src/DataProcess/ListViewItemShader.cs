@@ -16,13 +16,13 @@ namespace DataProcess
             switch (status)
             {
                 case 0: return Color.Black;
-                case (int)ProceStatus.Editing: return Color.Blue;
-                case (int)ProceStatus.Editfix: return Color.Red;
-                case (int)ProceStatus.Submited: return Color.DarkCyan;
-                case (int)ProceStatus.Inspect1: return Color.DarkOrange;
-                case (int)ProceStatus.Passed1: return Color.Green;
-                case (int)ProceStatus.Inspect2: return Color.Purple;
-                case (int)ProceStatus.Passed2: return Color.DarkGreen;
+                case 1: return Color.Blue;
+                case 2: return Color.Red;
+                case 4: return Color.DarkCyan;
+                case 8: return Color.DarkOrange;
+                case 16: return Color.Green;
+                case 32: return Color.Purple;
+                case 64: return Color.DarkGreen;
                 case 65536: return Color.Gray;
                 default: return Color.Black;
             }
