@@ -671,7 +671,7 @@ namespace DataProcess
             this.pageNavigation1.Location = new System.Drawing.Point(223, 0);
             this.pageNavigation1.Name = "pageNavigation1";
             this.pageNavigation1.Padding = new System.Windows.Forms.Padding(3, 0, 3, 0);
-            this.pageNavigation1.PageIndx = 0;
+            this.pageNavigation1.PageIndex = 0;
             this.pageNavigation1.Size = new System.Drawing.Size(124, 73);
             this.pageNavigation1.TabIndex = 6; 
             // 

@@ -63,7 +63,7 @@ namespace DataProcess
             DataSet ds = null;
             string filterKey = dataProcestate1.Value;
             string filterSch = dataFiltration1.Value;
-            try { ds = Package.Query(filterKey, filterSch, null, isReset && pageNavigation1.IsEnabled ? 0 : pageNavigation1.PageIndx, Stav.Setting.PageSize); }
+            try { ds = Package.Query(filterKey, filterSch, null, isReset && pageNavigation1.IsEnabled ? 0 : pageNavigation1.PageIndex, Stav.Setting.PageSize); }
             catch (System.Exception ex)
             {
                 MessageBox.Show(Package.SourceType.ToString() + ": " + ex.Message, "Query Error",

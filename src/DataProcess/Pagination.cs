@@ -8,7 +8,7 @@ namespace DataProcess
 	/// </summary>
 	public class Pagination
 	{
-		private int pageIndx = 0;
+		private int pageIndex = 0;
 		private int count = 0;
 		private bool enabled = true;
 
@@ -18,16 +18,16 @@ namespace DataProcess
 		}
 
 		public int Maximum { get; set; }
-		public int PageIndx
+		public int PageIndex
 		{
-			get => this.Enabled ? this.pageIndx : -1;
-			set => AnyObject.Action(this.pageIndx = value, a => this.AtPageChanged?.Invoke(this, this.pageIndx));
+			get => this.Enabled ? this.pageIndex : -1;
+			set => AnyObject.Action(this.pageIndex = value, a => this.AtPageChanged?.Invoke(this, this.pageIndex));
 		}
 		public int PageSize { get; set; }
 		public List<int> Pages { get; set; }
 		public void Navigation(int pIndex)
 		{
-			this.PageIndx = pIndex;
+			this.PageIndex = pIndex;
 		}
 
 		public int Count
@@ -38,7 +38,7 @@ namespace DataProcess
 			}
 			set
 			{
-				this.pageIndx = 0;
+				this.pageIndex = 0;
 				this.Maximum = (int)Math.Ceiling((float)(this.count = value) / this.PageSize);
 				this.Pages = AnyObject.Action(new List<int>(), a =>
 				{
@@ -60,7 +60,7 @@ namespace DataProcess
 		public event Action<Pagination, int> AtPageChanged;
 		public event Action<Pagination, List<int>> AtReseted;
 
-		public bool IsFirst => this.PageIndx == 0;
-		public bool IsLast => this.PageIndx == (this.Maximum - 1);
+		public bool IsFirst => this.PageIndex == 0;
+		public bool IsLast => this.PageIndex == (this.Maximum - 1);
 	}
 }

@@ -20,13 +20,13 @@ namespace Ribbon
         bool isEnabled = true;
         public bool IsEnabled { get => isEnabled; set => (isEnabled = value).Action(a => AtIsEnabledChanged?.Invoke(this, a)); }
 
-        int pageIndx = 0;
+        int pageIndex = 0;
         /// <summary>
         /// While disabled the getter reports -1, so the button handlers compute from -1 instead of
         /// the stored index; setting this always redraws the page text and raises AtPageChanged,
         /// even when the value is unchanged.
         /// </summary>
-        public int PageIndx { get => IsEnabled ? pageIndx : -1; set => (pageIndx = value).Action(a => { UserInterfacePage(); AtPageChanged?.Invoke(this, pageIndx); }); }
+        public int PageIndex { get => IsEnabled ? pageIndex : -1; set => (pageIndex = value).Action(a => { UserInterfacePage(); AtPageChanged?.Invoke(this, pageIndex); }); }
 
         int count = 0;
         public int Count
@@ -35,11 +35,11 @@ namespace Ribbon
             {
                 // A new row count always returns to the first page and writes the field directly,
                 // so AtPageChanged is not raised here, only AtDataChanged.
-                pageIndx = 0;
+                pageIndex = 0;
                 // Rounds up so a partial last page still counts, e.g. 45 rows with a page size of
                 // 20 gives 3 pages; zero rows gives 0 pages.
                 Maximum = (int)Math.Ceiling((count = value) / (float)DataProcess.Stav.Setting.PageSize);
-                // Page numbers are 1-based for display while PageIndx stays 0-based.
+                // Page numbers are 1-based for display while PageIndex stays 0-based.
                 Pages = new List<int>().Action(a => { for (int i = 1; i <= Maximum; i++) a.Add(i); });
                 UserInterfaceData();
                 UserInterfacePage();
@@ -51,16 +51,16 @@ namespace Ribbon
 
         public List<int> Pages { get; private set; }
 
-        public bool IsFirst => count == 0 || PageIndx == 0;
+        public bool IsFirst => count == 0 || PageIndex == 0;
 
         /// <summary>
         /// With no rows both first and last report true, so all four buttons end up disabled.
         /// </summary>
-        public bool IsLast => count == 0 || PageIndx == Maximum - 1;
+        public bool IsLast => count == 0 || PageIndex == Maximum - 1;
 
         void UserInterfacePage()
         {
-            comboBox1.Text = count > 0 ? (pageIndx + 1) + "/" + Maximum : "0/0";
+            comboBox1.Text = count > 0 ? (pageIndex + 1) + "/" + Maximum : "0/0";
             button1.Enabled = button2.Enabled = !IsFirst;
             button3.Enabled = button4.Enabled = !IsLast;
         }
@@ -77,7 +77,7 @@ namespace Ribbon
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            PageIndx = comboBox1.SelectedIndex;
+            PageIndex = comboBox1.SelectedIndex;
         }
 
         private void comboBox1_KeyUp(object sender, KeyEventArgs e)
@@ -99,7 +99,7 @@ namespace Ribbon
                     // A digit run too long for int is no page either.
                     if (int.TryParse(match.Value, out int index) && index > 0 && index <= Maximum)
                     {
-                        PageIndx = index - 1;
+                        PageIndex = index - 1;
                     }
                 }
             }
@@ -107,22 +107,22 @@ namespace Ribbon
 
         private void button1_Click(object sender, EventArgs e)
         {
-            PageIndx = 0;
+            PageIndex = 0;
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            PageIndx -= 1;
+            PageIndex -= 1;
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
-            PageIndx += 1;
+            PageIndex += 1;
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
-            PageIndx = Maximum - 1;
+            PageIndex = Maximum - 1;
         }
     }
 }

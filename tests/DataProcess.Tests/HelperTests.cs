@@ -34,7 +34,7 @@ namespace DataProcess.Tests
             var pager = new Ribbon.PageNavigation { Count = 45 };
             Assert.Equal(new List<int> { 1, 2, 3 }, pager.Pages);
             Assert.True(pager.IsFirst);
-            pager.PageIndx = 2;
+            pager.PageIndex = 2;
             Assert.True(pager.IsLast);
             pager.Count = 0;
             Assert.Empty(pager.Pages);

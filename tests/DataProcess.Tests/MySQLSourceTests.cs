@@ -48,7 +48,7 @@ namespace DataProcess.Tests
             state.SelectedIndex = state.Items.Count - 1;
             var list = Sandbox.Field<ListView>(view, "ListView1");
             Assert.Equal(200, list.Columns.Cast<ColumnHeader>().Single(c => c.Text == title.Name).Width);
-            Sandbox.Field<Ribbon.PageNavigation>(view, "pageNavigation1").PageIndx = 1;
+            Sandbox.Field<Ribbon.PageNavigation>(view, "pageNavigation1").PageIndex = 1;
             Assert.Equal(new[] { "g9" }, list.Items.Cast<ListViewItem>().Select(i => ((MemoryRecord)i.Tag).Guid));
             // A new search from page 2 shows the first page of its result.
             var search = Sandbox.Field<Ribbon.DataFiltration>(view, "dataFiltration1");
