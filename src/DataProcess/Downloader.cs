@@ -50,7 +50,7 @@ namespace DataProcess
         /// </summary>
         public Downloader()
         {
-            Statis = new ProgressInfo();
+            Statistics = new ProgressInfo();
             Queues = new List<DownloaderTask>();
         }
 
@@ -62,7 +62,7 @@ namespace DataProcess
         /// <summary>
         /// 队列统计信息
         /// </summary>
-        public ProgressInfo Statis { get; private set; }
+        public ProgressInfo Statistics { get; private set; }
 
         /// <summary>
         /// 控制状态
@@ -111,7 +111,7 @@ namespace DataProcess
                     task.TaskStat = stat;
                     // Status values are shifted by 3 to map onto ProgressInfo.ForwardResult, so
                     // the two enums must keep that offset.
-                    if (task.IsCompleted) Statis.forward((ProgressInfo.ForwardResult)((int)stat - 3));
+                    if (task.IsCompleted) Statistics.forward((ProgressInfo.ForwardResult)((int)stat - 3));
                 }
                 // Events are raised outside the lock so handlers can call back into the queue.
                 if (task.IsCompleted) internal_at_queues_changed();
@@ -236,7 +236,7 @@ namespace DataProcess
                 /**
                  * 设置统计信息
                  * **/
-                Statis.Count = Queues.Count;
+                Statistics.Count = Queues.Count;
             }
             internal_at_queues_changed();
             return this;
@@ -254,7 +254,7 @@ namespace DataProcess
             lock (locker)
             {
                 Queues.Clear();
-                Statis.Reset();
+                Statistics.Reset();
             }
             internal_at_queues_changed();
             return this;
@@ -291,7 +291,7 @@ namespace DataProcess
         /// </summary>
         private void internal_at_queues_changed()
         {
-            AtQueuesChanged?.Invoke(this, Statis);
+            AtQueuesChanged?.Invoke(this, Statistics);
         }
 
         /// <summary>

@@ -25,8 +25,8 @@ namespace DataProcess
 
         private void Downloading(Downloader downloader)
         {
-            label2.Text = "下载 : " + downloader.Status + " " + downloader.Statis.Completed + "/" + downloader.Statis.Count;
-            pictureBox2.Image = downloader.Statis.Failed > 0 ? Properties.Resources.form_notify_download_2
+            label2.Text = "下载 : " + downloader.Status + " " + downloader.Statistics.Completed + "/" + downloader.Statistics.Count;
+            pictureBox2.Image = downloader.Statistics.Failed > 0 ? Properties.Resources.form_notify_download_2
                 : downloader.Status == DownloaderStat.Working ? Properties.Resources.form_notify_download_1 : Properties.Resources.form_notify_download_0;
         }
     }

@@ -48,7 +48,7 @@ namespace DataProcess
             this.listView1.Items.Cast<ListViewItem>().Where(i => !tasks.Contains(i.Tag)).ToList().ForEach(i => i.Remove());
             tasks.ForEach(t => ShowTask(t));
             this.listView1.EndUpdate();
-            var p = Stav.Downloader.Statis;
+            var p = Stav.Downloader.Statistics;
             this.label_count.Text = $"任务 {p.Count}";
             this.label_successful.Text = $"成功 {p.Successful}";
             this.label_skipped.Text = $"跳过 {p.Skipped}";

@@ -80,10 +80,10 @@ namespace DataProcess.Tests
                 downloader.Stop();
                 downloader.AtTaskChanged += (d, t) => { if (t.IsCompleted) lock (done) done.Add(t.Mirror); };
                 downloader.Add(served).Add(cached, true).Start();
-                for (var i = 0; i < 100 && downloader.Statis.Completed < 2; i++) Thread.Sleep(100);
+                for (var i = 0; i < 100 && downloader.Statistics.Completed < 2; i++) Thread.Sleep(100);
                 downloader.Stop();
                 Assert.Equal(new[] { cached, served }, done);
-                var p = downloader.Statis;
+                var p = downloader.Statistics;
                 Assert.Equal(new[] { 2, 1, 1, 0 }, new[] { p.Count, p.Successful, p.Skipped, p.Failed });
             }
         }
