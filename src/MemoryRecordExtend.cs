@@ -101,7 +101,7 @@ public static class MemoryRecordExtend
         return false;
     }
 
-    public static MemoryRecord CouldsPassed(this MemoryRecord self)
+    public static MemoryRecord CloudsPassed(this MemoryRecord self)
     {
         // Passing an inspection sets status 16 at stage 1 and status 64 at stage 2, along with the
         // inspecting user and time.
@@ -120,13 +120,13 @@ public static class MemoryRecordExtend
         return self;
     }
 
-    public static MemoryRecord CouldsImpass(this MemoryRecord self)
+    public static MemoryRecord CloudsImpass(this MemoryRecord self)
     {
         self.Status = 2;
         return self;
     }
 
-    public static MemoryRecord CouldsRecycle(this MemoryRecord self)
+    public static MemoryRecord CloudsRecycle(this MemoryRecord self)
     {
         self.Status = 65536;
         return self;

@@ -406,7 +406,7 @@ namespace DataProcess
             {
                 // Save may return null. In that case the row is neither synced nor recoloured, but
                 // the count in the message still includes it.
-                selected.ForEach(i => (i.Tag as MemoryRecord).CouldsPassed().Save()
+                selected.ForEach(i => (i.Tag as MemoryRecord).CloudsPassed().Save()
                     ?.Sync().Action(x => i.Coloring()));
                 MessageBox.Show($"已质检通过选定的 {selected.Count} 行数据 !", "执行成功");
             }
@@ -419,7 +419,7 @@ namespace DataProcess
             if (MessageBox.Show($"确定要撤销质检已选定的数据吗?    \r\n" +
                 $"共 {selected.Count} 行", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                selected.ForEach(i => (i.Tag as MemoryRecord).CouldsImpass().Save()
+                selected.ForEach(i => (i.Tag as MemoryRecord).CloudsImpass().Save()
                     ?.Sync().Action(x => i.Coloring()));
                 MessageBox.Show($"已撤销质检选定的 {selected.Count} 行数据 !", "执行成功");
             }
@@ -432,7 +432,7 @@ namespace DataProcess
             if (MessageBox.Show($"确定要标记回收已选定的数据吗?    \r\n" +
                 $"共 {list.Count} 行", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                list.ForEach(i => (i.Tag as MemoryRecord).CouldsRecycle().Save()
+                list.ForEach(i => (i.Tag as MemoryRecord).CloudsRecycle().Save()
                     ?.Sync().Action(x => i.Coloring()));
                 MessageBox.Show($"已标记回收选定的 {list.Count} 行数据 !", "执行成功");
             }

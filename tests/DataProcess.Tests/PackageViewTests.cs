@@ -53,7 +53,7 @@ namespace DataProcess.Tests
             var pushed = new System.Threading.ManualResetEvent(false);
             Assert.NotNull(Sandbox.StandIn);
             Stav.RealtimeSynchron.Clear().AtItemsChanged += (s, e, c) => { if (e == RealtimeSynchronEvent.Added) added++; else if (queued < 0) { queued = c; pushed.Set(); } };
-            Assert.NotNull(Records(package)[0].CouldsPassed().Save()?.Sync());
+            Assert.NotNull(Records(package)[0].CloudsPassed().Save()?.Sync());
             Assert.Equal(1, added);
             // The platform has no such package, so the push fails and the record stays queued.
             Assert.True(pushed.WaitOne(10000));
