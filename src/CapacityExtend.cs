@@ -10,15 +10,15 @@ public static class CapacityExtend
         Func<double,string> ToFormat = (double value)=> "f" + ( value > 100 ? 0 : (value>10 ? 1 : 2));
         if (capacityUnit == CapacityUnit.Auto)
         {
-            int unt = 0; double value = self;
+            int unit = 0; double value = self;
             // The loop stops at unit 4, TB, the largest unit the enum names.
-            while (unt < 4 && value > RADIX)
+            while (unit < (int)CapacityUnit.TB && value > RADIX)
             {
-                value /= RADIX; unt++;
+                value /= RADIX; unit++;
             }
             // For example, 1536 gives 1.50 KB, and 1024 stays at 1024 B because the test is
             // strictly greater than.
-            return value.ToString(ToFormat(value)) + " " + ((CapacityUnit)unt).ToString();
+            return value.ToString(ToFormat(value)) + " " + ((CapacityUnit)unit).ToString();
         }
         else if (capacityUnit == CapacityUnit.Byte)
         {
