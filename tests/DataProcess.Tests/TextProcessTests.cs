@@ -64,7 +64,7 @@ namespace DataProcess.Tests
         }
 
         [Fact]
-        public void FormatersChangeCase()
+        public void FormattersChangeCase()
         {
             Assert.Equal("The History Of Art.A", StringFormatter.Word.Trim("the  HISTORY of art.a"));
             Assert.Equal("Hello. World: Yes", StringFormatter.Sentence.Trim("HELLO.  WORLD: YES"));
